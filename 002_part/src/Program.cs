@@ -1,0 +1,125 @@
+using System.Collections.Concurrent;
+using System.IO.Pipes;
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
+using Inpos;
+
+var inpos = new PipeServer();
+await inpos.StartHelperAsync();
+
+public sealed partial class PipeServer
+{
+    /// <summary>
+    /// Not read by any code in this class.
+    /// </summary>
+    private readonly uint _cmdTimeoutMs = 5000;
+
+    public PipeServer() { }
+
+    /// <summary>
+    /// Keys are case-sensitive; a unit spelled "KG" would not match.
+    /// </summary>
+    private static readonly Dictionary<string, Unit> UnitMap = new()
+    {
+        ["adet"] = Unit.ADET,
+        ["kg"] = Unit.KG,
+        ["m3"] = Unit.M3
+    };
+
+    /// <summary>
+    /// Handles exactly one request per connection: read one line, run one command, write "1" or
+    /// "0".
+    /// </summary>
+    private async Task ConnectionTask(NamedPipeServerStream pipe)
+    {
+        using var reader = new StreamReader(pipe, Encoding.UTF8, leaveOpen: false);
+        using var writer = new StreamWriter(pipe, new UTF8Encoding(false)) { AutoFlush = true };
+
+        // Cancelled only by the monitor below, once the client has gone away.
+        var cancellation = new CancellationTokenSource();
+
+        // Polls every 500 ms so a client that disconnects without sending a line does not block
+        // the read forever.
+        var monitor = Task.Run(async () =>
+        {
+            while (!cancellation.Token.IsCancellationRequested)
+            {
+                if (!pipe.IsConnected)
+                {
+                    cancellation.Cancel();
+                    break;
+                }
+
+                await Task.Delay(500);
+            }
+        });
+
+        var readTask = reader.ReadLineAsync();
+        var done = await Task.WhenAny(readTask, monitor);
+        // Client left before sending a command, so no answer is written.
+        if (done == monitor) return;
+
+        var json = await readTask;
+        // A null line means the stream ended; nothing is answered.
+        if (string.IsNullOrEmpty(json)) return;
+
+        bool res = false;
+
+        try
+        {
+            using var doc = JsonDocument.Parse(json);
+
+            if (!doc.RootElement.TryGetProperty("Command", out var cmdEl) ||
+                cmdEl.ValueKind != JsonValueKind.String)
+            {
+                // Returns without writing, so the client gets no "0" for a malformed command.
+                return;
+            }
+
+            Console.WriteLine($"Gelen Komut: {cmdEl.GetString()}");
+
+            switch (cmdEl.GetString())
+            {
+                case "ox.ConnectDevice":
+                    res = await ConnectDevice(doc);
+                    break;
+
+                case "ox.Sale":
+                    res = await ECRSale(doc);
+                    break;
+
+                case "ox.PaymentAction":
+                    res = await Boa(doc);
+                    break;
+
+                // Acknowledged only; the loop in StartHelperAsync keeps running.
+                case "ox.ApplicationClose":
+                    res = true;
+                    break;
+
+                default:
+                    res = false;
+                    break;
+            }
+        }
+        catch (JsonException ex)
+        {
+            // Parse and command failures leave res false, so the client still receives "0".
+            await new ReceiptLogger().LogAsync($"InPOS Helper JSON parse error:" +
+                $"{ex.Message}" +
+                $"{json}");
+        }
+        catch (Exception ex)
+        {
+            await new ReceiptLogger().LogAsync($"InPOS Helper Error:" +
+                $"{ex.Message}" +
+                $"{json}");
+        }
+
+        // The reply is a single digit, never the command result itself.
+        var responseJson = res ? "1" : "0";
+        await writer.WriteLineAsync(responseJson);
+    }
+}

@@ -1,0 +1,17 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using Brineria.Data;
+using System.Windows.Forms;
+
+namespace Brineria.Component
+{
+    /// <summary>
+    /// Implemented by host forms; child forms pass a ready Fatura through Notify.
+    /// </summary>
+    public interface IFormHost
+    {
+        // 定义一个抽象方法
+        void Notify(Fatura fatura);
+    }
+}

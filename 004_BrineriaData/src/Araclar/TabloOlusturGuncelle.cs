@@ -1,0 +1,482 @@
+using DevExpress.XtraEditors;
+using Newtonsoft.Json;
+using Brineria.Data;
+using Brineria.Data.Ayarlar;
+using Brineria.Data.Brineria;
+using Brineria.Data.Araclar;
+using SqlSugar;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+
+namespace Brineria.Data.Araclar
+{
+    /// <summary>
+    /// Creates or updates the schema on both stores and seeds default rows at startup. Every
+    /// seeding step first checks for existing rows, so it can run again on a populated database
+    /// without adding duplicates.
+    /// </summary>
+    public static class TabloOlusturGuncelle
+    {
+        /// <summary>
+        /// The MSSQL work runs first, then the local SQLite settings store. The two use separate
+        /// connections and share no transaction.
+        /// </summary>
+        public static void OlusturGuncelle()
+        {
+            // 1. Varsayılan MSSQL Bağlantısı için
+            using (var db = new SqlBaglantilari().Varsayilan())
+            {
+                // Schema sync has to come before seeding, because the inserts below need the
+                // tables and any newly added columns to exist already.
+                SqlSchemaManager.SyncAllModels(db); // Hem tabloyu yarat, hem de eksik sütun var mı kontrol et.
+                VarsayilanDegerleriAta(db);
+                // This runs after seeding, on BrineriaRepo rather than the db connection opened above.
+                _PendingSqlRunner();
+            }
+
+            // 2. SQLite Bağlantısı ve Eksik Sütun Kontrolü (PosAyarlar için)
+            using (var dbSqlite = new SqlBaglantilari().BaglantiSqlite())
+            {
+                // A) PosAyarlar Sütun Kontrolü (Eğer tablo varsa ama "TaksitSayisi" sütunu yoksa ekle)
+                if (!dbSqlite.DbMaintenance.IsAnyTable("PosAyarlar", false))
+                {
+                    // A freshly created table already has every current column, so the column
+                    // check below only matters for tables made by an older model.
+                    dbSqlite.CodeFirst.InitTables<PosAyarlar>(); // Yeni kurarken
+                }
+                else if (!dbSqlite.DbMaintenance.IsAnyColumn("PosAyarlar", "TaksitSayisi", true))
+                {
+                    // This adds a nullable INTEGER column, so existing PosAyarlar rows get no
+                    // value for TaksitSayisi.
+                    dbSqlite.DbMaintenance.AddColumn("PosAyarlar", new DbColumnInfo
+                    {
+                        DbColumnName = "TaksitSayisi",
+                        DataType = "INTEGER",
+                        IsIdentity = false,
+                        IsPrimarykey = false
+                    });
+                }
+
+                // B) TblConnection Bekçisi
+                if (!dbSqlite.DbMaintenance.IsAnyTable("TblConnection", false))
+                {
+                    dbSqlite.CodeFirst.InitTables<TblConnection>(); // Yeni kurarken
+                }
+                else if (!dbSqlite.DbMaintenance.IsAnyColumn("TblConnection", "ConnID", true))
+                {
+                    dbSqlite.DbMaintenance.AddColumn("TblConnection", new DbColumnInfo
+                    {
+                        DbColumnName = "ConnID",
+                        DataType = "INTEGER",
+                        IsIdentity = true,
+                        IsPrimarykey = true
+                    });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs PendingMigration.sql once, if it exists, then deletes it. Because of the delete,
+        /// the script runs at most once whether it succeeds or fails.
+        /// </summary>
+        private static void _PendingSqlRunner()
+        {
+            string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ayarlar", "PendingMigration.sql");
+
+            if (File.Exists(filePath))
+            {
+                string sql = File.ReadAllText(filePath);
+
+                // An empty file is not executed, but it is still deleted below.
+                if (!string.IsNullOrEmpty(sql))
+                {
+                    try
+                    {
+                        // The whole file is sent as one command batch. Any error is swallowed, so
+                        // a partly applied script still counts as done.
+                        BrineriaRepo.Ado.ExecuteCommand(sql);
+                    }
+                    catch
+                    {
+                        // MS SQL'de "Column already exists" gibi hatalar buraya düşebilir, sorun yok.
+                        // Log dosyası burada olmadığı için sessiz geçiyoruz.
+                    }
+                }
+
+                // İşlem bitince dosyayı sil
+                File.Delete(filePath);
+            }
+        }
+
+        /// <summary>
+        /// Seeds reference and default data. Each block inserts only when its check finds nothing,
+        /// so rows that already exist are never changed.
+        /// </summary>
+        public static void VarsayilanDegerleriAta(SqlSugarClient db)
+        {
+            // The firm, branch, cash box, warehouse and period are created only on a database with
+            // no firm at all. If any firm exists, none of these are added.
+            if (db.Queryable<FirmaTanimlari>().Count() == 0)
+            {
+                // The firm's identity is used by every row below, and the branch's identity is
+                // used by the cash box and warehouse, so this insert order must be kept.
+                int FirmaID = db.Insertable(new FirmaTanimlari
+                {
+                    FirmaAdi = "Genel",
+                    Adres = "",
+                    Durum = 1,
+                    Il = "",
+                    Ilce = "",
+                    Telefon = "",
+                    VergiDairesi = "",
+                    VergiNo = "",
+                    YetkiliAdi = ""
+                }).ExecuteReturnIdentity();
+
+                int SubeID = db.Insertable(new SubeTanimlari
+                {
+                    FirmaID = FirmaID,
+                    Durum = 1,
+                    SubeAdi = "Merkez Şube",
+                    SubeAdres = "",
+                    SubeTanimi = "Merkez Şube"
+                }).ExecuteReturnIdentity();
+
+                db.Insertable(new KasaTanimlari
+                {
+                    FirmaID = FirmaID,
+                    Durum = 1,
+                    KasaTanimi = "Merkez Şube",
+                    SubeID = SubeID,
+                    SubeTanimi = "Merkez Şube"
+                }).ExecuteCommand();
+
+                db.Insertable(new DepoTanimlari
+                {
+                    FirmaID = FirmaID,
+                    Durum = 1,
+                    DepoTanimi = "Merkez Şube",
+                    SubeID = SubeID,
+                    SubeTanimi = "Merkez Şube"
+                }).ExecuteCommand();
+
+                // The period covers the current calendar year: DonemAdi is the four-digit year as
+                // text, running from 1 January to 31 December of that year.
+                db.Insertable(new DonemTanimlari
+                {
+                    DonemAdi = DateTime.Now.Year.ToString(),
+                    Durum = 1,
+                    FirmaID = FirmaID,
+                    DonemBaslangic = new DateTime(DateTime.Now.Year, 1, 1),
+                    DonemBitis = new DateTime(DateTime.Now.Year, 12, 31)
+                }).ExecuteCommand();
+            }
+
+            // Runs for every firm, including firms created outside this method. The checks inside
+            // are per firm unless their Where clause says otherwise.
+            foreach (var firma in db.Queryable<FirmaTanimlari>().ToList())
+            {
+                if (db.Queryable<CariHesaplar>().Where(t => t.CariKodu == "PK").Count() == 0)
+                {
+                    db.Insertable(new CariHesaplar
+                    {
+                        FirmaID = firma.ID,
+                        FirmaOrtakCari = 1,
+                        VergiTcNo = "",
+                        CariKodu = "PK",
+                        CariAdi = "PERAKENDE SATIŞ",
+                        Il = "",
+                        Ilce = "",
+                        Durum = 1,
+                        CariFirmaTipi = "Teslim Alan",
+                        Adres = "",
+                        Adi = "",
+                        Soyadi = "",
+                        VergiDairesi = "",
+                    }).ExecuteCommand();
+                }
+
+                // StokGrubu "Petek" matches the group name seeded just below.
+                if (db.Queryable<StokKartlari>().Where(t => t.StokKodu == "P-KAGIT").Count() == 0)
+                {
+                    db.Insertable(new StokKartlari
+                    {
+                        FirmaID = firma.ID,
+                        Durum = 1,
+                        StokKodu = "P-KAGIT",
+                        StokAdi = "P-KAGIT",
+                        Birim = "ADET",
+                        FirmalarOrtakStok = 1,
+                        KDV = 0,
+                        KDVKisimID = 1,
+                        AlisKDV = 0,
+                        StokGrubu = "Petek",
+                    }).ExecuteCommand();
+                }
+
+                // The count is taken once, before either insert. If it were counted again after
+                // the first insert, "Hizmet" would be skipped because Petek would already exist.
+                var grupCount = db.Queryable<StokGruplari>().Where(t => t.FirmaID == firma.ID).Count();
+
+                if (grupCount == 0)
+                {
+                    db.Insertable(new StokGruplari
+                    {
+                        Durum = 1,
+                        FirmaID = firma.ID,
+                        GrupAdi = "Petek",
+                        FirmalarOrtakGrup = 1,
+                        PostaGorunur = false,
+                    }).ExecuteCommand();
+                }
+
+                if (grupCount == 0)
+                {
+                    db.Insertable(new StokGruplari
+                    {
+                        Durum = 1,
+                        FirmaID = firma.ID,
+                        GrupAdi = "Hizmet",
+                        FirmalarOrtakGrup = 1,
+                        PostaGorunur = true,
+                    }).ExecuteCommand();
+                }
+
+                // A firm with no banks gets the full list. Each bank row gets a Dokumanlar row
+                // whose DocID is that bank's new identity.
+                if (db.Queryable<BankaTanimlari>().Where(t => t.FirmaID == firma.ID).Count() == 0)
+                {
+                    // If the image file is missing, ResmiYukle returns null, so Dokuman is stored
+                    // as null and seeding carries on.
+                    int bankaNakit = db.Insertable(new BankaTanimlari { BankaAdi = "Nakit Kasa", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaNakit, Adi = "Nakit Kasa", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\NakitKasa.png") }).ExecuteCommand();
+
+                    int bankaVISA = db.Insertable(new BankaTanimlari { BankaAdi = "WORLDCard", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaVISA, Adi = "WORLDCard", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\worldCard.png") }).ExecuteCommand();
+
+                    int bankaMaster = db.Insertable(new BankaTanimlari { BankaAdi = "HALKKART", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaMaster, Adi = "HALKKART", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\HalkKart.png") }).ExecuteCommand();
+
+                    int yapikrediV = db.Insertable(new BankaTanimlari { BankaAdi = "ŞEKERCard", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = yapikrediV, Adi = "ŞEKERCard", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\sekerCard.png") }).ExecuteCommand();
+
+                    int akbankM = db.Insertable(new BankaTanimlari { BankaAdi = "TÜRKİYE EMEK BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = akbankM, Adi = "TÜRKİYE EMEK BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\TÜRKİYEEMEKBANKASI.png") }).ExecuteCommand();
+
+                    int garantibAMERIC = db.Insertable(new BankaTanimlari { BankaAdi = "ZİRAAT BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = garantibAMERIC, Adi = "ZİRAAT BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\ZIRAATBANKASI.png") }).ExecuteCommand();
+
+                    int isbank = db.Insertable(new BankaTanimlari { BankaAdi = "İŞ BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = isbank, Adi = "İŞ BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\ISBANKASI.png") }).ExecuteCommand();
+
+                    int HALKVISA = db.Insertable(new BankaTanimlari { BankaAdi = "HALKBANK", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = HALKVISA, Adi = "HALKBANK", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\HALKBANK.png") }).ExecuteCommand();
+
+                    int VAKIFBANK = db.Insertable(new BankaTanimlari { BankaAdi = "VAKIFBANK", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = VAKIFBANK, Adi = "VAKIFBANK", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\VAKIFBANK.png") }).ExecuteCommand();
+
+                    int BKM = db.Insertable(new BankaTanimlari { BankaAdi = "BKM", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = BKM, Adi = "BKM", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\BKM.png") }).ExecuteCommand();
+                }
+                else
+                {
+                    // A firm that already has banks gets only an active "Nakit Kasa" restored.
+                    // Other missing banks are not re-added.
+                    var bankaVarmi = db.Queryable<BankaTanimlari>().Where(t => t.BankaAdi == "Nakit Kasa" && t.Durum == 1 && t.FirmaID == firma.ID).First();
+                    if (bankaVarmi == null)
+                    {
+                        int bankaNakit = db.Insertable(new BankaTanimlari { BankaAdi = "Nakit Kasa", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                        db.Insertable(new Dokumanlar { DocID = bankaNakit, Adi = "Nakit Kasa", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\NakitKasa.png") }).ExecuteCommand();
+                    }
+                }
+
+                // Both branches above leave an active "Nakit Kasa" for this firm, so the First()
+                // lookups in this block and the card block find a row. This is why the bank block
+                // has to run before them.
+                if (db.Queryable<BankaPosTanimlari>().Where(t => t.FirmaID == firma.ID).Count() == 0)
+                {
+                    var bankam = db.Queryable<BankaTanimlari>().Where(t => t.BankaAdi == "Nakit Kasa" && t.Durum == 1 && t.FirmaID == firma.ID).First();
+                    // The POS definition reuses the cash bank's name and ID, so it stays tied to
+                    // that bank row.
+                    int BankaMasterPosA = db.Insertable(new BankaPosTanimlari
+                    {
+                        BankaAdi = bankam.BankaAdi,
+                        BankaID = bankam.ID,
+                        PosTanim = "Nakit Ödemeleri",
+                        SubeAdi = "Merkez Şube",
+                        Durum = 1,
+                        FirmaID = firma.ID
+                    }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = BankaMasterPosA, Adi = "Nakit Ödemeleri", Aciklama = "Nakit Ödemeleri", Dokuman = ResmiYukle(@"\posicon.png") }).ExecuteCommand();
+                }
+
+                if (db.Queryable<BankaKartTanimlari>().Where(t => t.FirmaID == firma.ID).Count() == 0)
+                {
+                    var bankaS = db.Queryable<BankaTanimlari>().Where(t => t.BankaAdi == "Nakit Kasa" && t.Durum == 1 && t.FirmaID == firma.ID).First();
+                    // HesapKesimGunu and SonOdemeGunu are stored as text day numbers, not
+                    // integers.
+                    int BankaMasterKartA = db.Insertable(new BankaKartTanimlari
+                    {
+                        BankaAdi = bankaS.BankaAdi,
+                        BankaID = bankaS.ID,
+                        KartTanimi = "HALKKART",
+                        KartSahibi = "Deneme Ticaret Ltd.",
+                        HesapKesimGunu = "0",
+                        SonOdemeGunu = "24",
+                        Durum = 1,
+                        FirmaID = firma.ID
+                    }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = BankaMasterKartA, Adi = "HALKKART", Aciklama = "HALKKART", Dokuman = ResmiYukle(@"\kk.png") }).ExecuteCommand();
+                }
+                // Meal cards are inserted with Durum = 0, unlike every other seeded row, which
+                // uses 1.
+                if (db.Queryable<YemekKartTanimlari>().Where(t => t.FirmaID == firma.ID).Count() == 0)
+                {
+                    int yemek = db.Insertable(new YemekKartTanimlari
+                    {
+                        KartTanimi = "SODEXO YEMEK KART",
+                        Durum = 0,
+                        FirmaID = firma.ID
+                    }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = yemek, Adi = "SODEXO YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\belgenetyemek.png") }).ExecuteCommand();
+
+                    int yemek1 = db.Insertable(new YemekKartTanimlari
+                    {
+                        KartTanimi = "SETCARD YEMEK KART",
+                        Durum = 0,
+                        FirmaID = firma.ID
+                    }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = yemek1, Adi = "SETCARD YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\mealcard.png") }).ExecuteCommand();
+
+                    int yemek2 = db.Insertable(new YemekKartTanimlari
+                    {
+                        KartTanimi = "MULTINET YEMEK KART",
+                        Durum = 0,
+                        FirmaID = firma.ID
+                    }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = yemek2, Adi = "MULTINET YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\multinet.png") }).ExecuteCommand();
+
+                    int yemek3 = db.Insertable(new YemekKartTanimlari
+                    {
+                        KartTanimi = "EDENRED YEMEK KART",
+                        Durum = 0,
+                        FirmaID = firma.ID
+                    }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = yemek3, Adi = "EDENRED YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\edenred.png") }).ExecuteCommand();
+
+                    int yemek4 = db.Insertable(new YemekKartTanimlari
+                    {
+                        KartTanimi = "TICKET YEMEK KART",
+                        Durum = 0,
+                        FirmaID = firma.ID
+                    }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = yemek4, Adi = "TICKET YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\ticket.png") }).ExecuteCommand();
+                }
+            }
+
+            // These users are created only when there are no users at all. Every field, including
+            // the name and CariID, goes through GuvenliSifreleme.Sifrele before it is stored, so
+            // whatever reads or compares them has to work with that form.
+            if (db.Queryable<Kullanicilar>().Count() == 0)
+            {
+                db.Insertable(new Kullanicilar
+                {
+                    AdiSoyadi = GuvenliSifreleme.Sifrele("DENEME"),
+                    Durum = 1,
+                    KullaniciAdi = GuvenliSifreleme.Sifrele("DENEME"),
+                    Sifre = GuvenliSifreleme.Sifrele("0"),
+                    CariID = GuvenliSifreleme.Sifrele("0")
+                }).ExecuteCommand();
+
+                db.Insertable(new Kullanicilar
+                {
+                    AdiSoyadi = GuvenliSifreleme.Sifrele("SYSTEM"),
+                    Durum = 1,
+                    KullaniciAdi = GuvenliSifreleme.Sifrele("SYSTEM"),
+                    Sifre = GuvenliSifreleme.Sifrele("<SYSTEM_PASSWORD>"),
+                    CariID = GuvenliSifreleme.Sifrele("0")
+                }).ExecuteCommand();
+            }
+
+            // Provinces and districts are checked separately, so an empty district table is
+            // refilled even if provinces exist.
+            if (db.Queryable<iLler>().Count() == 0)
+            {
+                // The embedded JSON has to match the iLler shape. A field name that doesn't match
+                // deserializes to its default value, not an error.
+                var iller = JsonConvert.DeserializeObject<List<iLler>>(GomuluVeriler.IllerJson().ToString());
+                db.Insertable(iller).ExecuteCommand();
+            }
+
+            if (db.Queryable<iLceler>().Count() == 0)
+            {
+                var ilce = JsonConvert.DeserializeObject<List<iLceler>>(GomuluVeriler.IlcelerJson().ToString());
+                db.Insertable(ilce).ExecuteCommand();
+            }
+
+            if (db.Queryable<FirmaTipleri>().Count() == 0)
+            {
+                db.Insertable(new FirmaTipleri { Aciklama = "Alıcı" }).ExecuteCommand();
+                db.Insertable(new FirmaTipleri { Aciklama = "Tedarikçi" }).ExecuteCommand();
+                db.Insertable(new FirmaTipleri { Aciklama = "Hem Alıcı Hem Tedarikçi" }).ExecuteCommand();
+                db.Insertable(new FirmaTipleri { Aciklama = "Teslim Alan" }).ExecuteCommand();
+            }
+
+            if (db.Queryable<BirimTanimlari>().Count() == 0)
+            {
+                // UBL holds the UN/ECE unit code used in electronic documents, for example ADET
+                // becomes EA and KİLOGRAM becomes KGM. Change the name and code together.
+                db.Insertable(new BirimTanimlari { BirimAdi = "ADET", Durum = 1, UBL = "EA" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "KİLOGRAM", Durum = 1, UBL = "KGM" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "METRE", Durum = 1, UBL = "MTR" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "LİTRE", Durum = 1, UBL = "LTR" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "GRAM", Durum = 1, UBL = "GRM" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "SAATLİK", Durum = 1, UBL = "H87" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "AYLIK", Durum = 1, UBL = "MON" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "YILLIK", Durum = 1, UBL = "ANN" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "KKUTU", Durum = 1, UBL = "BX" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "TAKIM", Durum = 1, UBL = "SET" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "TON", Durum = 1, UBL = "TNE" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "MİLİLİTRE", Durum = 1, UBL = "MLT" }).ExecuteCommand();
+                db.Insertable(new BirimTanimlari { BirimAdi = "MİLİGRAM", Durum = 1, UBL = "MGM" }).ExecuteCommand();
+            }
+            // The scale code rows are seeded only when the table is empty. Existing rows are never
+            // corrected here.
+            if (db.Queryable<TeraziKodTanim>().Count() == 0)
+            {
+                db.Insertable(new TeraziKodTanim { Kod = 21, Barkod = 5, Kg = 5, Gr = 0 }).ExecuteCommand();
+                db.Insertable(new TeraziKodTanim { Kod = 27, Barkod = 5, Kg = 2, Gr = 3 }).ExecuteCommand();
+                db.Insertable(new TeraziKodTanim { Kod = 28, Barkod = 5, Kg = 2, Gr = 3 }).ExecuteCommand();
+                db.Insertable(new TeraziKodTanim { Kod = 29, Barkod = 5, Kg = 2, Gr = 3 }).ExecuteCommand();
+            }
+            if (db.Queryable<KdvDepartman>().Count() == 0)
+            {
+                // Departman is "%" followed by Oran, so Oran 10 gives "%10". Sira gives the order
+                // 1 to 4. Keep all three in step when adding a rate.
+                db.Insertable(new KdvDepartman { Departman = "%0", Oran = 0, Sira = 1 }).ExecuteCommand();
+                db.Insertable(new KdvDepartman { Departman = "%1", Oran = 1, Sira = 2 }).ExecuteCommand();
+                db.Insertable(new KdvDepartman { Departman = "%10", Oran = 10, Sira = 3 }).ExecuteCommand();
+                db.Insertable(new KdvDepartman { Departman = "%20", Oran = 20, Sira = 4 }).ExecuteCommand();
+            }
+        }
+
+        /// <summary>
+        /// Returns null rather than throwing when the file is absent. Callers store that null
+        /// directly as the document body.
+        /// </summary>
+        public static byte[] ResmiYukle(string dosyaYolu)
+        {
+            if (!File.Exists(dosyaYolu))
+            {
+                return null;
+            }
+            return File.ReadAllBytes(dosyaYolu);
+        }
+    }
+}

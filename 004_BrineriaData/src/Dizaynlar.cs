@@ -1,0 +1,29 @@
+using Brineria.Data.Araclar;
+using SqlSugar;
+
+namespace Brineria.Data
+{
+    /// <summary>
+    /// Stored print layout, kept as XML per user and module.
+    /// </summary>
+    public class Dizaynlar : BaseModel
+    {
+        string _Ad;
+        [SugarColumn(Length = 50, IsNullable = true)]
+        public string Ad { get => _Ad; set => _Ad = value; }
+
+        int _KullaniciID;
+        public int KullaniciID { get => _KullaniciID; set => _KullaniciID = value; }
+
+        /// <summary>
+        /// No length given, so the column is left at the default SqlSugar size for large layout
+        /// text.
+        /// </summary>
+        string _XmlDizayn;
+        public string XmlDizayn { get => _XmlDizayn; set => _XmlDizayn = value; }
+
+        string _Modul;
+        [SugarColumn(Length = 50, IsNullable = true)]
+        public string Modul { get => _Modul; set => _Modul = value; }
+    }
+}

@@ -1,0 +1,94 @@
+using Brineria.Data.Brineria;
+using System.Linq;
+
+namespace Brineria.Data.Ekstre
+{
+    /// <summary>
+    /// Saves an order or quote header and its lines inside one database transaction.
+    /// </summary>
+    public class SiparisTeklifService
+    {
+        public SiparisTeklifService() { }
+
+        private static readonly SiparisTeklifService _instance = new SiparisTeklifService();
+
+        public static SiparisTeklifService Current
+        {
+            get { return _instance; }
+        }
+        /// <summary>
+        /// Returns false after rolling back on any failure, and the exception is not rethrown. IDs
+        /// already written into belge stay set after a rollback.
+        /// </summary>
+        public bool Kaydet(SiparisTeklifBilgi belge)
+        {
+            try
+            {
+                BrineriaRepo.Db.BeginTran();
+                if (belge.siparis.ID == 0)
+                {
+                    belge.siparis.ID = BrineriaRepo.SiparisTeklif.Insert(belge.siparis);
+                    // On a new document, only lines with BelgeID 0 are inserted.
+                    foreach (var item in belge.siparisHareket.Where(n => n.BelgeID == 0))
+                    {
+                        var hareket = YeniOlustur(item, belge.siparis);
+                        item.ID = BrineriaRepo.SiparisTeklifHareket.Insert(hareket);
+                    }
+                }
+                else
+                {
+                    BrineriaRepo.SiparisTeklif.Update(belge.siparis, n => n.ID == belge.siparis.ID);
+
+
+                    // Stored lines that no submitted line matches by ID are deleted after the
+                    // loop.
+                    var tumHareketler = BrineriaRepo.SiparisTeklifHareket.Where(n => n.BelgeID == belge.siparis.ID)
+                        .ToList();
+                    // Submitted lines with BelgeID 0 are skipped here, so they are neither
+                    // inserted nor kept.
+                    foreach (var item in belge.siparisHareket.Where(n => n.BelgeID > 0))
+                    {
+                        var hareket = YeniOlustur(item, belge.siparis);
+                        if (item.ID == 0)
+                            item.ID = BrineriaRepo.SiparisTeklifHareket.Insert(hareket);
+                        else
+                            BrineriaRepo.SiparisTeklifHareket.Update(hareket, n => n.ID == item.ID);
+                        tumHareketler.RemoveAll(n => n.ID == item.ID);
+                    }
+                    tumHareketler.ForEach(n => BrineriaRepo.SiparisTeklifHareket.Delete(n.ID));
+                }
+                BrineriaRepo.Db.CommitTran();
+
+                return true;
+            }
+            catch
+            {
+
+                BrineriaRepo.Db.RollbackTran();
+                return false;
+            }
+        }
+
+        private SiparisTeklifHareketleri YeniOlustur(SiparisTeklifHareketleri s, SiparisTeklif f)
+        {
+            var belgeTuru = BelgeTurleri.GetByAd(f.BelgeTuru);
+            // A line keeps an amount on one side only: HIZMET documents zero Giren, and all others
+            // zero Cikan.
+            if (belgeTuru.Kategori == SatisTurleri.HIZMET)
+                s.Giren = 0.00M;
+            else
+                s.Cikan = 0.00M;
+
+            s.BelgeTuru = f.BelgeTuru;
+            s.Tarih = f.Tarih;
+            s.Saat = f.Saat;
+            s.SatisSekli = belgeTuru.Kategori;
+            s.VadeTarihi = f.VadeTarih;
+            // This changes the passed line itself, and the same object is what gets inserted or
+            // updated.
+            s.BelgeID = f.ID;
+
+            return s;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Brineria.Data.Araclar;
+using SqlSugar;
+
+namespace Brineria.Data
+{
+    /// <summary>
+    /// Free-text note stored per user and company.
+    /// </summary>
+    public class Notlar : BaseModel, IBaseModel
+    {
+        private string alinannot;
+        private int kimsisid;
+        private int firmaid;
+        public Notlar()
+        { }
+
+        /// <summary>
+        /// Column limited to 255 characters, and null is allowed.
+        /// </summary>
+        [SugarColumn(Length = 255, IsNullable = true)]
+        public string AlinanNot { get => alinannot; set => alinannot = value; }
+
+        public int KullaniciID { get => kimsisid; set => kimsisid = value; }
+        public int FirmaID { get => firmaid; set => firmaid = value; }
+
+  
+    }
+}

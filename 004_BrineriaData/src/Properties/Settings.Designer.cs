@@ -1,0 +1,17 @@
+namespace Brineria.Data.Properties;
+
+[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.14.0.0")]
+internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+{
+#pragma warning disable CA2211 // Non-constant fields should not be visible
+    static Settings defaultInstance = ((Settings)(global::System.Configuration.SettingsBase.Synchronized(new Settings())));
+
+    public static Settings Default
+    {
+        get
+        {
+            return defaultInstance;
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using Brineria.Data.Araclar;
+using SqlSugar;
+
+namespace Brineria.Data
+{
+    /// <summary>
+    /// Builds SqlSugar clients for SQLite, PostgreSQL and SQL Server. PostgreSQL and SQL Server
+    /// settings are read from the GirisBilgileri table of the local SQLite file.
+    /// </summary>
+    public class SqlBaglantilari
+    {
+        bool LogTut = false;
+        /// <summary>
+        /// The local SQLite file Brineria.db sits in the application base directory and holds the
+        /// stored connection settings.
+        /// </summary>
+        string Baglanti = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "\\Brineria.db";
+
+        public SqlBaglantilari()
+        {
+            // The logging flag is read once per instance, so a later settings change does not
+            // affect clients from an existing instance.
+            LogTut = GirisKaydet();
+        }
+
+        /// <summary>
+        /// Uygulama genel client nesnesi
+        /// </summary>
+        public SqlSugarClient Varsayilan(string con = null)
+        {
+            // The default client is PostgreSQL. A null or empty con falls back to the stored
+            // "BrineriaUygulama" settings.
+            return BaglantiPostgreSQL(con);
+        }
+
+        /// <summary>
+        /// SQLite bağlantı client nesnesi
+        /// </summary>
+        public SqlSugarClient BaglantiSqlite()
+        {
+            SqlSugarClient db = new SqlSugarClient(new ConnectionConfig
+            {
+                ConnectionString = Baglanti,
+                DbType = SqlSugar.DbType.Sqlite,
+                InitKeyType = InitKeyType.Attribute,
+                IsAutoCloseConnection = true,
+                LanguageType = LanguageType.English,
+            });
+
+            if (LogTut)
+            {
+                //Bağlantıları tut
+                db.Aop.OnLogExecuting = (sql, pars) =>
+                {
+                };
+            }
+
+            return db;
+        }
+
+        public SqlSugarClient BaglantiPostgreSQL(string con = null)
+        {
+            // A null or empty con builds the connection string from the stored "BrineriaUygulama" row.
+            SqlSugarClient db = new SqlSugarClient(new ConnectionConfig
+            {
+                ConnectionString = String.IsNullOrEmpty(con) ? GetSifreliSqlBaglantiAdresi("BrineriaUygulama") : con,
+                DbType = SqlSugar.DbType.PostgreSQL,
+                InitKeyType = InitKeyType.Attribute,
+                IsAutoCloseConnection = true,
+                MoreSettings = new ConnMoreSettings()
+                {
+                    PgSqlIsAutoToLower = false,
+                    PgSqlIsAutoToLowerCodeFirst = false,
+                    EnableILike = true
+                }
+            });
+
+            if (LogTut)
+            {
+                //Bağlantıları tut
+                db.Aop.OnLogExecuting = (sql, pars) =>
+                {
+                };
+            }
+
+            return db;
+        }
+
+        /// <summary>
+        /// PostgreSQL bağlantı client nesnesi
+        /// </summary>
+        public SqlSugarClient BaglantiPostgrePublic(string con = null)
+        {
+            // Uses the same stored row as BaglantiPostgreSQL, but passes "public" as p, which
+            // takes the place of the stored password.
+            SqlSugarClient db = new SqlSugarClient(new ConnectionConfig
+            {
+                ConnectionString = String.IsNullOrEmpty(con) ? GetSifreliSqlBaglantiAdresi("BrineriaUygulama", "public") : con,
+                DbType = SqlSugar.DbType.PostgreSQL,
+                InitKeyType = InitKeyType.Attribute,
+                IsAutoCloseConnection = true,
+                MoreSettings = new ConnMoreSettings()
+                {
+                    PgSqlIsAutoToLower = false,
+                    PgSqlIsAutoToLowerCodeFirst = false,
+                    EnableILike = true
+                }
+            });
+
+            return db;
+        }
+
+        /// <summary>
+        /// SQLServer bağlantı client nesnesi
+        /// </summary>
+        public SqlSugarClient BaglantiSqlServer(string con = null)
+        {
+            // SQL Server settings live under a separate name, "BrineriaUygulamaSQLServer", and get the
+            // Data Source / USER ID string format.
+            SqlSugarClient db = new SqlSugarClient(new ConnectionConfig
+            {
+                ConnectionString = String.IsNullOrEmpty(con) ? GetSifreliSqlBaglantiAdresi("BrineriaUygulamaSQLServer") : con,
+                DbType = SqlSugar.DbType.SqlServer,
+                InitKeyType = InitKeyType.Attribute,
+                IsAutoCloseConnection = true,
+                LanguageType = LanguageType.English,
+            });
+            if (LogTut)
+            {
+                //Bağlantıları tut
+                db.Aop.OnLogExecuting = (sql, pars) =>
+                {
+                };
+            }
+
+            return db;
+        }
+
+        /// <summary>
+        /// Şifreli Connection String verir.
+        /// </summary>
+        private string GetSifreliSqlBaglantiAdresi(string baglantiAdi, string p = null)
+        {
+            // Any failure returns an empty string, including a missing file, no matching row or a
+            // decryption error. The client is then built with an empty connection string.
+            try
+            {
+                using (SqlSugarClient db = BaglantiSqlite())
+                {
+                    // Only the first row is used. With no rows, Rows[0] throws and the catch
+                    // returns an empty string.
+                    var dr = db.Ado.GetDataTable("SELECT *FROM GirisBilgileri WHERE Baglanti=@Baglanti", new SugarParameter("@Baglanti", baglantiAdi));
+                    if (dr != null)
+                    {
+                        // Only "BrineriaUygulama" gets the Server/Database/Username format. Every
+                        // other name gets the Data Source format with no database name.
+                        if (baglantiAdi == "BrineriaUygulama")
+                        {
+                            // Each stored field is decrypted on its own. A given p is used as the
+                            // password as it stands, without decryption.
+                            var sifre = String.IsNullOrEmpty(p) ?
+                                GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sifre"].ToString()) : p;
+                            return "Server=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) +
+                                ";Database=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["VeritabaniAdi"].ToString()) +
+                                ";Username=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) +
+                                ";Port=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString()) +
+                                ";Password=" + sifre + ";";
+                        }
+                        else
+                        {
+                            return "Data Source=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) +
+                                ";PASSWORD=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sifre"].ToString()) +
+                                ";USER ID=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) +
+                                ";Port=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString()) + ";";
+                        }
+                    }
+                    else
+                        return String.Empty;
+                }
+            }
+            catch { return String.Empty; }
+        }
+
+        /// <summary>
+        /// The logging flag comes from GirisBilgileri.Yukle().
+        /// </summary>
+        private bool GirisKaydet()
+        {
+            var deger = GirisBilgileri.Yukle();
+            return deger.LogTutma;
+        } 
+    }
+}
