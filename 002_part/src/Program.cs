@@ -16,6 +16,11 @@ public sealed partial class PipeServer
     /// </summary>
     private readonly uint _cmdTimeoutMs = 5000;
 
+    /// <summary>
+    /// The register, kept across requests: ox.ConnectDevice opens it for the sales after it.
+    /// </summary>
+    internal InposEcr _ecr = new();
+
     public PipeServer() { }
 
     /// <summary>
@@ -121,5 +126,76 @@ public sealed partial class PipeServer
         // The reply is a single digit, never the command result itself.
         var responseJson = res ? "1" : "0";
         await writer.WriteLineAsync(responseJson);
+    }
+
+    /// <summary>
+    /// Payload: ConnectionSettings.
+    /// </summary>
+    private async Task<bool> ConnectDevice(JsonDocument doc)
+    {
+        var settings = JsonSerializer.Deserialize<ConnectionSettings>(
+            doc.Deserialize<PipeCommand>().Payload);
+        var error = _ecr.Connect(settings.ApplicationNo, settings.CihazSicilNo, settings.TcpIp,
+            settings.Port, settings.Timeout);
+        await new ReceiptLogger().LogAsync(
+            $"ConnectDevice {settings.CihazSicilNo} {settings.TcpIp}:{settings.Port} {error}");
+        return error == InposExtError.Inpos_Ok;
+    }
+
+    /// <summary>
+    /// Payload: {"Urunler":[SaleItem],"Odemeler":[PaymentEntry],"Fatura":InvoiceInfo}; the whole
+    /// receipt in one command, closed as an invoice when Fatura is given.
+    /// </summary>
+    private Task<bool> ECRSale(JsonDocument doc)
+    {
+        var payload = doc.Deserialize<PipeCommand>().Payload;
+        var sale = JsonNode.Parse(payload);
+        return RunSlip("ox.Sale", payload, sale["Urunler"].Deserialize<List<SaleItem>>(),
+            sale["Odemeler"].Deserialize<List<PaymentEntry>>(), sale["Fatura"]?.Deserialize<InvoiceInfo>());
+    }
+
+    /// <summary>
+    /// Payload: [PaymentEntry]; a collection of the payments, with no items.
+    /// </summary>
+    private Task<bool> Boa(JsonDocument doc)
+    {
+        var payload = doc.Deserialize<PipeCommand>().Payload;
+        return RunSlip("ox.PaymentAction", payload, [],
+            JsonSerializer.Deserialize<List<PaymentEntry>>(payload), null);
+    }
+
+    /// <summary>
+    /// Runs one receipt on the register and writes it to the payment log. A unit not in UnitMap
+    /// throws before the receipt opens; a refused step cancels the open receipt.
+    /// </summary>
+    private async Task<bool> RunSlip(string title, string payload, List<SaleItem> items,
+        List<PaymentEntry> payments, InvoiceInfo invoice)
+    {
+        var watch = System.Diagnostics.Stopwatch.StartNew();
+        var units = items.Select(i => UnitMap[i.Birim]).ToList();
+
+        var error = _ecr.StartSlip();
+        foreach (var (item, unit) in items.Zip(units))
+            if (error == InposExtError.Inpos_Ok)
+                error = _ecr.AddItem(item.Aciklama, item.Fiyat, item.Miktar, unit, item.DepartmanNo,
+                    item.IndirimOrani, item.IndirimTutari);
+        foreach (var payment in payments)
+            if (error == InposExtError.Inpos_Ok)
+                error = _ecr.AddPayment(payment.OdemeTipi, payment.Tutar, payment.Taksit);
+        if (error == InposExtError.Inpos_Ok)
+            error = _ecr.CloseSlip(invoice?.FaturaTip, invoice?.TcVknNo, invoice?.BelgeNo);
+
+        var result = new TransactionResult
+        {
+            Durum = error == InposExtError.Inpos_Ok,
+            EcrState = (int)_ecr.EcrState,
+            ExtError = (int)error,
+            HataDetay = _ecr.ErrorDetail.ToString()
+        };
+        if (_ecr.EcrState == InposEcrState.Inpos_Ecr_SlipRunning) _ecr.CancelSlip();
+
+        await new ReceiptLogger().PaymentLog(title, result.Durum, watch.Elapsed, payload,
+            JsonSerializer.Serialize(result));
+        return result.Durum;
     }
 }

@@ -14,7 +14,7 @@ namespace Brineria.Data
     /// </summary>
     [SugarIndex("idx_stok_kodu", nameof(StokKartlari.StokKodu), OrderByType.Asc)]
     [SugarIndex("idx_stok_adi", nameof(StokKartlari.StokAdi), OrderByType.Asc)]
-    public class StokKartlari : Brineria.Data.Araclar.BaseModel, IBaseModel
+    public class StokKartlari : Araclar.BaseModel, IBaseModel
     {
         /// <summary>
         /// Every persisted record of this class is tied to a firm through this ID.
@@ -857,7 +857,7 @@ namespace Brineria.Data
     /// <summary>
     /// A branch record belonging to one firm through FirmaID.
     /// </summary>
-    public class SubeTanimlari : Brineria.Data.Araclar.BaseModel, IBaseModel
+    public class SubeTanimlari : Araclar.BaseModel, IBaseModel
     {
         private int _FirmaID;
 
@@ -929,6 +929,7 @@ namespace Brineria.Data
     {
         public static readonly TanimTuruInfo ALIS_FATURASI = new TanimTuruInfo
         {
+            Kategori = "ALIS",
             Ad = "Alış Faturası",
             BelgeMi = true,
             Uzunluk = 9,
@@ -937,6 +938,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo SATIS_FATURASI = new TanimTuruInfo
         {
+            Kategori = "SATIS",
             Ad = "Satış Faturası",
             BelgeMi = true,
             Uzunluk = 9,
@@ -945,6 +947,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo E_ARSIV = new TanimTuruInfo
         {
+            Kategori = "SATIS",
             Ad = "E-Arşiv",
             BelgeMi = true,
             Uzunluk = 9,
@@ -953,6 +956,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo E_FATURA = new TanimTuruInfo
         {
+            Kategori = "SATIS",
             Ad = "E-Fatura",
             BelgeMi = true,
             Uzunluk = 9,
@@ -961,6 +965,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo POS = new TanimTuruInfo
         {
+            Kategori = "SATIS",
             Ad = "Perakende Satış Faturası",
             BelgeMi = true,
             Uzunluk = 9,
@@ -997,6 +1002,8 @@ namespace Brineria.Data
         /// </summary>
         public static readonly TanimTuruInfo POS_IADE = new TanimTuruInfo
         {
+            Kategori = "SATIS",
+            Iade = true,
             Ad = "POS İade Faturası",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1024,6 +1031,8 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo ALISTAN_IADE_FATURASI = new TanimTuruInfo
         {
+            Kategori = "ALIS",
+            Iade = true,
             Ad = "Alıştan İade Faturası",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1032,6 +1041,8 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo SATISTAN_IADE_FATURASI = new TanimTuruInfo
         {
+            Kategori = "SATIS",
+            Iade = true,
             Ad = "Satıştan İade Faturası",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1051,6 +1062,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo ALINAN_SIPARIS = new TanimTuruInfo
         {
+            Kategori = "SATIS",
             Ad = "Alınan Sipariş",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1059,6 +1071,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo VERILEN_SIPARIS = new TanimTuruInfo
         {
+            Kategori = "ALIS",
             Ad = "Verilen Sipariş",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1067,6 +1080,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo ALINAN_TEKLIF = new TanimTuruInfo
         {
+            Kategori = "ALIS",
             Ad = "Alınan Teklif",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1075,6 +1089,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo VERILEN_TEKLIF = new TanimTuruInfo
         {
+            Kategori = "SATIS",
             Ad = "Verilen Teklif",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1140,6 +1155,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo ALIS_IRSALIYESI = new TanimTuruInfo
         {
+            Kategori = "ALIS",
             Ad = "Alış İrsaliyesi",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1148,6 +1164,7 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo SATIS_IRSALIYESI = new TanimTuruInfo
         {
+            Kategori = "SATIS",
             Ad = "Satış İrsaliyesi",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1156,6 +1173,8 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo ALISTAN_IADE_IRSALIYESI = new TanimTuruInfo
         {
+            Kategori = "ALIS",
+            Iade = true,
             Ad = "Alıştan İade İrsaliyesi",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1164,6 +1183,8 @@ namespace Brineria.Data
 
         public static readonly TanimTuruInfo SATISTAN_IADE_IRSALIYESI = new TanimTuruInfo
         {
+            Kategori = "SATIS",
+            Iade = true,
             Ad = "Satıştan İade İrsaliyesi",
             BelgeMi = true,
             Uzunluk = 9,
@@ -1203,6 +1224,11 @@ namespace Brineria.Data
         public static readonly List<TanimTuruInfo> TumTanimTurleri = (from field in typeof(TanimTurleri).GetFields(BindingFlags.Static | BindingFlags.Public)
                                                                           where field.FieldType == typeof(TanimTuruInfo)
                                                                           select (TanimTuruInfo)field.GetValue(null)).ToList();
+
+        /// <summary>
+        /// The type with this display name, or null.
+        /// </summary>
+        public static TanimTuruInfo GetByAd(string ad) => TumTanimTurleri.FirstOrDefault(t => t.Ad == ad);
     }
 
     /// <summary>
@@ -1269,6 +1295,16 @@ namespace Brineria.Data
                 _DefaultOnEk = value;
             }
         }
+
+        /// <summary>
+        /// "SATIS" or "ALIS" for the documents that move stock that way; empty for the others.
+        /// </summary>
+        public string Kategori { get; set; } = string.Empty;
+
+        /// <summary>
+        /// True for the return documents.
+        /// </summary>
+        public bool Iade { get; set; }
     }
 
     /// <summary>
@@ -1417,7 +1453,7 @@ namespace Brineria.Data
     /// One dated price entry for a stock card, linked through StokID and FirmaID, with the unit it
     /// applies to.
     /// </summary>
-    public class UrunFiyatTablosu : Brineria.Data.Araclar.BaseModel, IBaseModel
+    public class UrunFiyatTablosu : Araclar.BaseModel, IBaseModel
     {
         private decimal _Fiyat1;
 

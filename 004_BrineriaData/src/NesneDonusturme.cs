@@ -7,7 +7,7 @@ namespace Brineria.Data
         /// Copies the identity and quantity of an invoice line onto a stock card. bt is accepted
         /// but not read.
         /// </summary>
-        public static StokKartlari FatHarStokKart(FaturaHareketleri gveri, BelgeTuruInfo bt)
+        public static StokKartlari FatHarStokKart(FaturaHareketleri gveri, TanimTuruInfo bt)
         {
             return new StokKartlari()
             {
@@ -26,7 +26,7 @@ namespace Brineria.Data
         /// <summary>
         /// Same as FatHarStokKart but for a warehouse-transfer line. bt is accepted but not read.
         /// </summary>
-        public static StokKartlari DepoTransHarStokKart(DepoTransferHareketleri gveri, BelgeTuruInfo bt)
+        public static StokKartlari DepoTransHarStokKart(DepoTransferHareketleri gveri, TanimTuruInfo bt)
         {
             return new StokKartlari()
             {
@@ -158,7 +158,7 @@ namespace Brineria.Data
         /// barcode, multiplier and price come from _ArananBirim when one is set. Currency is fixed
         /// to TL at rate 1.
         /// </summary>
-        public static FaturaHareketleri StokKartFatHareket(StokKartlari gveri, BelgeBilgi belge, GenelBilgi genel, BelgeTuruInfo bt, decimal Miktar)
+        public static FaturaHareketleri StokKartFatHareket(StokKartlari gveri, BelgeBilgi belge, GenelBilgi genel, TanimTuruInfo bt, decimal Miktar)
         {
 
             FaturaHareketleri fatHar = new FaturaHareketleri();
@@ -365,7 +365,7 @@ namespace Brineria.Data
         /// Builds an order or offer line. Unlike the invoice version, it ignores _ArananBirim and
         /// never sets BirimAdet.
         /// </summary>
-        public static Brineria.SiparisTeklifHareketleri StokKartSipTekHareket(StokKartlari gveri, SiparisTeklifBilgi belge, GenelBilgi genel, BelgeTuruInfo bt, decimal Miktar)
+        public static Brineria.SiparisTeklifHareketleri StokKartSipTekHareket(StokKartlari gveri, SiparisTeklifBilgi belge, GenelBilgi genel, TanimTuruInfo bt, decimal Miktar)
         {
 
             Brineria.SiparisTeklifHareketleri fatHar = new Brineria.SiparisTeklifHareketleri();

@@ -14,7 +14,7 @@ namespace Brineria.Data
         /// The local SQLite file Brineria.db sits in the application base directory and holds the
         /// stored connection settings.
         /// </summary>
-        string Baglanti = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "\\Brineria.db";
+        internal static readonly string Baglanti = "Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Brineria.db");
 
         public SqlBaglantilari()
         {

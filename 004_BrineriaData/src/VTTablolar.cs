@@ -806,7 +806,7 @@ namespace Brineria.Data
     {
         private string _Aciklama;
 
-        [SugarColumn(Length = 20, IsNullable = true)]
+        [SugarColumn(Length = 30, IsNullable = true)]
         public string Aciklama
         {
             get { return _Aciklama; }

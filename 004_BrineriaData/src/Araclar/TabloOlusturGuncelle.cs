@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Brineria.Data;
 using Brineria.Data.Ayarlar;
@@ -11,7 +10,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Windows.Forms;
 
 
 namespace Brineria.Data.Araclar
@@ -34,7 +32,7 @@ namespace Brineria.Data.Araclar
             {
                 // Schema sync has to come before seeding, because the inserts below need the
                 // tables and any newly added columns to exist already.
-                SqlSchemaManager.SyncAllModels(db); // Hem tabloyu yarat, hem de eksik sütun var mı kontrol et.
+                SqlCreateScriptGenerator.SyncAllModels(db); // Hem tabloyu yarat, hem de eksik sütun var mı kontrol et.
                 VarsayilanDegerleriAta(db);
                 // This runs after seeding, on BrineriaRepo rather than the db connection opened above.
                 _PendingSqlRunner();

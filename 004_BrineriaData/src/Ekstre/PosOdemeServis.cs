@@ -16,13 +16,13 @@ namespace Brineria.Data.Ekstre
         /// </summary>
         public static void Senkronize(BelgeBilgi belge)
         {
-            if ((belge.fatura.BelgeTuru == BelgeTurleri.POS.Ad) || (belge.fatura.BelgeTuru == BelgeTurleri.POS_IADE.Ad))
+            if ((belge.fatura.BelgeTuru == TanimTurleri.POS.Ad) || (belge.fatura.BelgeTuru == TanimTurleri.POS_IADE.Ad))
             {
 
                 // A POS sale is booked as POSTAHSILAT and a POS refund as POSODEME. The initial
                 // value is overwritten on both branches.
                 var islemTuru = IslemTurleri.POSTAHSILAT;
-                if (belge.fatura.BelgeTuru == BelgeTurleri.POS.Ad)
+                if (belge.fatura.BelgeTuru == TanimTurleri.POS.Ad)
                     islemTuru = IslemTurleri.POSTAHSILAT;
                 else
                     islemTuru = IslemTurleri.POSODEME;

@@ -71,7 +71,7 @@ namespace Brineria.Data.Ekstre
 
         private SiparisTeklifHareketleri YeniOlustur(SiparisTeklifHareketleri s, SiparisTeklif f)
         {
-            var belgeTuru = BelgeTurleri.GetByAd(f.BelgeTuru);
+            var belgeTuru = TanimTurleri.GetByAd(f.BelgeTuru);
             // A line keeps an amount on one side only: HIZMET documents zero Giren, and all others
             // zero Cikan.
             if (belgeTuru.Kategori == SatisTurleri.HIZMET)

@@ -1,9 +1,5 @@
-using SqlSugarInfo;
 using System.Collections.Concurrent;
 using System.Data;
-using System.Windows.Forms;
-using static Brineria.Data.Ekstre.Etiketleme;
-using static Brineria.Data.Stokkart.StokFisleri;
 
 namespace Brineria.Data.Ekstre;
 

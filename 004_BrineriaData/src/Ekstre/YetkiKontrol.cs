@@ -47,8 +47,8 @@ namespace Brineria.Data.Ekstre
         public static bool Onay(string yetkiKodu)
         {
             // Throws if there is no active session or its Yetkiler is null. Grants are exact,
-            // case-sensitive matches on Key, and parent codes are not consulted.
-            return Oturum.Aktif.Yetkiler.Any(x => x.Key == yetkiKodu);
+            // case-sensitive matches on Key whose value is true, and parent codes are not consulted.
+            return Oturum.Aktif.Yetkiler.Any(x => x.Key == yetkiKodu && x.Value);
         }
     }
 }
