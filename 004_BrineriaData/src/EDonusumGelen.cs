@@ -79,10 +79,15 @@ namespace Brineria.Data
         [SugarColumn(Length = 110, IsNullable = true)]
         public string gbAlias { get => _gbAlias; set => _gbAlias = value; }
 
+        /// <summary>
+        /// The UBL document and its design run far past the 4000-character default column.
+        /// </summary>
         string _BelgeXML;
+        [SugarColumn(Length = 10485760, IsNullable = true)]
         public string BelgeXML { get => _BelgeXML; set => _BelgeXML = value; }
 
         string _TasarimXML;
+        [SugarColumn(Length = 10485760, IsNullable = true)]
         public string TasarimXML { get => _TasarimXML; set => _TasarimXML = value; }
 
         /// <summary>

@@ -537,6 +537,8 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseEditValueChanged(this);
         }
+        // As in DevExpress, an index past the items selects nothing instead of throwing.
+        public override int SelectedIndex { get => base.SelectedIndex; set => base.SelectedIndex = value < Items.Count ? value : -1; }
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); RaiseIfChanged(); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); RaiseIfChanged(); }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (!e.Handled) Properties.RaiseKeyDown(this, e); }

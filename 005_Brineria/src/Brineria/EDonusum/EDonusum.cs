@@ -76,7 +76,7 @@ internal sealed partial class RestApiClient
     }
 }
 
-internal sealed class SessionInfo
+internal sealed partial class SessionInfo
 {
     private string _accessToken;
     private int _expiresIn;

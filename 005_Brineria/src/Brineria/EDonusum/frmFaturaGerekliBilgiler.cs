@@ -113,7 +113,7 @@ namespace Brineria.EDonusum
                 && p.Tur.Contains(Tur)
                 );
             var TurBilgi = TanimTurleri.TumTanimTurleri.FirstOrDefault(p => p.Ad == Tur);
-            if (Parametre.ID > 0)
+            if (Parametre?.ID > 0)
             {
                 cmbOnEk.Properties.Items.Add(Parametre.OnEk);
                 // This writes into the shared entry from TumTanimTurleri, so later lookups of the
@@ -135,14 +135,15 @@ namespace Brineria.EDonusum
 
         private void btnOnay_Click(object sender, EventArgs e)
         {
-            // The prefix must be exactly three characters, not just at least three.
-            if (cmbOnEk.Text.Length != 3)
+            // The prefix must be at least three characters.
+            if (cmbOnEk.Text.Length < 3)
             {
                 XtraMessageBox.Show("Seri Numarası En Az 3 Karakter Olmalıdır.");
                 return;
             }
 
-            if (cmbAlias.SelectedIndex > -1)
+            // Without aliases the invoice is e-Arşiv and there is no alias to choose.
+            if (cmbAlias.SelectedIndex > -1 || cmbAlias.Properties.Items.Count == 0)
             {
                 // The text is compared with literal profile names, so any other value, including
                 // the basic profile, falls through to TEMELFATURA.

@@ -10,6 +10,8 @@ namespace FenviVo.EDonusum
         public frmGoruntulePdf()
         {
             InitializeComponent();
+            // Ctrl+P reaches the form's KeyDown whichever control has the focus.
+            KeyPreview = true;
         }
         /// <summary>
         /// Loads the PDF at the given path and shows the document number in the title, which also

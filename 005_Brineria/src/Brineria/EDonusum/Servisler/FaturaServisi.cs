@@ -78,5 +78,41 @@ public class FaturaServisi
         return JsonConvert.DeserializeObject<TCevap>(dondurenJson.Content);
     }
 
+    /// <summary>
+    /// Tarih aralığında gelen faturaların listesi (en çok limit kadar).
+    /// </summary>
+    public List<GelenFaturaIcerik> GelenFaturalariGetir(DateTime baslangic, DateTime bitis, int limit)
+    {
+        var parametre = new GelenFaturaParametre
+        {
+            startDate = baslangic.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+            endDate = bitis.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+            limit = limit
+        };
+        return ServisIstegi<GelenFaturaParametre, GelenFaturaCevapListeFatura>("invoice/incoming", parametre)?.data;
+    }
 
+    /// <summary>
+    /// Gelen faturanın UBL belgesi: base64 zip, yoksa null.
+    /// </summary>
+    public string GelenFaturaXmlGetir(string ettn)
+    {
+        return ServisIstegi<GelenFaturaCevapTek>($"invoice/incoming/{ettn}/ubl")?.data;
+    }
+
+    /// <summary>
+    /// Henüz okunmamış gelen faturaların ETTN'leri.
+    /// </summary>
+    public IEnumerable<string> YeniGelenFaturaEttnListesi()
+    {
+        return ServisIstegi<GelenFaturaCevapListeEttn>("invoice/incoming/new")?.data ?? new List<string>();
+    }
+
+    /// <summary>
+    /// Giden faturanın zarf durumu ve e-fatura numarası.
+    /// </summary>
+    public GidenFaturaDurumCevap FaturaKontrolETTN(string ettn)
+    {
+        return ServisIstegi<GidenFaturaDurumCevap>($"invoice/outgoing/{ettn}/status");
+    }
 }

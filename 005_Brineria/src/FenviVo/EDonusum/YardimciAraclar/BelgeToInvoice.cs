@@ -26,7 +26,7 @@ namespace FenviVo.EDonusum.YardimciAraclar
             var invoice = new Invoice
             {
                 ProfileID = ProfileType.TEMELFATURA,
-                InvoiceTypeCode = belge.fatura.BelgeTuru == BelgeTurleri.SATIS_FATURASI.Ad ? InvoiceType.SATIS : InvoiceType.IADE,
+                InvoiceTypeCode = belge.fatura.BelgeTuru == TanimTurleri.SATIS_FATURASI.Ad ? InvoiceType.SATIS : InvoiceType.IADE,
                 UUID = belge.fatura.ETTN ?? Guid.NewGuid().ToString(),
                 ID = new PropertySchemeID { Value = belge.fatura.FaturaNumarasi },
                 IssueDate = belge.fatura.Tarih,
@@ -138,7 +138,7 @@ namespace FenviVo.EDonusum.YardimciAraclar
                                     // both as the taxable base and as the line extension amount.
                                     TaxableAmount = new PropertyCurrencyID{Amount = f.ToplamHaric,CurrencyID=paraBiriminoAdı },
                                     TaxAmount = new PropertyCurrencyID{Amount=f.KDVTutari,CurrencyID=paraBiriminoAdı },
-                                    Percent = f.KDV.ToString("0.###"),
+                                    Percent = f.KDV.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture),
                                     TaxCategory = new TaxCategory{
                                         TaxScheme = new TaxScheme{Name = "KDV",TaxTypeCode="0015"}
                                     }
@@ -152,14 +152,13 @@ namespace FenviVo.EDonusum.YardimciAraclar
             }
 
             // Groups the lines by tax rate and sums each group, ordered by ascending rate. For
-            // example, lines at 20, 10 and 20 give two subtotals, 10 and then 20. Unlike the
-            // per-line Percent, this Percent uses the default ToString format. A document with no
-            // lines gives an empty subtotal list.
+            // example, lines at 20, 10 and 20 give two subtotals, 10 and then 20. A document with
+            // no lines gives an empty subtotal list.
             foreach (TaxSubtotal t in belge.faturaHareket.GroupBy(h => h.KDV).OrderBy(gr => gr.Key).Select(y => new TaxSubtotal()
             {
                 TaxableAmount = new PropertyCurrencyID { Amount = y.Sum(g => g.ToplamHaric), CurrencyID = paraBiriminoAdı },
                 TaxAmount = new PropertyCurrencyID { Amount = y.Sum(g => g.KDVTutari), CurrencyID = paraBiriminoAdı },
-                Percent = y.Key.ToString(),
+                Percent = y.Key.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture),
                 TaxCategory = new TaxCategory
                 {
                     TaxScheme = new TaxScheme { Name = "KDV", TaxTypeCode = "0015" }
