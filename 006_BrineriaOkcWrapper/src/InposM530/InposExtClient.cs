@@ -164,6 +164,10 @@ namespace Brineria.OkcWrapper.InposM530
         public OkcSonucDto FisBaslat() => Gonder("FisBaslat", null);
         public OkcSonucDto FisIptal() => Gonder("FisIptal", null);
         public OkcSonucDto FaturaBaslat() => Gonder("FaturaBaslat", null);
+        /// <summary>
+        /// Tahsilatı başlatır: ürünsüz bir fatura açılır, FaturaSonlandir ile kapanır.
+        /// </summary>
+        public OkcSonucDto SendCommand() => FaturaBaslat();
         public OkcSonucDto ZRapor() => Gonder("ZRapor", null);
         public OkcSonucDto XRapor() => Gonder("XRapor", null);
         /// <summary>

@@ -109,6 +109,7 @@ namespace Brineria.OkcWrapper.InposM530
         /// </summary>
         public void HataFisSonlandir()
         {
+            inpObject.FisIptal();
             inpObject.EndReceipt(false, string.Empty);
         }
 

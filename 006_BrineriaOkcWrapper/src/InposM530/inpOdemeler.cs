@@ -1,4 +1,4 @@
-using inpWrapper;
+using Inpos_Model;
 using System;
 
 namespace Brineria.OkcWrapper.InposM530

@@ -158,10 +158,13 @@ namespace Brineria.OkcWrapper.InposM530
         public OkcSonucDto UrunEkleTek(List<UrunDto> urunler)
         {
             BeklemeForm.MesajDegistir("Ürünler Ekleniyor.");
-            // Only the listed fields are copied onto new items; any other property set on the
-            // incoming items is not sent.
             var urun_list = urunler.Select(x => new UrunDto
             {
+                Aciklama = x.Aciklama,
+                DepartmanNo = x.DepartmanNo,
+                Fiyat = x.Fiyat,
+                Birim = x.Birim,
+                IndirimTutari = x.IndirimTutari,
                 BarkodNo = x.BarkodNo,
                 Bedel = x.Bedel,
                 IndirimOrani = x.IndirimOrani,
@@ -236,7 +239,7 @@ namespace Brineria.OkcWrapper.InposM530
                     // the form is closed.
                     if (_ >= i) //Başarılı döndürülemediği takdirde çıkan hata iletileri
                     {
-                        MessageBox.Show("Ödeme 5 Kez Yapılamadı. İşlemi Sonlandırmayı Deneyin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show($"Ödeme {i} Kez Yapılamadı. İşlemi Sonlandırmayı Deneyin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Son();
                         return false;
                     }
@@ -253,9 +256,11 @@ namespace Brineria.OkcWrapper.InposM530
                     }
                     else if (eee == "Farkli Odeme Turu Kullan.")
                     {
-                        // The fallback always posts the same amount as cash, and
-                        // GerceklesenOdemeTipi is not updated on that path.
-                        return OdemeYap(OdemeDto);
+                        // The fallback always posts the same amount as cash.
+                        if (!OdemeYap(OdemeDto))
+                            return false;
+                        OdemeDto.GerceklesenOdemeTipi = (int)inpOdemeTip.Nakit;
+                        return true;
                     }
                     else
                     {
@@ -281,6 +286,7 @@ namespace Brineria.OkcWrapper.InposM530
                 {
                     OdemeTipi = (int)inpOdemeTip.KrediKarti,
                     Tutar = OdemeDto.Tutar,
+                    Taksit = OdemeDto.Taksit,
                 }
             };
 
@@ -315,7 +321,7 @@ namespace Brineria.OkcWrapper.InposM530
         private string Hata(int _, int i)
         {
             TaskDialogPage page = new TaskDialogPage();
-            page.Text = $"Ödeme Alınamadı. {_} Kez Denendi. {i} Kez Daha Denenilebilir. Tekrar Denemek Ister misiniz?";
+            page.Text = $"Ödeme Alınamadı. {_} Kez Denendi. {i - _} Kez Daha Denenilebilir. Tekrar Denemek Ister misiniz?";
             page.Heading = "Bilgi Pencersi";
             page.Caption = "WARNING!";
             page.Buttons.Add(new TaskDialogButton("Tekrar Dene", true, true));
@@ -350,8 +356,9 @@ namespace Brineria.OkcWrapper.InposM530
                 odemeler.Add(new OdemeDto { OdemeTipi = (int)inpOdemeTip.Nakit, Tutar = nakit });
             if (visa > 0)
                 odemeler.Add(new OdemeDto { OdemeTipi = (int)inpOdemeTip.KrediKarti, Tutar = visa });
+            Baglanti();
             TahsilatBaslat();
-            // The results of TahsilatBaslat and OdemeEkle are ignored; only the invoice finish
+            // The results of Baglanti, TahsilatBaslat and OdemeEkle are ignored; only the invoice finish
             // decides the returned value.
             OdemeEkle(odemeler);
 
@@ -367,9 +374,7 @@ namespace Brineria.OkcWrapper.InposM530
         public OkcSonucDto FaturaBaslat()
         {
             BeklemeForm.MesajDegistir("Ödeme Başlatılıyor.");
-            // An invoice is opened with the same FisBaslat command that a receipt uses; only the
-            // finishing step differs.
-            var sonuc = _client.FisBaslat();
+            var sonuc = _client.FaturaBaslat();
             if (sonuc.Durum)
             {
                 BeklemeForm.MesajDegistir("Ödeme Alınıyor...");
@@ -451,6 +456,7 @@ namespace Inpos_Model
         FATURA = 0,
         EFATURA = 1,
         EARSIV = 2,
+        KurumsalSatis = 3,
     }
     /// <summary>
     /// ÖKC TARAFINDA KULLANILAN ÖDEME TİPLERİ ENUM OLARAK BELİRLENDİ
