@@ -20,6 +20,10 @@ namespace Brineria.Data
         public int BelgeTipi { get; set; }
         public bool BelgeMi { get; set; }
         /// <summary>
+        /// The last number BelgeNoUretici handed out in this series.
+        /// </summary>
+        public int SonNumara { get; set; }
+        /// <summary>
         /// Not a column. It is held only in memory and never saved with the row.
         /// </summary>
         [SugarColumn(IsIgnore = true)]

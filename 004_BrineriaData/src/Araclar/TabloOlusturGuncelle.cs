@@ -457,10 +457,10 @@ namespace Brineria.Data.Araclar
             {
                 // Departman is "%" followed by Oran, so Oran 10 gives "%10". Sira gives the order
                 // 1 to 4. Keep all three in step when adding a rate.
-                db.Insertable(new KdvDepartman { Departman = "%0", Oran = 0, Sira = 1 }).ExecuteCommand();
-                db.Insertable(new KdvDepartman { Departman = "%1", Oran = 1, Sira = 2 }).ExecuteCommand();
-                db.Insertable(new KdvDepartman { Departman = "%10", Oran = 10, Sira = 3 }).ExecuteCommand();
-                db.Insertable(new KdvDepartman { Departman = "%20", Oran = 20, Sira = 4 }).ExecuteCommand();
+                db.Insertable(new KdvDepartman { Departman = "%0", Oran = 0, Sira = 1, Durum = 1 }).ExecuteCommand();
+                db.Insertable(new KdvDepartman { Departman = "%1", Oran = 1, Sira = 2, Durum = 1 }).ExecuteCommand();
+                db.Insertable(new KdvDepartman { Departman = "%10", Oran = 10, Sira = 3, Durum = 1 }).ExecuteCommand();
+                db.Insertable(new KdvDepartman { Departman = "%20", Oran = 20, Sira = 4, Durum = 1 }).ExecuteCommand();
             }
         }
 
