@@ -23,19 +23,19 @@ namespace Brineria.Servis.Controllers
 .Queryable.LeftJoin<CariHareketler>((c, ch) =>
 c.ID == ch.CariID)
 .Where((c, ch) => c.Durum == 1)
-.GroupBy((c, ch) => new { c.ID, c.Aciklama })
-.OrderBy((c, ch) => c.Aciklama)
+.GroupBy((c, ch) => new { c.ID, c.CariAdi })
+.OrderBy((c, ch) => c.CariAdi)
 .Select((c, ch) => new
 {
     CariID = c.ID,
-    CariAdi = c.Aciklama,
+    CariAdi = c.CariAdi,
     Bakiye = SqlFunc.AggregateSum(ch.Borc - ch.Alacak)
 });
                 return Ok(liste.ToList());
             }
             catch (Exception ex)
             {
-                return BadRequest(ex);
+                return BadRequest(ex.Message);
             }
         }
 
@@ -71,7 +71,7 @@ c.ID == ch.CariID)
             }
             catch (Exception ex)
             {
-                return BadRequest(ex);
+                return BadRequest(ex.Message);
             }
         }
     }

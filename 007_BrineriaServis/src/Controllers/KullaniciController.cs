@@ -32,7 +32,7 @@ namespace Brineria.Servis.Controllers
                 return Ok(new
                 {
                     KullaniciAdi = GuvenliSifreleme.SifreCoz(Yetki.KullaniciAdi),
-                    Rol = Yetki.ID
+                    Rol = Yetki.YetkiGrupID
                 });
             }
             return BadRequest();

@@ -4,7 +4,6 @@ using Brineria.Data;
 using Brineria.Data.Araclar;
 using Brineria.Data.Ekstre;
 using Brineria.Servis.Araclar;
-using Brineria.Servis.Handler;
 using Brineria.Servis.Model;
 using SqlSugar;
 
@@ -64,8 +63,10 @@ public class StokController : ControllerBase
     [HttpPost]
     public IActionResult DegisenListe(int Gun)
     {
+        // A card's price dates are kept in UrunFiyatTablosu, not on the card.
+        var fiyatDegisen = BrineriaRepo.UrunFiyat.Where(f => f.FiyatTarihi > DateTime.Now.AddDays(Gun)).Select(f => f.StokID).ToList();
         return Ok(BrineriaRepo.Stok.Where(x => x.Durum == 1 && (x.OlusturmaTarihi > DateTime.Now.AddDays(Gun) ||
-                                                       x.FiyatTarihi > DateTime.Now.AddDays(Gun))).ToList());
+                                                       fiyatDegisen.Contains(x.ID))).ToList());
     }
 
     [HttpPost]
@@ -156,7 +157,7 @@ public class StokController : ControllerBase
 
     private StokKartlari FetchStok(string stokKodu)
     {
-        var stok = BrineriaRepo.Stok.Queryable.AS("OG_2024_CANAKKALE_FIRMASI.dbo.STK_KARTLARI")
+        var stok = BrineriaRepo.Stok.Queryable
             .With(SqlWith.NoLock)
             .Where(x => (x.FirmaID == 1 || x.FirmalarOrtakStok == 1) && x.Durum == 1 && x.StokKodu.Contains(stokKodu)).OrderBy(x => x.FirmaID).First();
 
