@@ -27,6 +27,6 @@ dotnet build Brineria.sln -c Release -v q -nologo
 for p in tests/Brineria.Data.Tests; do
   xvfb-run -a dotnet test "$p" -c Release --no-build -f net48
 done
-for p in tests/Brineria.Data.Tests tests/InposExt.Tests; do
+for p in tests/Brineria.Data.Tests tests/InposExt.Tests tests/Brineria.Servis.Tests; do
   dotnet test "$p" -c Release --no-build -f net10.0
 done
