@@ -129,11 +129,11 @@ partial class frmAktarim
         this.gODonem.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
         this.gODonem.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
-        this.gODonem.Properties.DisplayMember = "";
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ID", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("DonemAdi", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.gODonem.Properties.DisplayMember = "DonemAdi";
         this.gODonem.Properties.NullText = "";
-        this.gODonem.Properties.ValueMember = "";
+        this.gODonem.Properties.ValueMember = "ID";
         this.gODonem.Size = new System.Drawing.Size(101, 20);
         this.gODonem.TabIndex = 6;
         // 
@@ -144,11 +144,11 @@ partial class frmAktarim
         this.gOFirma.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
         this.gOFirma.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
-        this.gOFirma.Properties.DisplayMember = "";
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ID", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FirmaAdi", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.gOFirma.Properties.DisplayMember = "FirmaAdi";
         this.gOFirma.Properties.NullText = "";
-        this.gOFirma.Properties.ValueMember = "";
+        this.gOFirma.Properties.ValueMember = "ID";
         this.gOFirma.Size = new System.Drawing.Size(312, 20);
         this.gOFirma.TabIndex = 6;
         this.gOFirma.EditValueChanged += new System.EventHandler(this.GOFirma_EditValueChanged);
@@ -188,12 +188,12 @@ partial class frmAktarim
         this.gCFirmaTuru.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
         this.gCFirmaTuru.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
-        this.gCFirmaTuru.Properties.DisplayMember = "";
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMAKODU", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMANO", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMAADI", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.gCFirmaTuru.Properties.DisplayMember = "FIRMAADI";
         this.gCFirmaTuru.Properties.NullText = "";
-        this.gCFirmaTuru.Properties.ValueMember = "";
+        this.gCFirmaTuru.Properties.ValueMember = "FIRMAKODU";
         this.gCFirmaTuru.Size = new System.Drawing.Size(312, 20);
         this.gCFirmaTuru.TabIndex = 6;
         this.gCFirmaTuru.EditValueChanged += new System.EventHandler(this.GCFirmaTuru_EditValueChanged);
@@ -205,11 +205,11 @@ partial class frmAktarim
         this.gCVersiyonYear.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
         this.gCVersiyonYear.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
-        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
-        this.gCVersiyonYear.Properties.DisplayMember = "";
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("YIL", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
+        new DevExpress.XtraEditors.Controls.LookUpColumnInfo("YILADI", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.gCVersiyonYear.Properties.DisplayMember = "YILADI";
         this.gCVersiyonYear.Properties.NullText = "";
-        this.gCVersiyonYear.Properties.ValueMember = "";
+        this.gCVersiyonYear.Properties.ValueMember = "YIL";
         this.gCVersiyonYear.Size = new System.Drawing.Size(132, 20);
         this.gCVersiyonYear.TabIndex = 6;
         this.gCVersiyonYear.EditValueChanged += new System.EventHandler(this.GCVersiyonYear_EditValueChanged);
@@ -367,7 +367,7 @@ partial class frmAktarim
         // colCari1
         // 
         this.colCari1.Caption = "";
-        this.colCari1.FieldName = "";
+        this.colCari1.FieldName = "CariKodu";
         this.colCari1.Name = "colCari1";
         this.colCari1.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
         new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "", "")});
@@ -377,7 +377,7 @@ partial class frmAktarim
         // colCari2
         // 
         this.colCari2.Caption = "";
-        this.colCari2.FieldName = "";
+        this.colCari2.FieldName = "CariAdi";
         this.colCari2.Name = "colCari2";
         this.colCari2.Visible = true;
         this.colCari2.VisibleIndex = 1;
@@ -385,7 +385,7 @@ partial class frmAktarim
         // colCari3
         // 
         this.colCari3.Caption = "";
-        this.colCari3.FieldName = "";
+        this.colCari3.FieldName = "VergiDairesi";
         this.colCari3.Name = "colCari3";
         this.colCari3.Visible = true;
         this.colCari3.VisibleIndex = 2;
@@ -393,7 +393,7 @@ partial class frmAktarim
         // colCari4
         // 
         this.colCari4.Caption = "";
-        this.colCari4.FieldName = "";
+        this.colCari4.FieldName = "VergiTcNo";
         this.colCari4.Name = "colCari4";
         this.colCari4.Visible = true;
         this.colCari4.VisibleIndex = 3;
@@ -401,7 +401,7 @@ partial class frmAktarim
         // colCari5
         // 
         this.colCari5.Caption = "";
-        this.colCari5.FieldName = "";
+        this.colCari5.FieldName = "Il";
         this.colCari5.Name = "colCari5";
         this.colCari5.Visible = true;
         this.colCari5.VisibleIndex = 4;
@@ -409,7 +409,7 @@ partial class frmAktarim
         // colCari6
         // 
         this.colCari6.Caption = "";
-        this.colCari6.FieldName = "";
+        this.colCari6.FieldName = "Ilce";
         this.colCari6.Name = "colCari6";
         this.colCari6.Visible = true;
         this.colCari6.VisibleIndex = 5;
@@ -417,7 +417,7 @@ partial class frmAktarim
         // colCari7
         // 
         this.colCari7.Caption = "";
-        this.colCari7.FieldName = "";
+        this.colCari7.FieldName = "Bakiye";
         this.colCari7.Name = "colCari7";
         this.colCari7.Visible = true;
         this.colCari7.VisibleIndex = 6;

@@ -17,7 +17,7 @@ public partial class frmAktarim : XtraForm
 
     string CFCon;
     string CVCon;
-    List<TBLSTOKLAR> StokList;
+    List<TBLSTOKLAR> StokList = new List<TBLSTOKLAR>();
     List<FiyatTanimlari> FiyatTanimlari;
     public frmAktarim()
     {
@@ -71,6 +71,8 @@ public partial class frmAktarim : XtraForm
             KCon = frm.KCon;
             OCon = frm.OCon;
         }
+        // The shared client writes into the same target as the entered connection.
+        BrineriaRepo.Context = new SqlBaglantilari().Varsayilan(OCon);
         CFirmaDoldur();
         CServisDoldur();
     }
@@ -213,7 +215,7 @@ public partial class frmAktarim : XtraForm
                                 Envanter = item.ENVANTER,
                                 FirmaID = Convert.ToInt32(gOFirma.EditValue),
                                 FirmalarOrtakStok = 1,
-                                KDVKisimID = KdvDepartmanlari.FirstOrDefault(s => s.KdvOrani == item.ALISKDVORANI)?.ID ?? 0,
+                                KDVKisimID = KdvDepartmanlari.FirstOrDefault(s => s.Oran == item.ALISKDVORANI)?.ID ?? 0,
                                 FiyatTarihi = DateTime.Now.Date,
                                 OzelKod1 = item.KOD1,
                                 OzelKod2 = item.KOD2,
@@ -479,7 +481,7 @@ public partial class frmAktarim : XtraForm
             });
             BrineriaRepo.FiyatTanim.Insert(new FiyatTanimlari
             {
-                FiyatTanim = "Perakende Satış Fiyatı",
+                FiyatTanim = "Perakende Fiyatı",
                 Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
                 Durum = 1
             });
@@ -504,11 +506,11 @@ public partial class frmAktarim : XtraForm
                     Durum = 1
                 });
             }
-            if (!Tanimlar.Any(s => s.FiyatTanim == "Perakende Satış Fiyatı"))
+            if (!Tanimlar.Any(s => s.FiyatTanim == "Perakende Fiyatı"))
             {
                 BrineriaRepo.FiyatTanim.Insert(new FiyatTanimlari
                 {
-                    FiyatTanim = "Perakende Satış Fiyatı",
+                    FiyatTanim = "Perakende Fiyatı",
                     Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
                     Durum = 1
                 });
@@ -539,7 +541,7 @@ public partial class frmAktarim : XtraForm
                 DepoAdi = "Ana Depo",
                 DepoID = 1,
                 Tanim = "Otomatik",
-                SayimNumarasi = "Ext. " + DateTime.Now.ToString("dd MMM ddd yyy HH:mm:ss")
+                SayimNumarasi = "Ext. " + DateTime.Now.ToString("ddMMyy HH:mm:ss")
             });
             // The details are inserted one at a time. If one fails, the header and the lines
             // before it remain.
@@ -555,6 +557,25 @@ public partial class frmAktarim : XtraForm
         }
     }
     #endregion
+    #endregion
+
+    #region Stok Getir
+    /// <summary>
+    /// This loads the source stock cards with their units, in the same way as the account fetch.
+    /// </summary>
+    private void BtnStokGetir_Click(object sender, EventArgs e)
+    {
+        if (Kontrol() == false)
+        {
+            using (var o_Schema = new SqlBaglantilari().BaglantiSqlServer(KCon))
+            {
+                StokList = o_Schema.Ado.SqlQuery<TBLSTOKLAR>(Sorgular.Stoklar().Replace("{CVCon}", CVCon));
+                var Birimler = o_Schema.Ado.SqlQuery<TBLBIRIMLER>(Sorgular.Birimler().Replace("{CVCon}", CVCon));
+                StokList.ForEach(s => s.TBLBIRIMLER = Birimler.Where(b => b.STOKKODU == s.STOKKODU).ToList());
+                gcStoklar.DataSource = StokList;
+            }
+        }
+    }
     #endregion
 
     #region Cari Aktar
@@ -656,7 +677,7 @@ public partial class frmAktarim : XtraForm
                     {
                         Sube = "Merkez",
                         Kasa = "Merkez",
-                        BelgeTuru = BelgeTurleri.FINANSDEVIR.Ad,
+                        BelgeTuru = TanimTurleri.FINANSDEVIR.Ad,
                         CariKodu = Cari.CariKodu,
                         CariAdi = Cari.CariAdi,
                         CariID = Cari.ID,
@@ -668,7 +689,7 @@ public partial class frmAktarim : XtraForm
                         KullaniciID = 1,
                         SubeID = 1,
                         Aciklama = "Ext-Devir",
-                        FaturaNumarasi = DateTime.Now.ToString("dd MMM ddd yyy HH:mm:ss"),
+                        FaturaNumarasi = DateTime.Now.ToString("dd.MM.yy HH:mm:ss"),
                         GenelToplam = Borc + Alacak
                     });
 
@@ -683,14 +704,14 @@ public partial class frmAktarim : XtraForm
                         Vade = DateTime.Now.Date,
                         Aciklama = "Ext-Devir",
                         Durum = 1,
-                        BelgeTuru = BelgeTurleri.FINANSDEVIR.Ad,
+                        BelgeTuru = TanimTurleri.FINANSDEVIR.Ad,
                         FirmaID = Cari.FirmaID,
                         KullaniciID = 1,
                         SubeID = 1,
                         Islem = islem.Ad,
                         CariID = Cari.ID,
                         OdemeID = Odeme,
-                        FaturaNumarasi = DateTime.Now.ToString("dd MMM ddd yyy HH:mm:ss"),
+                        FaturaNumarasi = DateTime.Now.ToString("dd.MM.yy HH:mm:ss"),
                         OdemeTuru = OdemeTurleri.NAKIT.Ad,
                         Tarih = DateTime.Now.Date,
                         Saat = DateTime.Now.ToString("HH:mm:ss")
@@ -703,14 +724,14 @@ public partial class frmAktarim : XtraForm
                         CariID = Cari.ID,
                         BelgeID = Odeme,
                         HareketID = OdemeHareket,
-                        BelgeTuru = BelgeTurleri.FINANSDEVIR.Ad,
+                        BelgeTuru = TanimTurleri.FINANSDEVIR.Ad,
                         IslemTuru = islem.Ad,
                         Tarih = DateTime.Now.Date,
                         Saat = DateTime.Now.ToString("HH:mm:ss"),
                         Borc = Borc,
                         Alacak = Alacak,
                         Aciklama = "Ext-Devir",
-                        FaturaNumarasi = DateTime.Now.ToString("dd MMM ddd yyy HH:mm:ss"),
+                        FaturaNumarasi = DateTime.Now.ToString("dd.MM.yy HH:mm:ss"),
                         Durum = 1,
                         Kasa = "Ana Kasa",
                         KullaniciID = 1,

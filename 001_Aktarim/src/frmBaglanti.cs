@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 using Npgsql;
 using System;
 

@@ -31,6 +31,7 @@ public static class BrineriaRepo
 
             return _db;
         }
+        set => _db = value;
     }
 
     // Force reset if needed
