@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace Brineria.Component
+namespace Brineria.Component.GerekliSiniflar
 {
     /// <summary>
     /// Hata veya Uyarı göstermek içindir.

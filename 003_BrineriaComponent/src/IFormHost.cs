@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Brineria.Data;
 using System.Windows.Forms;
 
-namespace Brineria.Component
+namespace Brineria.Component.GerekliSiniflar
 {
     /// <summary>
     /// Implemented by host forms; child forms pass a ready Fatura through Notify.

@@ -1,4 +1,4 @@
-namespace FenviVo.Ortak
+namespace Brineria.Component.Formlar
 {
     using DevExpress.XtraEditors;
     using System.Windows.Forms;
