@@ -107,8 +107,8 @@ namespace Brineria.Component
             toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Toplam", null, OnToplamSecildi));
             toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Ortalama", null, OnOrtalamaSecildi));
             toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Adet", null, OnAdetSecildi));
-            toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Minimum", null, OnMaksimumSecildi));
-            toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Maksimum", null, OnMinimumSecildi));
+            toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Minimum", null, OnMinimumSecildi));
+            toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Maksimum", null, OnMaksimumSecildi));
             toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Yok", null, OnYokSecildi));
             toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Özelleştir", null, OnOzellestirSecildi));
             toolStripSummaryMenu.DropDownItems.Add(new ToolStripMenuItem("Alt Toplamları Aç/Kapat", null, OnAltToplamSecildi));
@@ -301,13 +301,13 @@ namespace Brineria.Component
                 case DevExpress.Data.SummaryItemType.Sum:
                     return "Toplam: {0:#,0.####}";
                 case DevExpress.Data.SummaryItemType.Average:
-                    return "Toplam: {0:#,0.####}";
+                    return "Ortalama: {0:#,0.####}";
                 case DevExpress.Data.SummaryItemType.Count:
-                    return "Toplam: {0:#,0.####}";
+                    return "Adet: {0:#,0.####}";
                 case DevExpress.Data.SummaryItemType.Min:
-                    return "Toplam: {0:#,0.####}";
+                    return "Minimum: {0:#,0.####}";
                 case DevExpress.Data.SummaryItemType.Max:
-                    return "Toplam: {0:#,0.####}";
+                    return "Maksimum: {0:#,0.####}";
                 default:
                     return "Toplam: {0:#,0.####}";
             }
