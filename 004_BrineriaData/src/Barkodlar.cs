@@ -55,7 +55,8 @@ namespace Brineria.Data
         [SugarColumn(Length = 100, IsNullable = true)]
         public string FormAdi { get; set; }
 
-        [SugarColumn(IsNullable = true)]
+        // The layout XML of a grid runs past the 4000 characters a string column gets by default.
+        [SugarColumn(Length = 10485760, IsNullable = true)]
         public string Gorunum { get; set; }
     }
 }
