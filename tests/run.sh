@@ -24,7 +24,7 @@ runuser -u postgres -- pg_ctl -D "$pg/data" -l "$pg/log" -w start \
 trap 'runuser -u postgres -- pg_ctl -D "$pg/data" -m fast stop >/dev/null; rm -rf "$pg"' EXIT
 
 dotnet build Brineria.sln -c Release -v q -nologo
-for p in tests/Brineria.Data.Tests tests/Aktarim.Tests tests/Brineria.Component.Tests; do
+for p in tests/Brineria.Data.Tests tests/Aktarim.Tests tests/Brineria.Component.Tests tests/Brineria.OkcWrapper.Tests; do
   xvfb-run -a dotnet test "$p" -c Release --no-build -f net48
 done
 for p in tests/Brineria.Data.Tests tests/InposExt.Tests tests/Brineria.Servis.Tests; do
