@@ -9,6 +9,7 @@ eksik=""
 command -v mono >/dev/null || eksik="$eksik mono-devel"
 command -v xvfb-run >/dev/null || eksik="$eksik xvfb"
 command -v xauth >/dev/null || eksik="$eksik xauth"
+command -v wkhtmltopdf >/dev/null || eksik="$eksik wkhtmltopdf"
 if [ -n "$eksik" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $eksik >/dev/null
 fi
@@ -24,9 +25,9 @@ runuser -u postgres -- pg_ctl -D "$pg/data" -l "$pg/log" -w start \
 trap 'runuser -u postgres -- pg_ctl -D "$pg/data" -m fast stop >/dev/null; rm -rf "$pg"' EXIT
 
 dotnet build Brineria.sln -c Release -v q -nologo
-for p in tests/Brineria.Data.Tests; do
+for p in tests/Brineria.Data.Tests tests/Aktarim.Tests tests/Brineria.Component.Tests tests/Brineria.OkcWrapper.Tests tests/Brineria.EDonusum.Tests; do
   xvfb-run -a dotnet test "$p" -c Release --no-build -f net48
 done
-for p in tests/Brineria.Data.Tests tests/InposExt.Tests; do
+for p in tests/Brineria.Data.Tests tests/InposExt.Tests tests/Brineria.Servis.Tests; do
   dotnet test "$p" -c Release --no-build -f net10.0
 done
