@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Brineria.Component.Formlar;
 using DevExpress.XtraEditors;
 using Brineria.Data;
-using Brineria.OkcWrapper;
-using Brineria.EDonusum;
 using System.Net.Http.Json;
 using Brineria.Data.Araclar;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using DevExpress.Utils.Layout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
-using Brineria.Data.MyHelpers;
 
 public sealed partial class WaitSplashScreen : SplashScreen
 {

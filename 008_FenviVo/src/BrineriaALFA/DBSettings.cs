@@ -8,15 +8,10 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Security.Cryptography;
 using Npgsql;
-using ComponentFactory.Krypton.Toolkit;
-using HtmlAgilityPack;
 using Microsoft.Win32;
-using BrineriaALFA.Usecases;
-using BrineriaALFA.Controllers;
 
 
 
-using BrineriaALFA.Entities.Models;
 
 namespace BrineriaALFA
 {
@@ -281,7 +276,12 @@ namespace BrineriaALFA
                     cmd.Parameters.AddWithValue("@password", dbpass2.Text);
                     cmd.Parameters.AddWithValue("@databasename", dbname2.Text);
                     cmd.Parameters.AddWithValue("@port", portname2.Text);
-                    cmd.ExecuteNonQuery();
+                    if (cmd.ExecuteNonQuery() == 0)
+                    {
+                        // A new machine has no row to update yet: the first save adds it.
+                        cmd.CommandText = "INSERT INTO TblConnection (ID, ConnectID, Server, Username, Password, DatabaseName, Port) VALUES (1, '1', @server, @username, @password, @databasename, @port)";
+                        cmd.ExecuteNonQuery();
+                    }
                     sqllitebaglan.Close();
                     MessageBox.Show("Kaydedildi!");
                 }

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Brineria.Component.Formlar;
+
+/// <summary>
+/// The main window. It opens the program's screens inside itself, holds the open ones and lists
+/// them by title in its combo; choosing one there brings it to the front.
+/// </summary>
+public sealed class FormYonetici : XtraForm
+{
+    public static FormYonetici Current { get; private set; }
+
+    private readonly List<GenelFormBase> formlar = new List<GenelFormBase>();
+    private readonly MenuStrip menu = new MenuStrip { Dock = DockStyle.Fill };
+    private readonly ComboBoxEdit cmbFormlar = new ComboBoxEdit { Dock = DockStyle.Right, Width = 320 };
+    private readonly PanelControl pnlUst = new PanelControl { Dock = DockStyle.Top, Height = 28 };
+    private readonly PanelControl pnlEkranlar = new PanelControl { Dock = DockStyle.Fill };
+
+    /// <summary>
+    /// Where the e-invoice screens show: the e-invoice module (005), when it joins the build, sets
+    /// ucAcici.panelGoster to this panel.
+    /// </summary>
+    public readonly PanelControl panelGoster = new PanelControl { Dock = DockStyle.Fill };
+
+    public FormYonetici()
+    {
+        Current = this;
+        Text = "FenviVo - " + GenelFormBase.Genel?.Firma?.FirmaAdi;
+        Size = new System.Drawing.Size(1100, 720);
+        StartPosition = FormStartPosition.CenterScreen;
+        cmbFormlar.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        cmbFormlar.SelectedIndexChanged += (s, e) => Sec(cmbFormlar.SelectedIndex);
+        // The program's top-level screens; each screen issue adds its own here.
+        var ekranlar = new ToolStripMenuItem("Ekranlar");
+        Menu(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
+        Menu(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        menu.Items.Add(ekranlar);
+        pnlUst.Controls.Add(menu);
+        pnlUst.Controls.Add(cmbFormlar);
+        pnlEkranlar.Controls.Add(panelGoster);
+        Controls.Add(pnlEkranlar);
+        Controls.Add(pnlUst);
+        // The first screen, which stays open (Kapanabilir false): FormAc(new AccountsForm());
+    }
+
+    private void Menu(ToolStripMenuItem ust, string baslik, Func<GenelFormBase> yeni) => ust.DropDownItems.Add(baslik, null, (s, e) => FormAc(yeni()));
+
+    /// <summary>
+    /// Opens the screen inside the main window, lists it in the combo and brings it to the front.
+    /// A closed screen leaves the list.
+    /// </summary>
+    public void FormAc(GenelFormBase form)
+    {
+        form.TopLevel = false;
+        form.FormBorderStyle = FormBorderStyle.None;
+        form.Dock = DockStyle.Fill;
+        form.FormClosed += (s, e) =>
+        {
+            int i = formlar.IndexOf(form);
+            formlar.RemoveAt(i);
+            cmbFormlar.Properties.Items.RemoveAt(i);
+            Sec(formlar.Count - 1);
+        };
+        formlar.Add(form);
+        cmbFormlar.Properties.Items.Add(form.Text);
+        pnlEkranlar.Controls.Add(form);
+        form.Show();
+        Sec(formlar.Count - 1);
+    }
+
+    /// <summary>
+    /// Shows the screen's current title in the combo.
+    /// </summary>
+    public void GuncelleComboMetni(GenelFormBase form)
+    {
+        int i = formlar.IndexOf(form);
+        if (i < 0)
+            return;
+        int secili = cmbFormlar.SelectedIndex;
+        cmbFormlar.Properties.Items[i] = form.Text;
+        cmbFormlar.SelectedIndex = secili;
+    }
+
+    private void Sec(int i)
+    {
+        if (cmbFormlar.SelectedIndex != i)
+            cmbFormlar.SelectedIndex = i;
+        if (i >= 0)
+            formlar[i].BringToFront();
+    }
+}
