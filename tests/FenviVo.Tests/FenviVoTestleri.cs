@@ -35,7 +35,6 @@ namespace FenviVo.Tests
                 Assert.StartsWith(StringTable.eot(-684784471), Assert.Single(mesajlar));
                 Assert.Equal(3, sonuc.Result);
             });
-            sunucu.Kill();
         }
 
         [Fact]
@@ -134,7 +133,6 @@ namespace FenviVo.Tests
                 Assert.StartsWith("API güncelleme hatası: ", Assert.Single(gonderim));
                 Assert.Contains("403", gonderim[0]);
             });
-            sunucu.Kill();
         }
 
         [Fact]
@@ -144,6 +142,7 @@ namespace FenviVo.Tests
             {
                 using var ekran = new ConnectionSettingsForm();
                 ekran.Show();
+                Cagir(ekran, "btnSilSql_Click");
                 Assert.Equal("Sunucu Adı Giriniz !\nKullanıcı Adı Giriniz !\nŞifre Giriniz !\nVeritabanı Seçiniz !\n", Assert.Single(Mesajlar(() => Cagir(ekran, "simpleButton1_Click"))));
                 Alan<TextEdit>(ekran, "txtSvrAdd").Text = "127.0.0.1";
                 Alan<TextEdit>(ekran, "cbxLast").Text = "1433";

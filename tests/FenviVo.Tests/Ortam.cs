@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,21 +20,34 @@ namespace FenviVo.Tests
         public const string Veritabani = "brineria_fenvivo";
         private static bool kuruldu;
 
+        private static readonly BlockingCollection<Action> isler = new BlockingCollection<Action>();
+
         /// <summary>
-        /// Runs the test body on its own thread with a WinForms message loop context, as the program's UI runs.
+        /// Runs the test body on the tests' one UI thread, which has the WinForms context as the
+        /// program's start thread has (Mono's context posts to the thread that made it first).
         /// </summary>
         public static void Ui(Action govde)
         {
             Exception hata = null;
+            using var bitti = new ManualResetEventSlim();
+            isler.Add(() =>
+            {
+                try { govde(); } catch (Exception ex) { hata = ex; }
+                bitti.Set();
+            });
+            bitti.Wait();
+            if (hata != null) throw new Exception(hata.Message, hata);
+        }
+
+        static Ortam()
+        {
             var is_ = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                try { govde(); } catch (Exception ex) { hata = ex; }
-            });
+                foreach (var iş in isler.GetConsumingEnumerable()) iş();
+            }) { IsBackground = true };
             is_.SetApartmentState(ApartmentState.STA);
             is_.Start();
-            is_.Join();
-            if (hata != null) throw new Exception(hata.Message, hata);
         }
 
         /// <summary>
@@ -82,12 +96,19 @@ namespace FenviVo.Tests
         /// <summary>
         /// Starts the licence stand-in on the port the settings name; disposing stops it.
         /// </summary>
-        public static Process LisansSunucusu()
+        public static IDisposable LisansSunucusu()
         {
             var dll = Directory.GetFiles(Path.Combine(Kok, "stubs", "LisansSunucusu", "bin"), "LisansSunucusu.dll", SearchOption.AllDirectories).OrderByDescending(File.GetLastWriteTime).First();
             var p = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {new Uri(ArcYol.Site).Port}") { UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadLine();
-            return p;
+            return new Durdur(p);
+        }
+
+        private sealed class Durdur : IDisposable
+        {
+            private readonly Process p;
+            public Durdur(Process p) { this.p = p; }
+            public void Dispose() { p.Kill(); p.WaitForExit(); }
         }
 
         /// <summary>
@@ -97,6 +118,9 @@ namespace FenviVo.Tests
         public static List<string> AyarlariKaydet(string sunucu, string veritabani, string kullanici, string port, string sifre)
         {
             using var ekran = new BrineriaALFA.DBSettings();
+            // The screen opens Brineria.db beside the program (Application.StartupPath), which under
+            // the test host is the host's folder: here it is the data layer's, beside the tests.
+            ekran.sqllitebaglan = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Brineria.db") + ";Version=3;New=False;Compress=True;");
             Alan<TextBox>(ekran, "server").Text = sunucu;
             Alan<TextBox>(ekran, "dbname").Text = veritabani;
             Alan<TextBox>(ekran, "dbuser").Text = kullanici;
