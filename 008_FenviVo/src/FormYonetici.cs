@@ -35,8 +35,8 @@ public sealed class FormYonetici : XtraForm
         cmbFormlar.SelectedIndexChanged += (s, e) => Sec(cmbFormlar.SelectedIndex);
         // The program's top-level screens; each screen issue adds its own here.
         var ekranlar = new ToolStripMenuItem("Ekranlar");
-        Menu(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
-        Menu(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
+        MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);
@@ -46,7 +46,7 @@ public sealed class FormYonetici : XtraForm
         // The first screen, which stays open (Kapanabilir false): FormAc(new AccountsForm());
     }
 
-    private void Menu(ToolStripMenuItem ust, string baslik, Func<GenelFormBase> yeni) => ust.DropDownItems.Add(baslik, null, (s, e) => FormAc(yeni()));
+    private void MenuEkle(ToolStripMenuItem ust, string baslik, Func<GenelFormBase> yeni) => ust.DropDownItems.Add(baslik, null, (s, e) => FormAc(yeni()));
 
     /// <summary>
     /// Opens the screen inside the main window, lists it in the combo and brings it to the front.

@@ -38,10 +38,10 @@ namespace FenviVo.Tests
         }
 
         [Fact]
-        public void LisansKontrolu_AgYokken1Verir()
+        public async Task LisansKontrolu_AgYokken1Verir()
         {
             Assert.False(InternetKontrol.InternetVarmi());
-            Assert.Equal(1, new LicenseClient().Kontrol(0).Result);
+            Assert.Equal(1, await new LicenseClient().Kontrol(0));
         }
 
         [Fact]
