@@ -93,11 +93,12 @@ namespace FenviVo.Tests
                 menu.DropDownItems[1].PerformClick();
                 Assert.Equal(new object[] { "Bağlantı Ayarları", "Lisans Kayıt" }, combo.Properties.Items);
                 Assert.Equal("Lisans Kayıt", combo.Text);
-                var ayarlar = ana.Controls.OfType<Control>().SelectMany(Bul<ConnectionSettingsForm>).Single();
+                var ayarlar = Bul<ConnectionSettingsForm>(ana).Single();
                 ayarlar.Text = "SQL Server";
                 FormYonetici.Current.GuncelleComboMetni(ayarlar);
+                Assert.Equal("SQL Server", combo.Properties.Items[0]);
                 combo.SelectedIndex = 0;
-                Assert.True(ayarlar.Parent.Controls.GetChildIndex(ayarlar) == 0);
+                Assert.Equal(0, ayarlar.Parent.Controls.GetChildIndex(ayarlar));
                 ayarlar.Close();
                 Assert.Equal(new object[] { "Lisans Kayıt" }, combo.Properties.Items);
             });
