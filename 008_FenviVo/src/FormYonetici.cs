@@ -4,6 +4,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Brineria.Component.Formlar;
+using Brineria.EDonusum;
+using Brineria.EDonusum.ucFormlar;
+using Brineria.EDonusum.YardimciAraclar;
 
 /// <summary>
 /// The main window. It opens the program's screens inside itself, holds the open ones and lists
@@ -20,8 +23,7 @@ public sealed class FormYonetici : XtraForm
     private readonly PanelControl pnlEkranlar = new PanelControl { Dock = DockStyle.Fill };
 
     /// <summary>
-    /// Where the e-invoice screens show: the e-invoice module (005), when it joins the build, sets
-    /// ucAcici.panelGoster to this panel.
+    /// Where the e-invoice screens (005) show: ucAcici.panelGoster is this panel.
     /// </summary>
     public readonly PanelControl panelGoster = new PanelControl { Dock = DockStyle.Fill };
 
@@ -37,6 +39,10 @@ public sealed class FormYonetici : XtraForm
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        // The e-invoice screens load into panelGoster in front of the open screens and list their invoices.
+        ucAcici.panelGoster = panelGoster;
+        ekranlar.DropDownItems.Add("Gelen E-Faturalar", null, (s, e) => { var uc = new ucGelenFaturalar(new EDonusumIstemci()); ucAcici.ViewYukle(uc); panelGoster.BringToFront(); uc.GelenFaturalariListele(); });
+        ekranlar.DropDownItems.Add("Giden E-Faturalar", null, (s, e) => { var uc = new ucGidenFaturalar(new EDonusumIstemci()); ucAcici.ViewYukle(uc); panelGoster.BringToFront(); uc.GidenFaturalariListele(); });
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);

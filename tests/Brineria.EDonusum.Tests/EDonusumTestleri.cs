@@ -93,13 +93,15 @@ namespace Brineria.EDonusum.Tests
 
         static IEnumerable<Control> Kontroller(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Kontroller(k)));
 
-        static void Ekranda(UserControl uc)
+        /// <summary>
+        /// Opens the screen from the main window's menu, as the program does.
+        /// </summary>
+        static T Ac<T>(string baslik) where T : UserControl
         {
-            ucAcici.panelGoster = new PanelControl { Dock = DockStyle.Fill };
-            var pencere = new Form { Size = new System.Drawing.Size(1000, 700) };
-            pencere.Controls.Add(ucAcici.panelGoster);
-            pencere.Show();
-            ucAcici.ViewYukle(uc);
+            var ana = new FormYonetici();
+            ana.Show();
+            Alan<MenuStrip>(ana, "menu").Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "Ekranlar").DropDownItems.Cast<ToolStripItem>().Single(m => m.Text == baslik).PerformClick();
+            return (T)ana.panelGoster.Controls.Cast<Control>().Single();
         }
 
         static void CiftTikla(MyGridView gorunum)
@@ -202,9 +204,7 @@ namespace Brineria.EDonusum.Tests
             foreach (int eDurum in new[] { 2, 1 })
                 BrineriaRepo.EDonusumGelen.Insert(new EDonusumGelen { FirmaID = ucBase.Genel.Firma.ID, Durum = 1, EDurum = eDurum, Ettn = Guid.NewGuid().ToString(), FaturaNumarasi = "GLN" + eDurum, KesenTcVknNo = "1234567890", Tarih = DateTime.Today, BelgeXML = xml, TasarimXML = EfaturaZipHelper.DecodeEmbeddedXml(fatura) });
 
-            var uc = new ucGelenFaturalar(new EDonusumIstemci());
-            Ekranda(uc);
-            uc.GelenFaturalariListele();
+            var uc = Ac<ucGelenFaturalar>("Gelen E-Faturalar");
             Assert.Equal(new[] { "GLN1" }, ((List<EDonusumGelen>)Alan<MyDataGridView>(uc, "gridGelenFaturalar").DataSource).Select(f => f.FaturaNumarasi));
             Assert.Equal(new[] { "EFatura Önizleme GLN1|1" }, Yanitla(() => CiftTikla(Alan<MyGridView>(uc, "gridViewGelenFaturalar"))));
         }
@@ -223,9 +223,7 @@ namespace Brineria.EDonusum.Tests
                 belge.faturaHareket.ForEach(h => { h.BelgeID = id; h.FaturaNumarasi = f.FaturaNumarasi; h.SatisSekli = "SATIS"; h.BelgeTuru = f.BelgeTuru; BrineriaRepo.FaturaHareket.Insert(h); });
             }
 
-            var uc = new ucGidenFaturalar(new EDonusumIstemci());
-            Ekranda(uc);
-            uc.GidenFaturalariListele();
+            var uc = Ac<ucGidenFaturalar>("Giden E-Faturalar");
             Assert.Equal(new[] { "GDN1300" }, ((List<Fatura>)Alan<MyDataGridView>(uc, "uegelenfaturalar").DataSource).Select(f => f.FaturaNumarasi));
             Assert.Equal(new[] { "EFatura Önizleme GDN1300|1" }, Yanitla(() => CiftTikla(Alan<MyGridView>(uc, "dgvgidenfaturalar"))));
             var onizlenen = XDocument.Load("1122.xml").Root;
