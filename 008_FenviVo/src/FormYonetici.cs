@@ -37,6 +37,11 @@ public sealed class FormYonetici : XtraForm
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        MenuEkle(ekranlar, "Cari Raporları", () => new TileMenuForm(EntityKind.Cari));
+        MenuEkle(ekranlar, "Stok Raporları", () => new TileMenuForm(EntityKind.Stok));
+        MenuEkle(ekranlar, "Tanımlar", () => new FenviVo.DefinitionsForm());
+        MenuEkle(ekranlar, "Sipariş Aktarımı", () => new ExcelImportForm());
+        MenuEkle(ekranlar, "TXT Ürün Aktarımı", () => new FenviVo.TxtImportForm(GenelFormBase.Genel.Firma.Adres));
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);

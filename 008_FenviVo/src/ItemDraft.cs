@@ -17,4 +17,55 @@ public sealed class ItemDraft {
     private ImportSettings importSettings;
     public ItemDraft() {
     }
+
+    // Setters, as ReportCatalog calls them: the erk overloads by the value's type, the texts by name.
+    public void erk(EntityKind value) => kind = value;
+    public void erk(string value) => code = value;
+    public void erk(System.Drawing.Color value) => color = value;
+    public void erk(ReportKind value) => reportKind = value;
+    public void erk(bool value) => isActive = value;
+    public void erk(System.Collections.Generic.List<FieldDefinition> value) => fields = value;
+    public void erl(string value) => title = value;
+    public void erm(string value) => description = value;
+    public void ern(string value) => query = value;
+    public void ero(string value) => category = value;
+    public void erp(string value) => tableName = value;
+
+    // Getters, as TileMenuForm reads them: the kind of report groups the tiles; the title, the
+    // category (the tile's image), the description and the colour make each tile.
+    public EntityKind Tur() => kind;
+    public ReportKind bor() => reportKind;
+    public string jaw() => title;
+    public string ero() => category;
+    public string erm() => description;
+    public System.Drawing.Color jax() => color;
+}
+
+public enum EntityKind { Cari, Stok }
+
+public enum ReportKind { Liste, Ekstre, Bakiye, KarZarar, Envanter, Hareket }
+
+/// <summary>
+/// One filter field of a report: its caption, column, type and table; it can be picked from a
+/// list and is shown unless said otherwise.
+/// </summary>
+public sealed class FieldDefinition
+{
+    public string AlanAdi { get; set; }
+    public string KolonAdi { get; set; }
+    public System.Type VeriTuru { get; set; }
+    public string TabloAdi { get; set; }
+    public string TabloOnEki { get; set; }
+    public bool ListedenSecmeli { get; set; } = true;
+    public bool ZorunluMu { get; set; }
+    public bool Gorunurmu { get; set; } = true;
+    public object VarsayilanDeger { get; set; }
+    public string VarsayilanKosul { get; set; }
+}
+
+/// <summary>
+/// Import settings of a report; no report sets any.
+/// </summary>
+public sealed class ImportSettings
+{
 }

@@ -478,6 +478,11 @@ public sealed class ReportCatalog
     }
 
     /// <summary>
+    /// The reports of one kind, in catalogue order.
+    /// </summary>
+    public static List<ItemDraft> gjb(EntityKind kind) => Reports.Where(x => x.Tur() == kind).ToList();
+
+    /// <summary>
     /// Shared filter column sets that are appended to several reports. The lists and their items
     /// are static and mutable, so changing them affects every report that includes them.
     /// </summary>
