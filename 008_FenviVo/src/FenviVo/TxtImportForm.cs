@@ -24,9 +24,10 @@ namespace FenviVo
             this.buttonEdit1 = new MyButtonEdit { Location = new Point(110, 32), Size = new Size(420, 22) };
             this.buttonEdit1.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Ellipsis));
             this.labelControl236 = new LabelControl { Text = "Ayraç", Location = new Point(14, 72) };
-            this.comboBoxEdit13 = new DevExpress.XtraEditors.RadioGroup { Location = new Point(110, 64), Size = new Size(260, 30) };
-            foreach (var (metin, ayrac) in new[] { ("Noktalı virgül", ';'), ("Virgül", ','), ("Sekme", '\t') })
-                this.comboBoxEdit13.Controls.Add(new RadioButton { Text = metin, Tag = ayrac, Checked = ayrac == ';', Dock = DockStyle.Left, Width = 86 });
+            this.comboBoxEdit13 = new DevExpress.XtraEditors.RadioGroup { Location = new Point(110, 64), Size = new Size(340, 30) };
+            var ayraclar = new[] { ("Noktalı virgül", ';'), ("Virgül", ','), ("Sekme", '\t') };
+            for (int i = 0; i < ayraclar.Length; i++)
+                this.comboBoxEdit13.Controls.Add(new RadioButton { Text = ayraclar[i].Item1, Tag = ayraclar[i].Item2, Checked = i == 0, Location = new Point(i * 110, 4), Width = 106 });
             this.simpleButton75 = new SimpleButton { Text = "Oku", Location = new Point(540, 30), Size = new Size(90, 28) };
             this.TeraziVeri = new MyDataGridView { Dock = DockStyle.Fill };
             this.gridView8 = new MyGridView();
