@@ -43,6 +43,11 @@ public sealed class FormYonetici : XtraForm
         ucAcici.panelGoster = panelGoster;
         ekranlar.DropDownItems.Add("Gelen E-Faturalar", null, (s, e) => { var uc = new ucGelenFaturalar(new EDonusumIstemci()); ucAcici.ViewYukle(uc); panelGoster.BringToFront(); uc.GelenFaturalariListele(); });
         ekranlar.DropDownItems.Add("Giden E-Faturalar", null, (s, e) => { var uc = new ucGidenFaturalar(new EDonusumIstemci()); ucAcici.ViewYukle(uc); panelGoster.BringToFront(); uc.GidenFaturalariListele(); });
+        MenuEkle(ekranlar, "Cari Raporları", () => new TileMenuForm(EntityKind.Cari));
+        MenuEkle(ekranlar, "Stok Raporları", () => new TileMenuForm(EntityKind.Stok));
+        MenuEkle(ekranlar, "Tanımlar", () => new FenviVo.DefinitionsForm());
+        MenuEkle(ekranlar, "Sipariş Aktarımı", () => new ExcelImportForm());
+        MenuEkle(ekranlar, "TXT Ürün Aktarımı", () => new FenviVo.TxtImportForm(GenelFormBase.Genel.Firma.Adres));
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);
