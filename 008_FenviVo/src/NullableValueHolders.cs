@@ -1,0 +1,35 @@
+using System;
+using Brineria.Component.Formlar;
+using Brineria.Data;
+
+/// <summary>
+/// The document opener the grids take as MyDataGridView.BelgeAciciMetot: it opens the screen of
+/// the row's document type, with the document's id, in the main window.
+/// </summary>
+public static class NullableValueHolders
+{
+    public static void OpenDocument(object satir)
+    {
+        // An invoice row is the document itself; a movement row names its document by BelgeID.
+        (string belgeTuru, int id) = satir switch
+        {
+            Fatura f => (f.BelgeTuru, f.ID),
+            CariHareketler h => (h.BelgeTuru, h.BelgeID),
+            StokHareketleri h => (h.BelgeTuru, h.BelgeID),
+            _ => (null, 0)
+        };
+        TanimTuruInfo tur = TanimTurleri.GetByAd(belgeTuru);
+        GenelFormBase form = tur switch
+        {
+            // Invoices, slips and orders/quotes (issue 11), finance slips (issue 12) open here.
+            _ => null
+        };
+        if (form != null)
+            FormYonetici.Current?.FormAc(form);
+    }
+
+    /// <summary>
+    /// The same opener under its other name.
+    /// </summary>
+    public static readonly Action<object> idz = OpenDocument;
+}
