@@ -184,5 +184,42 @@ namespace Brineria.Data
                 }
             }
         }
+
+        /// <summary>
+        /// What the cheque list loads with the row: its status (by Durum), its kind (by OdemeTuru),
+        /// the till or bank movement of the same payment line (HareketID) and the account it is with.
+        /// </summary>
+        [Navigate(NavigateType.OneToOne, nameof(Durum))]
+        public OdemeStatuleri OdemeStatu { get; set; }
+        [Navigate(NavigateType.OneToOne, nameof(OdemeTuru))]
+        public CekSenetTipleri CekSenetTipi { get; set; }
+        [Navigate(NavigateType.OneToOne, nameof(HareketID), nameof(KasaHareketleri.HareketID))]
+        public KasaHareketleri KasaHareket { get; set; }
+        [Navigate(NavigateType.OneToOne, nameof(HareketID), nameof(BankaHareketleri.HareketID))]
+        public BankaHareketleri BankaHareket { get; set; }
+        [Navigate(NavigateType.OneToOne, nameof(CariID))]
+        public CariHesaplar CariledekiYeri { get; set; }
+    }
+
+    /// <summary>
+    /// A cheque/bond status; Id is the CekSenetHareketleri.Durum it names.
+    /// </summary>
+    public class OdemeStatuleri : IBaseModel
+    {
+        [SugarColumn(IsPrimaryKey = true)]
+        public int Id { get; set; }
+        [SugarColumn(Length = 50, IsNullable = true)]
+        public string Ad { get; set; }
+    }
+
+    /// <summary>
+    /// A cheque/bond kind, by the payment type's name (OdemeTurleri.CEK, SENET).
+    /// </summary>
+    public class CekSenetTipleri : IBaseModel
+    {
+        [SugarColumn(IsPrimaryKey = true, Length = 20)]
+        public string Ad { get; set; }
+        [SugarColumn(Length = 5, IsNullable = true)]
+        public string Kodu { get; set; }
     }
 }

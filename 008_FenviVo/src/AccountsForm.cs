@@ -464,6 +464,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
     private async Task LoadAccountsAsync()
     {
         hsx = await BrineriaRepo.RunAsync<List<CariHesaplar>>(AccountListQuery);
+        ((DevExpress.XtraGrid.GridControl)hts).DataSource = hsx;
     }
 
     /// <summary>

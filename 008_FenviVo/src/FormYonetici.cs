@@ -37,13 +37,16 @@ public sealed class FormYonetici : XtraForm
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        MenuEkle(ekranlar, "Firma Bilgileri", () => new CompanyInfoForm());
+        MenuEkle(ekranlar, "Yeni Cari", () => new AccountEditForm(new Brineria.Data.CariHesaplar()));
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);
         pnlEkranlar.Controls.Add(panelGoster);
         Controls.Add(pnlEkranlar);
         Controls.Add(pnlUst);
-        // The first screen, which stays open (Kapanabilir false): FormAc(new AccountsForm());
+        // The first screen, which stays open (Kapanabilir false).
+        FormAc(new AccountsForm());
     }
 
     private void MenuEkle(ToolStripMenuItem ust, string baslik, Func<GenelFormBase> yeni) => ust.DropDownItems.Add(baslik, null, (s, e) => FormAc(yeni()));

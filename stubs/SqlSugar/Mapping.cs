@@ -109,9 +109,12 @@ public class SugarIndex : Attribute
 public class Navigate : Attribute
 {
     public Navigate(NavigateType navigatType, string name) { NavigateType = navigatType; Name = name; }
+    public Navigate(NavigateType navigatType, string name, string name2) : this(navigatType, name) { Name2 = name2; }
     public NavigateType NavigateType { get; }
     /// <summary>OneToOne/ManyToOne: the foreign-key property on this class; OneToMany: the property on the child class.</summary>
     public string Name { get; }
+    /// <summary>OneToOne/ManyToOne: the other class's property Name matches (its primary key when not given).</summary>
+    public string Name2 { get; }
 }
 
 internal sealed class ColumnMap

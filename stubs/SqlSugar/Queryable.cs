@@ -172,7 +172,7 @@ internal sealed class QueryState
             {
                 var other = EntityInfo.Get(nav.PropertyType);
                 var fk = Info.Property(attr.Name) ?? throw new NotSupportedException($"SqlSugar: {Type.Name}.{attr.Name} (named by {nav.Name}) does not exist.");
-                var key = other.Key ?? throw new NotSupportedException($"SqlSugar: {other.Type.Name} has no primary key for {nav.Name}.");
+                var key = (attr.Name2 != null ? other.ColumnOrThrow(attr.Name2) : other.Key) ?? throw new NotSupportedException($"SqlSugar: {other.Type.Name} has no primary key for {nav.Name}.");
                 var found = LoadIn(other, key, rows.Select(r => fk.GetValue(r))).GroupBy(o => KeyText(key.Property.GetValue(o))).ToDictionary(g => g.Key, g => g.First());
                 foreach (var row in rows)
                     nav.SetValue(row, found.TryGetValue(KeyText(fk.GetValue(row)) ?? "", out var o) ? o : null);

@@ -91,16 +91,16 @@ namespace FenviVo.Tests
                 var menu = (ToolStripMenuItem)Bul<MenuStrip>(ana).Single().Items[0];
                 menu.DropDownItems[0].PerformClick();
                 menu.DropDownItems[1].PerformClick();
-                Assert.Equal(new object[] { "Bağlantı Ayarları", "Lisans Kayıt" }, combo.Properties.Items);
+                Assert.Equal(new object[] { "Ana Sayfa", "Bağlantı Ayarları", "Lisans Kayıt" }, combo.Properties.Items);
                 Assert.Equal("Lisans Kayıt", combo.Text);
                 var ayarlar = Bul<ConnectionSettingsForm>(ana).Single();
                 ayarlar.Text = "SQL Server";
                 FormYonetici.Current.GuncelleComboMetni(ayarlar);
-                Assert.Equal("SQL Server", combo.Properties.Items[0]);
-                combo.SelectedIndex = 0;
+                Assert.Equal("SQL Server", combo.Properties.Items[1]);
+                combo.SelectedIndex = 1;
                 Assert.Equal(0, ayarlar.Parent.Controls.GetChildIndex(ayarlar));
                 ayarlar.Close();
-                Assert.Equal(new object[] { "Lisans Kayıt" }, combo.Properties.Items);
+                Assert.Equal(new object[] { "Ana Sayfa", "Lisans Kayıt" }, combo.Properties.Items);
             });
         }
 

@@ -462,6 +462,11 @@ namespace Brineria.Data.Araclar
                 db.Insertable(new KdvDepartman { Departman = "%10", Oran = 10, Sira = 3, Durum = 1 }).ExecuteCommand();
                 db.Insertable(new KdvDepartman { Departman = "%20", Oran = 20, Sira = 4, Durum = 1 }).ExecuteCommand();
             }
+            // The cheque/bond statuses 1 to 4 under the names CSDurum gives them, and the two kinds.
+            if (db.Queryable<OdemeStatuleri>().Count() == 0)
+                db.Insertable(Enumerable.Range(1, 4).Select(i => new OdemeStatuleri { Id = i, Ad = new CekSenetHareketleri { Durum = i }.CSDurum }).ToList()).ExecuteCommand();
+            if (db.Queryable<CekSenetTipleri>().Count() == 0)
+                db.Insertable(new[] { OdemeTurleri.CEK, OdemeTurleri.SENET }.Select(t => new CekSenetTipleri { Ad = t.Ad, Kodu = t.Kodu }).ToList()).ExecuteCommand();
         }
 
         /// <summary>
