@@ -96,6 +96,7 @@ public sealed partial class AccountEditForm
         var tablo = new TablePanel { Dock = DockStyle.Fill };
         tablo.Columns.AddRange(new[] { new TablePanelColumn(TablePanelEntityStyle.Absolute, 110), new TablePanelColumn(TablePanelEntityStyle.Relative, 1) });
         tablo.Rows.AddRange(satirlar.Select(s => new TablePanelRow(TablePanelEntityStyle.Absolute, s.alan is MemoEdit ? 60 : 28)).ToArray());
+        tablo.Rows.Add(new TablePanelRow(TablePanelEntityStyle.Relative, 1));
         for (int i = 0; i < satirlar.Length; i++)
         {
             satirlar[i].etiket.Text = satirlar[i].metin;

@@ -46,6 +46,7 @@ public sealed partial class CompanyInfoForm
             this.gridView1.Columns.Add(k.kolon);
             k.kolon.Visible = true;
         }
+        this.gridView1.OptionsView.ShowGroupPanel = false;
         this.gridControl1.MainView = this.gridView1;
         this.groupControl1.Controls.Add(this.gridControl1);
         this.panel2.Controls.Add(this.groupControl1);
