@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Repository;
 using Brineria.Component;
 using Brineria.Component.Formlar;
 using DevExpress.XtraGrid;
-using Brineria.Component.Grid;
 using Brineria.Data;
 
 public sealed partial class BarcodeForm : GenelFormBase

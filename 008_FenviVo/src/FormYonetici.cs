@@ -37,6 +37,8 @@ public sealed class FormYonetici : XtraForm
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        MenuEkle(ekranlar, "Yeni Stok Kartı", () => new StockCardForm2(new Brineria.Data.StokKartlari()));
+        MenuEkle(ekranlar, "ÖKC / Terazi Tanımları", () => new PosScaleForm());
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);

@@ -218,7 +218,7 @@ public sealed partial class StockCardForm2 : GenelFormBase
         // it gets the first entry in kdvD.
         if (EditedStockCard.KDVKisimID == 0 && EditedStockCard.ID > 0)
         {
-            HataGoster("Stok Kartýnda KDV Atanmamýþ, Ýlk KDV Atanýyor");
+            HataGoster("Stok Kartında KDV Atanmamış, İlk KDV Atanıyor");
             // FirstOrDefault returns null when the Kdv repository has no rows, and the
             // null-forgiving operator does not stop that; reading ID would then throw while the
             // form is being built.
