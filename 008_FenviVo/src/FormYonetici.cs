@@ -37,6 +37,8 @@ public sealed class FormYonetici : XtraForm
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        MenuEkle(ekranlar, "Firma Bilgileri", () => new CompanyInfoForm());
+        MenuEkle(ekranlar, "Yeni Cari", () => new AccountEditForm(new Brineria.Data.CariHesaplar()));
         MenuEkle(ekranlar, "Yeni Stok Kartı", () => new StockCardForm2(new Brineria.Data.StokKartlari()));
         MenuEkle(ekranlar, "ÖKC / Terazi Tanımları", () => new PosScaleForm());
         menu.Items.Add(ekranlar);
@@ -45,7 +47,8 @@ public sealed class FormYonetici : XtraForm
         pnlEkranlar.Controls.Add(panelGoster);
         Controls.Add(pnlEkranlar);
         Controls.Add(pnlUst);
-        // The first screen, which stays open (Kapanabilir false): FormAc(new AccountsForm());
+        // The first screen, which stays open (Kapanabilir false).
+        FormAc(new AccountsForm());
     }
 
     private void MenuEkle(ToolStripMenuItem ust, string baslik, Func<GenelFormBase> yeni) => ust.DropDownItems.Add(baslik, null, (s, e) => FormAc(yeni()));
