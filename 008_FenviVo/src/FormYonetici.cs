@@ -39,6 +39,7 @@ public sealed class FormYonetici : XtraForm
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
         MenuEkle(ekranlar, "Firma Bilgileri", () => new CompanyInfoForm());
         MenuEkle(ekranlar, "Yeni Cari", () => new AccountEditForm(new Brineria.Data.CariHesaplar()));
+        MenuEkle(ekranlar, "Stok Kartları", () => new ProductGridForm());
         MenuEkle(ekranlar, "Yeni Stok Kartı", () => new StockCardForm2(new Brineria.Data.StokKartlari()));
         MenuEkle(ekranlar, "ÖKC / Terazi Tanımları", () => new PosScaleForm());
         menu.Items.Add(ekranlar);

@@ -10,7 +10,6 @@ using Brineria.Component;
 using Brineria.Component.Formlar;
 using Brineria.Data;
 using Brineria.Data.Araclar;
-using Brineria.Data.Brineria.StokKart;
 using System.ComponentModel;
 using System.Linq;
 

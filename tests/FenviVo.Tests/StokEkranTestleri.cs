@@ -54,6 +54,33 @@ namespace FenviVo.Tests
         }
 
         [Fact]
+        public void StokKarti_AnaPenceredenHareketleriyleGorulur()
+        {
+            var kart = KartEkle(YeniKod(), YeniKod());
+            foreach (var (giren, cikan) in new[] { (5m, 0m), (0m, 2m) })
+                BrineriaRepo.StokHareket.Insert(new StokHareketleri { StokID = kart.ID, StokKodu = kart.StokKodu, Giren = giren, Cikan = cikan, Tarih = DateTime.Today, BelgeTuru = "Fatura", FaturaNumarasi = "F1" });
+            Ui(() =>
+            {
+                using var ana = new FormYonetici();
+                ana.Show();
+                IEnumerable<Control> Tumu(Control c) => c.Controls.Cast<Control>().SelectMany(x => Tumu(x).Prepend(x));
+                var menu = (ToolStripMenuItem)Tumu(ana).OfType<MenuStrip>().Single().Items[0];
+                menu.DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == "Stok Kartları").PerformClick();
+                var liste = Tumu(ana).OfType<ProductGridForm>().Single();
+                Odakla(liste, "gridView1", r => ((StokKartlari)r).ID == kart.ID);
+                var tablo = Alan<MyDataGridView>(liste, "myDataGridView1").Controls.OfType<DataGridView>().Single();
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tablo, new object[] { EventArgs.Empty });
+                var ekran = Tumu(ana).OfType<StockCardForm>().Single();
+                Assert.Equal(Dil.RM.GetString("_15StokKartlariDetay") + kart.StokAdi, ekran.Text);
+                Assert.Equal(ekran.Text, Tumu(ana).OfType<ComboBoxEdit>().Single().Text);
+                Assert.Equal(3m.ToString("N2"), Alan<TextEdit>(ekran, "textEdit11").Text);
+                Assert.Equal(2, Alan<GridView>(ekran, "movementsView").RowCount);
+                Alan<ButtonEdit>(ekran, "buttonEdit1").Text = "YOK";
+                Assert.Equal("Stok bulunamadı: YOK", Assert.Single(Mesajlar(() => Alan<ButtonEdit>(ekran, "buttonEdit1").Properties.Buttons[0].PerformClick())));
+            });
+        }
+
+        [Fact]
         public void StokKarti_BirimBarkodVeKdvIleKaydedilirVeDuzenlenir()
         {
             string kod = YeniKod();
@@ -190,6 +217,29 @@ namespace FenviVo.Tests
                 Assert.Equal(kod, ((StokKartlari)Alan<GridView>(secici, "grid").GetFocusedRow()).StokKodu);
             });
             Assert.Equal(1, BrineriaRepo.Stok.Count(x => x.StokKodu == kod));
+        }
+
+        private sealed class Dinleyici : StockMovementListener
+        {
+            public List<StokHareketleri> Hareketler = new();
+            public void StokHareketiEklendi(StokHareketleri hareket) => Hareketler.Add(hareket);
+        }
+
+        [Fact]
+        public void StokHareketi_DinleyiciyeSatirGider()
+        {
+            var kart = KartEkle(YeniKod(), YeniKod());
+            var dinleyici = new Dinleyici();
+            Ui(() =>
+            {
+                // The invoice hands the card, its listener, the quantity and the price.
+                using var ekran = new StockMovementForm(kart.ID, dinleyici, 3, 7.5m);
+                ekran.Show();
+                Assert.Equal(kart.StokAdi, Alan<TextEdit>(ekran, "textEdit2").Text);
+                Alan<SimpleButton>(ekran, "simpleButton1").PerformClick();
+            });
+            var satir = Assert.Single(dinleyici.Hareketler);
+            Assert.Equal((kart.ID, kart.StokKodu, 3m, 7.5m), (satir.StokID, satir.StokKodu, satir.Miktar, satir.Fiyat));
         }
 
         [Fact]
