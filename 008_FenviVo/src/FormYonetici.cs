@@ -50,6 +50,9 @@ public sealed class FormYonetici : XtraForm
         MenuEkle(ekranlar, "TXT Ürün Aktarımı", () => new FenviVo.TxtImportForm(GenelFormBase.Genel.Firma.Adres));
         MenuEkle(ekranlar, "Firma Bilgileri", () => new CompanyInfoForm());
         MenuEkle(ekranlar, "Yeni Cari", () => new AccountEditForm(new Brineria.Data.CariHesaplar()));
+        MenuEkle(ekranlar, "Stok Kartları", () => new ProductGridForm());
+        MenuEkle(ekranlar, "Yeni Stok Kartı", () => new StockCardForm2(new Brineria.Data.StokKartlari()));
+        MenuEkle(ekranlar, "ÖKC / Terazi Tanımları", () => new PosScaleForm());
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);
