@@ -2,7 +2,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using Brineria.Component;
 using Brineria.Component.Formlar;
-using Brineria.Component.Grid;
 using Brineria.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -30,44 +29,44 @@ public sealed class DocumentTypeCatalog
                 // Several entries share the same type name and differ only by Adi. Code that needs
                 // a single entry must match on Adi as well as the type name. The customizable
                 // entries further down set no Klasoru, so their folder is null.
-                BelgeTuru = BelgeTurleri.ALIS_FATURASI.Ad,
+                BelgeTuru = TanimTurleri.ALIS_FATURASI.Ad,
                 Klasoru = "Alış Faturası",
                 Adi = "Normal Alış Faturası" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.ALIS_FATURASI.Ad,
+                BelgeTuru = TanimTurleri.ALIS_FATURASI.Ad,
                 Klasoru = "Alış Faturası",
                 Adi = "Ambar Alış Faturası" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.SATIS_FATURASI.Ad,
-                Klasoru = "Alış Faturası",
+                BelgeTuru = TanimTurleri.SATIS_FATURASI.Ad,
+                Klasoru = "Satış Faturası",
                 Adi = "Normal Satış Faturası" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.SATIS_FATURASI.Ad,
-                Klasoru = "Alış Faturası",
+                BelgeTuru = TanimTurleri.SATIS_FATURASI.Ad,
+                Klasoru = "Satış Faturası",
                 Adi = "Çıktı Satış Faturası" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.SATISTAN_IADE_FATURASI.Ad,
-                Klasoru = "Alış Faturası",
+                BelgeTuru = TanimTurleri.SATISTAN_IADE_FATURASI.Ad,
+                Klasoru = "Satış Faturası",
                 Adi = "İadeli Satış Faturası" },
 
 
 
             // stok giriş ve çıkış fişleri
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.STOK_CIKIS_FISI.Ad,
+                BelgeTuru = TanimTurleri.STOK_CIKIS_FISI.Ad,
                 Klasoru = "Stok Çıkış Fişi",
                 Adi = "Normal Stok Çıkış Fişi" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.STOK_CIKIS_FISI.Ad,
+                BelgeTuru = TanimTurleri.STOK_CIKIS_FISI.Ad,
                 Klasoru = "Stok Çıkış Fişi",
                 Adi = "Demirbaş Stok Çıkış Fişi" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.STOK_GIRIS_FISI.Ad,
-                Klasoru = "Stok Çıkış Fişi",
+                BelgeTuru = TanimTurleri.STOK_GIRIS_FISI.Ad,
+                Klasoru = "Stok Giriş Fişi",
                 Adi = "Normal Stok Giriş Fişi" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.STOK_GIRIS_FISI.Ad,
-                Klasoru = "Stok Çıkış Fişi",
+                BelgeTuru = TanimTurleri.STOK_GIRIS_FISI.Ad,
+                Klasoru = "Stok Giriş Fişi",
                 Adi = "Demirbaş Stok Giriş Fişi" },
 
 
@@ -75,19 +74,19 @@ public sealed class DocumentTypeCatalog
             // Teklifler
 
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.VERILEN_TEKLIF.Ad,
+                BelgeTuru = TanimTurleri.VERILEN_TEKLIF.Ad,
                 Klasoru = "Satış Teklifi",
                 Adi = "Satış Teklifi" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.ALINAN_TEKLIF.Ad,
-                Klasoru = "Satış Teklifi",
+                BelgeTuru = TanimTurleri.ALINAN_TEKLIF.Ad,
+                Klasoru = "Alış Teklifi",
                 Adi = "Alış Teklifi" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.ALINAN_SIPARIS.Ad,
-                Klasoru = "Satış Teklifi",
+                BelgeTuru = TanimTurleri.ALINAN_SIPARIS.Ad,
+                Klasoru = "Alış Teklifi",
                 Adi = "Alış Siparişi" },
             new DocumentTypeEntry {
-                BelgeTuru = BelgeTurleri.VERILEN_SIPARIS.Ad,
+                BelgeTuru = TanimTurleri.VERILEN_SIPARIS.Ad,
                 Klasoru = "Satış Teklifi",
                 Adi = "Satış Siparişi" },
 

@@ -37,6 +37,13 @@ public sealed class FormYonetici : XtraForm
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        MenuEkle(ekranlar, "Yeni Satış Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.SATIS_FATURASI));
+        MenuEkle(ekranlar, "Yeni Alış Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.ALIS_FATURASI));
+        MenuEkle(ekranlar, "Yeni Satıştan İade Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.SATISTAN_IADE_FATURASI));
+        MenuEkle(ekranlar, "Yeni Sipariş", () => new OrderQuoteForm(Brineria.Data.TanimTurleri.ALINAN_SIPARIS.Ad, Brineria.Data.TanimTurleri.ALINAN_SIPARIS));
+        MenuEkle(ekranlar, "Yeni Teklif", () => new OrderQuoteForm(Brineria.Data.TanimTurleri.VERILEN_TEKLIF.Ad, Brineria.Data.TanimTurleri.VERILEN_TEKLIF));
+        MenuEkle(ekranlar, "Fatura Hareketleri", () => new InvoiceMovementsForm());
+        MenuEkle(ekranlar, "Notlar", () => new NoteEditorForm());
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);

@@ -18,41 +18,27 @@ using Brineria;
 using Brineria.Component;
 using Brineria.Component.Formlar;
 using Brineria.Data;
-using Brineria.Data.MyHelpers;
-using Brineria.Data.MyHelpers.CariKart;
 using Brineria.Data.Brineria;
-using Brineria.Data.Brineria.Control;
-using Brineria.Data.Brineria.StokKart;
 using System;
 using System.ComponentModel;
 using System.Net.Http;
 using static Brineria.Component.Formlar.GenelFormBase;
-using AktarimUpdate.Models;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPivotGrid.Customization;
 using System.Collections.Generic;
 using Brineria.Data.Araclar;
-using Brineria.Data.FaturaSablonu;
-using Brineria.Data.OzelFaturalar;
-using Brineria.Component.Yazici;
-using static Brineria.Data.Brineria.PlasiyerTanim;
 using DevExpress.Charts.Model;
 using DevExpress.XtraPrintingLinks.Native;
 using Newtonsoft.Json.Linq;
 using System.Net.Http.Json;
-using Aktarim.RestApi;
-using Brineria.Data.Services.DosyaServisimsi;
-using Brineria.EDonusum.EArsivFatura;
-using Brineria.OkcWrapper;
 using SqlSugar;
-using Brineria.Component.EFatura;
 using static DevExpress.XtraPrinting.Native.ExportOptionsControllerHelper;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using DevExpress.XtraEditors.ButtonPanel;
 
 public sealed partial class InvoiceForm : GenelFormBase
 {
-    private Brineria.Data.BelgeTuruInfo documentType;
+    private Brineria.Data.TanimTuruInfo documentType;
     private BelgeBilgi documentInfo = new BelgeBilgi();
     private List<TeraziKodTanim> scaleCodes;
     private ReportDesignForm reportDesignForm;
@@ -205,11 +191,12 @@ public sealed partial class InvoiceForm : GenelFormBase
     /// form without loading any invoice; a positive id loads the stored invoice with that id.
     /// idChild is only kept in childId here.
     /// </summary>
-    public InvoiceForm(string yorum, Brineria.Data.BelgeTuruInfo belge, int id = 0, int idChild = 0)
+    public InvoiceForm(string yorum, Brineria.Data.TanimTuruInfo belge, int id = 0, int idChild = 0)
     {
         InitializeComponent();
 
         childId = idChild;
+        documentType = belge;
         // The line grid's focus column starts as gridColumn10.
         focusColumn = gridColumn10;
 
@@ -308,8 +295,6 @@ public sealed partial class InvoiceForm : GenelFormBase
                 }
                 else
                 {
-                    // documentType is never assigned on the edit path, so this message would fail
-                    // if it is still null; the catch below reads documentType.Ad too.
                     HataGoster(id + Dil.RM.GetString("SecilenBelgeNumaraliTeklifGe_16") + documentType.Ad + Dil.RM.GetString("BulunamadiKontrolEdiniz_17"));
                 }
             }

@@ -20,7 +20,7 @@ public sealed partial class OrderQuoteForm : GenelFormBase
 {
     private GridColumn focusedColumn;
     int _basedOn;
-    private BelgeTuruInfo belgeTuruClass;
+    private TanimTuruInfo belgeTuruClass;
     List<TeraziKodTanim> list_KategoriTanimari;
     private ReportDesignForm reportDesignForm;
     private StockMovementForm stockMovementForm;
@@ -164,7 +164,7 @@ public sealed partial class OrderQuoteForm : GenelFormBase
     /// a document that starts from another one. The document type name and its info object are
     /// passed separately and should name the same kind.
     /// </summary>
-    public OrderQuoteForm(string belgeTuru, BelgeTuruInfo belgeTuruSinif, int _id = 0, int basedOn = 0)
+    public OrderQuoteForm(string belgeTuru, TanimTuruInfo belgeTuruSinif, int _id = 0, int basedOn = 0)
     {
         InitializeComponent();
 
