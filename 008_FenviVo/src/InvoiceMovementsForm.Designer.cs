@@ -37,8 +37,9 @@ public sealed partial class InvoiceMovementsForm
         this.simpleButton2.Click += (s, e) => Listele(false);
         this.simpleButton3.Click += (s, e) => Listele(true);
         this.txtCariKod.ButtonClick += (s, e) => simpleButton2.PerformClick();
-        this.simpleButton4.Click += (s, e) => BelgeAc?.Invoke(myGridView1.GetFocusedRow());
+        this.simpleButton4.Click += (s, e) => NullableValueHolders.OpenDocument(myGridView1.GetFocusedRow());
         this.myDataGridView1.BelgeAcmaOtomatik = true;
+        this.myDataGridView1.BelgeAciciMetot = NullableValueHolders.OpenDocument;
         this.simpleButton1.Click += (s, e) => Close();
         this.panelControl1.Controls.AddRange(new Control[] { labelControl2, txtCariKod, labelControl3, dateEdit1, simpleButton2, simpleButton3, simpleButton4, simpleButton1 });
         this.groupControl1.Controls.Add(this.myDataGridView1);
@@ -50,11 +51,6 @@ public sealed partial class InvoiceMovementsForm
         this.Name = "InvoiceMovementsForm";
         this.Text = "Fatura Hareketleri";
     }
-
-    /// <summary>
-    /// Opens a listed document in its own screen.
-    /// </summary>
-    internal Action<object> BelgeAc;
 
     /// <summary>
     /// The firm's documents from the start date (of the account, when a code is given) and their

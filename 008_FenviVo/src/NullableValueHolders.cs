@@ -22,6 +22,9 @@ public static class NullableValueHolders
         GenelFormBase form = tur switch
         {
             // Invoices, slips and orders/quotes (issue 11), finance slips (issue 12) open here.
+            _ when new[] { TanimTurleri.ALIS_FATURASI, TanimTurleri.SATIS_FATURASI, TanimTurleri.ALISTAN_IADE_FATURASI, TanimTurleri.SATISTAN_IADE_FATURASI }.Contains(tur) => new InvoiceForm("", tur, id),
+            _ when new[] { TanimTurleri.ALIS_IRSALIYESI, TanimTurleri.SATIS_IRSALIYESI, TanimTurleri.ALISTAN_IADE_IRSALIYESI, TanimTurleri.SATISTAN_IADE_IRSALIYESI }.Contains(tur) => new InvoiceForm2(id),
+            _ when new[] { TanimTurleri.ALINAN_SIPARIS, TanimTurleri.VERILEN_SIPARIS, TanimTurleri.ALINAN_TEKLIF, TanimTurleri.VERILEN_TEKLIF }.Contains(tur) => new OrderQuoteForm(tur.Ad, tur, id),
             _ => null
         };
         if (form != null)

@@ -1,0 +1,197 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Brineria.Component.Formlar;
+using Brineria.Data;
+using Brineria.Data.Brineria;
+using DevExpress.XtraEditors;
+using Xunit;
+using static FenviVo.Tests.Ortam;
+
+namespace FenviVo.Tests
+{
+    public class FaturaSiparisTestleri
+    {
+        private readonly string kod = "T" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        private readonly CariHesaplar cari;
+
+        public FaturaSiparisTestleri()
+        {
+            Kur();
+            Program.OturumAc();
+            cari = new CariHesaplar { CariKodu = kod, CariAdi = "Fatura Testi " + kod, FirmaID = GenelFormBase.Genel.Firma.ID, Durum = 1 };
+            cari.ID = BrineriaRepo.Cari.Insert(cari);
+        }
+
+        private StokKartlari Stok(int kdv, decimal fiyat)
+        {
+            var s = new StokKartlari { StokKodu = kod + kdv, StokAdi = "Stok %" + kdv, Birim = "Adet", KDV = kdv, KDVDahil = 0, SatisFiyati = fiyat, AlisFiyati = fiyat / 2, FirmaID = GenelFormBase.Genel.Firma.ID, Durum = 1 };
+            s.ID = BrineriaRepo.Stok.Insert(s);
+            return s;
+        }
+
+        private static object Calistir(object form, string ad, params object[] args) =>
+            form.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
+
+        private static BelgeBilgi Belge(InvoiceForm f) => Alan<BelgeBilgi>(f, "documentInfo");
+
+        private InvoiceForm Fatura(TanimTuruInfo tur, params (StokKartlari stok, decimal miktar)[] satirlar)
+        {
+            var form = new InvoiceForm(kod, tur);
+            foreach (var (stok, miktar) in satirlar)
+                form.StokEkle(stok, miktar);
+            Assert.True((bool)Calistir(form, "SaveInvoice"));
+            return form;
+        }
+
+        [Fact]
+        public void SatisFaturasi_IkiKdvOraniyla_KaydedilirHesaptanAcilirDuzenlenir()
+        {
+            Ui(() =>
+            {
+                using var ana = new FormYonetici();
+                var (s20, s10) = (Stok(20, 100), Stok(10, 50));
+                using var form = Fatura(TanimTurleri.SATIS_FATURASI, (s20, 2), (s10, 3));
+                // 2 x 100 at 20% and 3 x 50 at 10%: 350 net, 40 + 15 VAT, 405 in all; the account owes it, the stock goes out.
+                var f = BrineriaRepo.Fatura.FirstOrDefault(x => x.ID == Belge(form).fatura.ID);
+                Assert.Equal((350m, 55m, 405m), (f.Tutar, f.KDVTutar, f.GenelToplam));
+                Assert.Equal("KDV %10: 15,00  KDV %20: 40,00".Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), Alan<LabelControl>(form, "labelControl27").Text);
+                Assert.Equal(405m, BrineriaRepo.CariHareket.ToList(c => c.CariID == cari.ID).Single().Borc);
+                Assert.Equal(new[] { 2m, 3m }, BrineriaRepo.StokHareket.Where(h => h.BelgeID == f.ID && h.BelgeTuru == f.BelgeTuru).OrderBy(h => h.StokID).ToList().Select(h => h.Cikan));
+
+                // The account's invoice, opened by the grids' document opener, edited and saved again.
+                NullableValueHolders.OpenDocument(f);
+                var acilan = Application.OpenForms.OfType<InvoiceForm>().Last();
+                Assert.Equal(2, Belge(acilan).faturaHareket.Count);
+                Belge(acilan).faturaHareket[0]._Miktar = 1;
+                Assert.True((bool)Calistir(acilan, "SaveInvoice"));
+                Assert.Equal(285m, BrineriaRepo.Fatura.FirstOrDefault(x => x.ID == f.ID).GenelToplam);
+                Assert.Equal(285m, BrineriaRepo.CariHareket.ToList(c => c.CariID == cari.ID).Single().Borc);
+                Assert.Equal(new[] { 1m, 3m }, BrineriaRepo.StokHareket.Where(h => h.BelgeID == f.ID && h.BelgeTuru == f.BelgeTuru).OrderBy(h => h.StokID).ToList().Select(h => h.Cikan));
+                acilan.Close();
+            });
+        }
+
+        [Fact]
+        public void AlisFaturasiVeIade_HesabaAlacakStogaGiris()
+        {
+            Ui(() =>
+            {
+                var s = Stok(20, 100);
+                using var alis = Fatura(TanimTurleri.ALIS_FATURASI, (s, 4));
+                using var iade = Fatura(TanimTurleri.SATISTAN_IADE_FATURASI, (s, 1));
+                foreach (var (form, tutar) in new[] { (alis, 4 * 50m * 1.2m), (iade, 1 * 50m * 1.2m) })
+                {
+                    var f = Belge(form).fatura;
+                    Assert.Equal((0m, tutar), BrineriaRepo.CariHareket.ToList(c => c.BelgeID == f.ID && c.BelgeTuru == f.BelgeTuru).Select(c => (c.Borc, c.Alacak)).Single());
+                    Assert.True(BrineriaRepo.StokHareket.ToList(h => h.BelgeID == f.ID && h.BelgeTuru == f.BelgeTuru).Single().Giren > 0);
+                }
+            });
+        }
+
+        [Fact]
+        public void Fatura_TahsilatlariBaskiOnizlemeVeYazdirma()
+        {
+            Ui(() =>
+            {
+                using var ana = new FormYonetici();
+                using var form = Fatura(TanimTurleri.SATIS_FATURASI, (Stok(20, 100), 1));
+                var f = Belge(form).fatura;
+                BrineriaRepo.OdemeHareket.Insert(new OdemeHareket { FaturaNumarasi = f.FaturaNumarasi, CariID = cari.ID, FirmaID = f.FirmaID, Giren = 70, BelgeTuru = "Finans Fişi", Tarih = DateTime.Today, Durum = 1 });
+                using var acilan = new InvoiceForm("", TanimTurleri.SATIS_FATURASI, f.ID);
+                Assert.Equal(70m, Belge(acilan).odemeHareket.Sum(o => o.Giren));
+
+                Calistir(acilan, "PrintInvoice", acilan, EventArgs.Empty);
+                Calistir(acilan, "PrintPreview");
+                Assert.True(Alan<ReportDesignForm>(acilan, "reportDesignForm").goruntu.PageCount >= 1);
+                Calistir(acilan, "PrintInvoice");
+                var pdf = Directory.GetFiles(Path.GetTempPath(), f.BelgeTuru + " " + f.FaturaNumarasi + "-*.pdf").Single();
+                Assert.Equal("%PDF", new string(File.ReadAllText(pdf).Take(4).ToArray()));
+                Assert.True(BrineriaRepo.Fatura.FirstOrDefault(x => x.ID == f.ID).Yazdirildi);
+            });
+        }
+
+        [Fact]
+        public void SiparisVeTeklif_KaydedilirListelenirFaturayaDonusur()
+        {
+            Ui(() =>
+            {
+                using var ana = new FormYonetici();
+                var s = Stok(10, 40);
+                var formlar = new[] { TanimTurleri.ALINAN_SIPARIS, TanimTurleri.VERILEN_TEKLIF }.Select(t => new OrderQuoteForm(t.Ad, t)).ToList();
+                foreach (var form in formlar)
+                {
+                    Alan<ButtonEdit>(form, "TxtCariKodu").Text = kod;
+                    Calistir(form, "CariKoduAra");
+                    form.StokEkle(s, 5);
+                    Assert.True(form.Kaydet());
+                }
+                using var liste = new InvoiceMovementsForm();
+                Alan<ButtonEdit>(liste, "txtCariKod").Text = kod;
+                liste.Listele(true);
+                Assert.Equal(new[] { 5m, 5m }, liste.invoiceMovements.Select(h => h._Miktar));
+
+                var fatura = formlar[0].FaturayaDonustur();
+                Assert.Equal(5m, Belge(fatura).faturaHareket.Single()._Miktar);
+                Assert.True((bool)Calistir(fatura, "SaveInvoice"));
+                var siparis = Alan<SiparisTeklifBilgi>(formlar[0], "siparis").siparis;
+                Assert.True(BrineriaRepo.SiparisTeklif.FirstOrDefault(x => x.ID == siparis.ID).Donusum);
+                Assert.Equal(Belge(fatura).fatura.ID, BrineriaRepo.FaturaDonusum.FirstOrDefault(d => d.EskiBelgeID == siparis.ID).YeniBelgeID);
+                Assert.Equal(220m, Belge(fatura).fatura.GenelToplam);
+                formlar.ForEach(f => f.Dispose());
+            });
+        }
+
+        [Fact]
+        public void FaturaHareketleri_HesabinBelgeleriniVeSatirlariniListeler()
+        {
+            Ui(() =>
+            {
+                using var form = Fatura(TanimTurleri.SATIS_FATURASI, (Stok(20, 10), 2), (Stok(10, 10), 1));
+                using var liste = new InvoiceMovementsForm();
+                Alan<ButtonEdit>(liste, "txtCariKod").Text = kod;
+                liste.Listele(false);
+                Assert.Equal(Belge(form).fatura.FaturaNumarasi, ((List<Fatura>)Alan<Brineria.Component.MyDataGridView>(liste, "myDataGridView1").DataSource).Single().FaturaNumarasi);
+                Assert.Equal(new[] { 2m, 1m }, liste.invoiceMovements.Select(h => h._Miktar));
+            });
+        }
+
+        [Fact]
+        public void NotDefteri_KapanincaSaklarAcilincaGetirir()
+        {
+            Ui(() =>
+            {
+                var not = "Not " + kod;
+                using (var ekran = new NoteEditorForm())
+                {
+                    ekran.Show();
+                    Alan<RichTextBox>(ekran, "textBox").Text = not;
+                    ekran.Close();
+                }
+                using var yeniden = new NoteEditorForm();
+                Assert.Equal(not, Alan<RichTextBox>(yeniden, "textBox").Text);
+            });
+        }
+
+        [Fact]
+        public void Fatura_OlmayanIdIleHataGosterirAcilir()
+        {
+            Ui(() =>
+            {
+                InvoiceForm form = null;
+                var mesajlar = Mesajlar(() => form = new InvoiceForm("", TanimTurleri.SATIS_FATURASI, int.MaxValue));
+                Assert.Equal(int.MaxValue + " numaralı Satış Faturası bulunamadı, kontrol ediniz.", Assert.Single(mesajlar));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void BelgeTurleri_KlasorlerindeDurur()
+        {
+            foreach (var e in DocumentTypeCatalog.DocumentTypes.Where(e => e.Klasoru != null))
+            {
+                var k = e.Klasoru.Split(' ');
+                Assert.Contains(k[0] == "Stok" ? k[0] + " " + k[1] : k[0], e.Adi);
+            }
+        }
+    }
+}
