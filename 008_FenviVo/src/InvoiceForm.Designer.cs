@@ -69,6 +69,7 @@ public sealed partial class InvoiceForm
         this.titleLabel.Font = new Font(this.Font.FontFamily, 12, FontStyle.Bold);
         this.titleLabel.Dock = DockStyle.Top;
         this.titleLabel.Height = 26;
+        this.titleLabel.TextChanged += (s, e) => Text = titleLabel.Text;
         this.tablePanel1.Dock = DockStyle.Top;
         this.tablePanel1.Height = 128;
         // 
@@ -422,7 +423,6 @@ public sealed partial class InvoiceForm
         }
         invoiceNumberEdit.Text = f.FaturaNumarasi;
         titleLabel.Text = documentType.Ad + Dil.RM.GetString("_Dash_") + Dil.RM.GetString("_No_") + f.FaturaNumarasi;
-        Text = titleLabel.Text;
         FormYonetici.Current?.GuncelleComboMetni(this);
         linesGrid.RefreshDataSource();
         return true;

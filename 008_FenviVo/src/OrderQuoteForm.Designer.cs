@@ -60,6 +60,7 @@ public sealed partial class OrderQuoteForm
         this.LblBaslik.Font = new Font(this.Font.FontFamily, 12, FontStyle.Bold);
         this.LblBaslik.Dock = DockStyle.Top;
         this.LblBaslik.Height = 26;
+        this.LblBaslik.TextChanged += (s, e) => Text = LblBaslik.Text;
         this.tablePanel1.Dock = DockStyle.Top;
         this.tablePanel1.Height = 128;
         // 
@@ -124,7 +125,6 @@ public sealed partial class OrderQuoteForm
     private void FormAc(string belgeTuru)
     {
         siparis.siparisParametre = BrineriaRepo.Parametre.FirstOrDefault(p => p.FirmaID == Genel.Firma.ID && p.Durum == 1 && p.Tur == belgeTuru);
-        Text = LblBaslik.Text;
     }
 
     /// <summary>
@@ -146,7 +146,6 @@ public sealed partial class OrderQuoteForm
         siparis.depoTanim = BrineriaRepo.Depo.FirstOrDefault(d => d.ID == belge.DepoID) ?? Genel.Depo;
         siparis.kasaTanim = BrineriaRepo.Kasa.FirstOrDefault(k => k.KasaTanimi == belge.Kasa) ?? Genel.Kasa;
         FormAc(belge.BelgeTuru);
-        Text = belgeTuruClass.Ad + " | No: " + belge.FaturaNumarasi;
         return 1;
     }
 
@@ -327,7 +326,7 @@ public sealed partial class OrderQuoteForm
         }
         siparis.siparisHareket.ForEach(MiktarGeri);
         TxtBelgeNo.Text = s.FaturaNumarasi;
-        LblBaslik.Text = Text = belgeTuruClass.Ad + " | No: " + s.FaturaNumarasi;
+        LblBaslik.Text = belgeTuruClass.Ad + " | No: " + s.FaturaNumarasi;
         FormYonetici.Current?.GuncelleComboMetni(this);
         return true;
     }
