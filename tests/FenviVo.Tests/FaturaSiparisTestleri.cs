@@ -103,8 +103,10 @@ namespace FenviVo.Tests
                 Calistir(acilan, "PrintInvoice", acilan, EventArgs.Empty);
                 Calistir(acilan, "PrintPreview");
                 Assert.True(Alan<ReportDesignForm>(acilan, "reportDesignForm").goruntu.PageCount >= 1);
+                var once = DateTime.Now.AddSeconds(-1);
                 Calistir(acilan, "PrintInvoice");
-                var pdf = Directory.GetFiles(Path.GetTempPath(), f.BelgeTuru + " " + f.FaturaNumarasi + "-*.pdf").Single();
+                // The stand-in writes the printout to the default printer folder, the temp folder.
+                var pdf = Directory.GetFiles(Path.GetTempPath(), f.BelgeTuru + " " + f.FaturaNumarasi + "-*.pdf").Single(p => File.GetLastWriteTime(p) >= once);
                 Assert.Equal("%PDF", new string(File.ReadAllText(pdf).Take(4).ToArray()));
                 Assert.True(BrineriaRepo.Fatura.FirstOrDefault(x => x.ID == f.ID).Yazdirildi);
             });
