@@ -59,7 +59,6 @@ public sealed partial class InvoiceForm
         this.customerEdit.ButtonClick += (s, e) => CariSec(customerEdit.Text);
         this.invoiceDateEdit.Format = DateTimePickerFormat.Short;
         this.timeEdit.Format = DateTimePickerFormat.Time;
-        this.descriptionMemo.Height = 40;
         var basliklar = new (string metin, Control alan)[]
         {
             ("Fatura No", invoiceNumberEdit), ("Tarih", invoiceDateEdit), ("Cari", customerEdit), ("Saat", timeEdit),
@@ -71,7 +70,6 @@ public sealed partial class InvoiceForm
         this.titleLabel.Height = 26;
         this.titleLabel.TextChanged += (s, e) => Text = titleLabel.Text;
         this.tablePanel1.Dock = DockStyle.Top;
-        this.tablePanel1.Height = 128;
         // 
         // lines: the editable columns write through the line's calculating properties
         // 
@@ -107,7 +105,6 @@ public sealed partial class InvoiceForm
             ("", dropDownButton2), ("", dropDownButton1), ("", simpleButton1), ("", simpleButton2)
         }, 6);
         this.tablePanel2.Dock = DockStyle.Bottom;
-        this.tablePanel2.Height = 100;
         this.popupMenu1.AddItems(new BarItem[] { barButtonItem1, barButtonItem2, barButtonItem3, barButtonItem4 });
         this.popupMenu2.AddItems(new BarItem[] { barButtonItem5, barButtonItem6 });
         this.barButtonItem1.ItemClick += (s, e) => SaveInvoice();
@@ -136,8 +133,10 @@ public sealed partial class InvoiceForm
     {
         for (int i = 0; i < sutun; i++)
             panel.Columns.Add(new TablePanelColumn(TablePanelEntityStyle.Relative, i % 2 == 0 ? 1 : 2));
-        for (int i = 0; i < (ciftler.Length * 2 + sutun - 1) / sutun; i++)
+        int satir = (ciftler.Length * 2 + sutun - 1) / sutun;
+        for (int i = 0; i < satir; i++)
             panel.Rows.Add(new TablePanelRow(TablePanelEntityStyle.Absolute, 30));
+        panel.Height = satir * 30 + 4;
         panel.EndInit();
         for (int i = 0; i < ciftler.Length; i++)
         {

@@ -62,7 +62,6 @@ public sealed partial class OrderQuoteForm
         this.LblBaslik.Height = 26;
         this.LblBaslik.TextChanged += (s, e) => Text = LblBaslik.Text;
         this.tablePanel1.Dock = DockStyle.Top;
-        this.tablePanel1.Height = 128;
         // 
         // lines
         // 
@@ -99,7 +98,6 @@ public sealed partial class OrderQuoteForm
             ("İndirim", textEdit4), ("", mySimpleButtonDropDown1), ("", simpleButton1), ("", simpleButton2)
         }, 6);
         this.tablePanel2.Dock = DockStyle.Bottom;
-        this.tablePanel2.Height = 70;
         this.popupMenu1.AddItems(new BarItem[] { barButtonItem1, barButtonItem2, barButtonItem3 });
         this.barButtonItem1.ItemClick += (s, e) => Kaydet();
         this.barButtonItem2.ItemClick += (s, e) => Onizle();
