@@ -58,9 +58,13 @@ namespace FenviVo.Tests
                 Assert.Equal(405m, BrineriaRepo.CariHareket.ToList(c => c.CariID == cari.ID).Single().Borc);
                 Assert.Equal(new[] { 2m, 3m }, BrineriaRepo.StokHareket.Where(h => h.BelgeID == f.ID && h.BelgeTuru == f.BelgeTuru).OrderBy(h => h.StokID).ToList().Select(h => h.Cikan));
 
-                // The account's invoice, opened by the grids' document opener, edited and saved again.
-                NullableValueHolders.OpenDocument(f);
-                var acilan = Application.OpenForms.OfType<InvoiceForm>().Last();
+                // The invoice, opened from the main window's sales-invoice grid, edited and saved again.
+                ana.Show();
+                var grid = Alan<Brineria.Component.MyDataGridView>(Alan<List<GenelFormBase>>(ana, "formlar").OfType<AccountsForm>().Single(), "htq");
+                for (var son = DateTime.Now.AddSeconds(30); grid.DataSource == null && DateTime.Now < son; Thread.Sleep(10))
+                    Application.DoEvents();
+                grid.BelgeAciciMetot(((List<Fatura>)grid.DataSource).Single(x => x.ID == f.ID));
+                var acilan = Alan<List<GenelFormBase>>(ana, "formlar").OfType<InvoiceForm>().Single();
                 Assert.Equal(2, Belge(acilan).faturaHareket.Count);
                 Belge(acilan).faturaHareket[0]._Miktar = 1;
                 Assert.True((bool)Calistir(acilan, "SaveInvoice"));
