@@ -46,6 +46,9 @@ public sealed class FormYonetici : XtraForm
         MenuEkle(ekranlar, "Notlar", () => new NoteEditorForm());
         MenuEkle(ekranlar, "Firma Bilgileri", () => new CompanyInfoForm());
         MenuEkle(ekranlar, "Yeni Cari", () => new AccountEditForm(new Brineria.Data.CariHesaplar()));
+        MenuEkle(ekranlar, "Stok Kartları", () => new ProductGridForm());
+        MenuEkle(ekranlar, "Yeni Stok Kartı", () => new StockCardForm2(new Brineria.Data.StokKartlari()));
+        MenuEkle(ekranlar, "ÖKC / Terazi Tanımları", () => new PosScaleForm());
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);

@@ -13,7 +13,7 @@ using Brineria.Data;
 using Brineria.Data.Araclar;
 using Brineria.Data.Brineria;
 
-public sealed partial class InvoiceForm
+public sealed partial class InvoiceForm : StockMovementListener
 {
     private void InitializeComponent()
     {
@@ -111,6 +111,7 @@ public sealed partial class InvoiceForm
         this.barButtonItem2.ItemClick += (s, e) => PrintInvoice();
         this.barButtonItem3.ItemClick += (s, e) => PrintPreview();
         this.barButtonItem4.ItemClick += (s, e) => new DocumentInfoForm(documentInfo).ShowDialog(this);
+        this.barButtonItem5.ItemClick += (s, e) => (stockMovementForm = new StockMovementForm(0, this)).ShowDialog(this);
         this.barButtonItem6.ItemClick += (s, e) => ClearLines();
         this.simpleButton1.Click += (s, e) => SaveInvoice();
         this.simpleButton2.Click += (s, e) => Close();
@@ -291,6 +292,9 @@ public sealed partial class InvoiceForm
     /// </summary>
     private void LoadDefaults(object sender, EventArgs e)
     {
+        using var secici = new BarcodeForm(true);
+        if (secici.ShowDialog(this) == DialogResult.OK)
+            secici.StockCards.ForEach(kart => StokEkle(kart, 1));
     }
 
     /// <summary>
@@ -314,6 +318,15 @@ public sealed partial class InvoiceForm
     {
         documentInfo.fatura.Tarih = invoiceDateEdit.DateTime.Date;
         SatirEkle(NesneDonusturme.StokKartFatHareket(stok, documentInfo, Genel, documentType, miktar));
+    }
+
+    /// <summary>
+    /// The line given in the stock movement screen: its card and quantity at the price given there.
+    /// </summary>
+    public void StokHareketiEklendi(StokHareketleri hareket)
+    {
+        StokEkle(BrineriaRepo.Stok.FirstOrDefault(s => s.ID == hareket.StokID), hareket.Miktar);
+        documentInfo.faturaHareket.Last()._BirimFiyat = hareket.Fiyat;
     }
 
     private void SatirEkle(FaturaHareketleri satir)

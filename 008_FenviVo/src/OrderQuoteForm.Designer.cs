@@ -14,7 +14,7 @@ using Brineria.Data.Araclar;
 using Brineria.Data.Brineria;
 using Brineria.Data.Ekstre;
 
-public sealed partial class OrderQuoteForm
+public sealed partial class OrderQuoteForm : StockMovementListener
 {
     private void InitializeComponent()
     {
@@ -41,6 +41,8 @@ public sealed partial class OrderQuoteForm
         this.barButtonItem1 = new BarButtonItem { Caption = "Kaydet" };
         this.barButtonItem2 = new BarButtonItem { Caption = "Baskı Önizleme" };
         this.barButtonItem3 = new BarButtonItem { Caption = "Faturaya Dönüştür" };
+        this.barButtonItem4 = new BarButtonItem { Caption = "Stok Ekle" };
+        this.barButtonItem5 = new BarButtonItem { Caption = "Çoklu Barkod Ekle" };
         this.mySimpleButtonDropDown1 = new MySimpleButtonDropDown { Text = "İşlemler", MyMenu = this.popupMenu1 };
         this.simpleButton1 = new SimpleButton { Text = "Kaydet" };
         this.simpleButton2 = new SimpleButton { Text = "Kapat" };
@@ -98,7 +100,14 @@ public sealed partial class OrderQuoteForm
             ("İndirim", textEdit4), ("", mySimpleButtonDropDown1), ("", simpleButton1), ("", simpleButton2)
         }, 6);
         this.tablePanel2.Dock = DockStyle.Bottom;
-        this.popupMenu1.AddItems(new BarItem[] { barButtonItem1, barButtonItem2, barButtonItem3 });
+        this.popupMenu1.AddItems(new BarItem[] { barButtonItem1, barButtonItem2, barButtonItem3, barButtonItem4, barButtonItem5 });
+        this.barButtonItem4.ItemClick += (s, e) => (stockMovementForm = new StockMovementForm(0, this)).ShowDialog(this);
+        this.barButtonItem5.ItemClick += (s, e) =>
+        {
+            using var secici = new BarcodeForm(true);
+            if (secici.ShowDialog(this) == DialogResult.OK)
+                secici.StockCards.ForEach(kart => StokEkle(kart, 1));
+        };
         this.barButtonItem1.ItemClick += (s, e) => Kaydet();
         this.barButtonItem2.ItemClick += (s, e) => Onizle();
         this.barButtonItem3.ItemClick += (s, e) => FaturayaDonustur();
@@ -295,6 +304,15 @@ public sealed partial class OrderQuoteForm
         h.PropertyChanged += (s, e) => IskontoHesapla(siparis.siparis.ID);
         siparis.siparisHareket.Add(h);
         IskontoHesapla(siparis.siparis.ID);
+    }
+
+    /// <summary>
+    /// The line given in the stock movement screen: its card and quantity at the price given there.
+    /// </summary>
+    public void StokHareketiEklendi(StokHareketleri hareket)
+    {
+        StokEkle(BrineriaRepo.Stok.FirstOrDefault(s => s.ID == hareket.StokID), hareket.Miktar);
+        siparis.siparisHareket.Last()._BirimFiyat = hareket.Fiyat;
     }
 
     /// <summary>

@@ -50,7 +50,15 @@ namespace FenviVo.Tests
             {
                 using var ana = new FormYonetici();
                 var (s20, s10) = (Stok(20, 100), Stok(10, 50));
-                using var form = Fatura(TanimTurleri.SATIS_FATURASI, (s20, 2), (s10, 3));
+                using var form = new InvoiceForm(kod, TanimTurleri.SATIS_FATURASI);
+                form.StokEkle(s20, 2);
+                // The second line through the stock movement screen ("Stok Ekle").
+                using (var hareket = new StockMovementForm(s10.ID, form, 3))
+                {
+                    hareket.Show();
+                    Cagir(hareket, "simpleButton1_Click");
+                }
+                Assert.True((bool)Calistir(form, "SaveInvoice"));
                 // 2 x 100 at 20% and 3 x 50 at 10%: 350 net, 40 + 15 VAT, 405 in all; the account owes it, the stock goes out.
                 var f = BrineriaRepo.Fatura.FirstOrDefault(x => x.ID == Belge(form).fatura.ID);
                 Assert.Equal((350m, 55m, 405m), (f.Tutar, f.KDVTutar, f.GenelToplam));
