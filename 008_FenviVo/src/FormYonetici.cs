@@ -48,6 +48,13 @@ public sealed class FormYonetici : XtraForm
         MenuEkle(ekranlar, "Tanımlar", () => new FenviVo.DefinitionsForm());
         MenuEkle(ekranlar, "Sipariş Aktarımı", () => new ExcelImportForm());
         MenuEkle(ekranlar, "TXT Ürün Aktarımı", () => new FenviVo.TxtImportForm(GenelFormBase.Genel.Firma.Adres));
+        MenuEkle(ekranlar, "Yeni Satış Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.SATIS_FATURASI));
+        MenuEkle(ekranlar, "Yeni Alış Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.ALIS_FATURASI));
+        MenuEkle(ekranlar, "Yeni Satıştan İade Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.SATISTAN_IADE_FATURASI));
+        MenuEkle(ekranlar, "Yeni Sipariş", () => new OrderQuoteForm(Brineria.Data.TanimTurleri.ALINAN_SIPARIS.Ad, Brineria.Data.TanimTurleri.ALINAN_SIPARIS));
+        MenuEkle(ekranlar, "Yeni Teklif", () => new OrderQuoteForm(Brineria.Data.TanimTurleri.VERILEN_TEKLIF.Ad, Brineria.Data.TanimTurleri.VERILEN_TEKLIF));
+        MenuEkle(ekranlar, "Fatura Hareketleri", () => new InvoiceMovementsForm());
+        MenuEkle(ekranlar, "Notlar", () => new NoteEditorForm());
         MenuEkle(ekranlar, "Firma Bilgileri", () => new CompanyInfoForm());
         MenuEkle(ekranlar, "Yeni Cari", () => new AccountEditForm(new Brineria.Data.CariHesaplar()));
         MenuEkle(ekranlar, "Stok Kartları", () => new ProductGridForm());
