@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using System;
-using Brineria.Component.Grid;
 using DevExpress.XtraEditors.Repository;
-using Aktarim;
 using Brineria.Component;
 using Brineria.Component.Formlar;
 using Brineria.Data;
@@ -14,13 +12,28 @@ using System.Windows.Forms;
 
 public sealed partial class FiscalSaleService : IPosDocumentSender
 {
+    public Task<bool> SendDocumentAsync(Brineria.Data.BelgeBilgi belgeBilgi, Brineria.Data.PosTeraziTanim pos, List<Brineria.Data.KdvDepartman> kdvDepartman) => Inpos_Okc_Fatura(belgeBilgi, pos, kdvDepartman);
+
+    /// <summary>
+    /// Writes the payment types the register took back into the document's payment lines (matched
+    /// by EslesmeAlan): a card payment the register took as cash becomes a cash line.
+    /// </summary>
+    private void Listele(Brineria.Data.BelgeBilgi belgeBilgi, List<Inpos_Model.OdemeDto> odemeler)
+    {
+        foreach (var odeme in odemeler.Where(o => o.GerceklesenOdemeTipi != o.OdemeTipi))
+        {
+            var hareket = belgeBilgi.odemeHareket.FirstOrDefault(h => h._EslesmeAlan == odeme.EslesmeAlan);
+            if (hareket != null)
+                hareket.OdemeTuru = odeme.GerceklesenOdemeTipi == 0 ? Brineria.Data.OdemeTurleri.VISA.Ad : Brineria.Data.OdemeTurleri.NAKIT.Ad;
+        }
+    }
+
     /// <summary>
     /// Sends one sales document to the register and returns the register's success flag. The wait
     /// form is shown here and closed on both branches before returning.
     /// </summary>
     public async Task<bool> Inpos_Okc_Fatura(Brineria.Data.BelgeBilgi belgeBilgi, Brineria.Data.PosTeraziTanim pos, List<Brineria.Data.KdvDepartman> kdvDepartman)
     {
-        BeklemeForm.Goster();
         var odemeTurListesi = new List<Inpos_Model.OdemeDto>();
         foreach (var item in belgeBilgi.odemeHareket)
         {
@@ -38,7 +51,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
 
         // The total is the sum of the VAT-inclusive line amounts, converted with two decimals. It
         // is computed from the invoice lines, not from the payment lines.
-        var toplam = belgeBilgi.faturaHareket.Sum(x => x.KdvDahilTutar).ToDouble(2);
+        var toplam = belgeBilgi.faturaHareket.Sum(x => x.ToplamDahil).ToDouble(2);
         var okc = new Brineria.OkcWrapper.InposM530.InposSATISTAHSILAT(pos.SeriNo, pos.IpAdres, pos.PortNo.ToInt32());
         var urunList = new List<Inpos_Model.UrunDto>();
 
@@ -46,7 +59,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
         {
             // First throws if no department has this line's VAT rate, so every VAT rate used on
             // the invoice needs a matching department.
-            var departman = kdvDepartman.First(x => x.KdvOrani == item.KdvOrani);
+            var departman = kdvDepartman.First(x => x.Oran == item.KDV);
             urunList.Add(new Inpos_Model.UrunDto
             {
                 Aciklama = item.StokAdi,
@@ -58,6 +71,9 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
 
             });
         }
+        // The wait form shows while the register works (after the lines, whose department lookup
+        // may throw), and is closed on both branches.
+        BeklemeForm.Goster();
         // The producer account gets a sale receipt. Every other account gets an invoice.
         if (belgeBilgi.cariHesap.CariKodu == "120.MUSTAHSİL")
         {

@@ -9,6 +9,21 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
     public HuginInvoiceSubmitter() { }
 
     /// <summary>
+    /// Writes the payment types the register took back into the document's payment lines (matched
+    /// by EslesmeAlan), as FiscalSaleService.Listele does.
+    /// </summary>
+    private void gdm(Brineria.Data.BelgeBilgi document, List<Brineria.OkcWrapper.HuginT300.hugOdemeler> payments)
+    {
+        foreach (var payment in payments)
+        {
+            var line = document.odemeHareket.FirstOrDefault(h => h._EslesmeAlan == payment.EslesmeAlan);
+            bool kart = payment.OdemeTipi == Brineria.OkcWrapper.HuginT300.hugWrapper.hugOdemeTip.KrediKarti;
+            if (line != null && kart != (line.OdemeTuru == Brineria.Data.OdemeTurleri.VISA.Ad))
+                line.OdemeTuru = kart ? Brineria.Data.OdemeTurleri.VISA.Ad : Brineria.Data.OdemeTurleri.NAKIT.Ad;
+        }
+    }
+
+    /// <summary>
     /// Builds a fiscal document from the document's product lines and payments and sends it to the
     /// register. Returns the register's success flag. A failure does not throw here; it comes back
     /// as false.
@@ -31,7 +46,7 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
         }
         // The total is the sum of VAT-inclusive line amounts, rounded to two places. It is not
         // derived from the payments.
-        var total = document.faturaHareket.Sum(x => x.DahilTutar).ToDouble(2);
+        var total = document.faturaHareket.Sum(x => x.ToplamDahil).ToDouble(2);
 
         Brineria.OkcWrapper.HuginT300.HuginSATISTAHSILAT register = new Brineria.OkcWrapper.HuginT300.HuginSATISTAHSILAT(device.SeriNo, device.IpAdres, device.PortNo.ToInt32());
 
@@ -40,7 +55,7 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
         {
             // First throws if no department matches a line's VAT rate, so every rate in use needs
             // a department.
-            Brineria.Data.KdvDepartman dpm = vatDepartments.First(x => x.Oran == fh._KdvOran);
+            Brineria.Data.KdvDepartman dpm = vatDepartments.First(x => x.Oran == fh._KDV);
             // A fractional quantity marks the line as weighed. For example, 1.5 is weighed and 2
             // is not. The unit price is rounded half away from zero, so 2.345 becomes 2.35.
             products.Add(new Brineria.OkcWrapper.HuginT300.hugUrunler { Aciklama = fh.StokAdi, AgirlikMi = !(Convert.ToDouble(fh._Miktar) % 1 == 0), DepartmanNo = dpm.Sira, Fiyat = (double)decimal.Round(fh.BirimFiyatDahil, 2, MidpointRounding.AwayFromZero), Miktar = Convert.ToDouble(fh._Miktar) });

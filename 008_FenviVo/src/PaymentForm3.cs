@@ -16,8 +16,7 @@ public sealed partial class PaymentForm3 : GenelFormBase
 {
     /// <summary>
     /// This field is static, so every open PaymentForm3 shares one current operation, and the last
-    /// constructor to set it wins. When paymentId &gt; 0 it is not assigned here, so it keeps any
-    /// earlier value.
+    /// constructor to set it wins. When paymentId &gt; 0 afy(paymentId) sets it from the stored slip.
     /// </summary>
     static IslemTurleriInfo currentOperation;
     OdemeBilgi paymentInfo;
@@ -117,7 +116,7 @@ public sealed partial class PaymentForm3 : GenelFormBase
     /// given account and operation, and documentType defaults to the FINANS document type when it
     /// is null.
     /// </summary>
-    public PaymentForm3(CariHesaplar account, IslemTurleriInfo operation, int paymentId = 0, BelgeTuruInfo documentType = null)
+    public PaymentForm3(CariHesaplar account, IslemTurleriInfo operation, int paymentId = 0, TanimTuruInfo documentType = null)
     {
         agh();
         paymentInfo = new();
@@ -132,7 +131,7 @@ public sealed partial class PaymentForm3 : GenelFormBase
             {
                 Sube = Genel.Sube.SubeTanimi,
                 Kasa = Genel.Kasa.KasaTanimi,
-                BelgeTuru = documentType != null ? documentType.Ad : BelgeTurleri.FINANS.Ad,
+                BelgeTuru = documentType != null ? documentType.Ad : TanimTurleri.FINANS.Ad,
                 CariAdi = account.CariAdi,
                 CariID = account.ID,
                 CariKodu = account.CariKodu,
@@ -168,15 +167,14 @@ public sealed partial class PaymentForm3 : GenelFormBase
         // grid.
         paymentLinesGrid.DataSource = paymentInfo.odemeHareket;
         accountLabel.Text = "Muhatap Kodu: " + paymentInfo.cariHesap.CariKodu + "  -  " + paymentInfo.cariHesap.CariAdi;
-        // This reads the static currentOperation rather than the operation argument, so it depends
-        // on the field already being set.
-        previousBalanceLabel.Text = "Önceki Hesap Bakiyesi: " + currentOperation.Ad;
+        // The account's balance before this slip; balanceLabel follows the lines (afz).
+        previousBalanceLabel.Text = "Önceki Hesap Bakiyesi: " + paymentInfo.cariHesap.Bakiye.ToString("N2") + " ₺";
         balanceLabel.Text = paymentInfo.cariHesap.Bakiye.ToString("N2") + " ₺";
 
         // A new opening-balance transfer document hides the payment type choice and starts with a
         // single cash line dated today. The ID check keeps loaded documents from getting an extra
         // line. The non-short-circuit & means BelgeTuru is read even when ID is not 0.
-        if (paymentInfo.odeme.ID == 0 & paymentInfo.odeme.BelgeTuru.ToBuyuk() == BelgeTurleri.FINANSDEVIR.Ad.ToBuyuk())
+        if (paymentInfo.odeme.ID == 0 & paymentInfo.odeme.BelgeTuru.ToBuyuk() == TanimTurleri.FINANSDEVIR.Ad.ToBuyuk())
         {
             paymentTypePanel.Visible = false;
             paymentInfo.odemeHareket.Add(new()

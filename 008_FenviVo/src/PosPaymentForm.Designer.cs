@@ -120,11 +120,13 @@ public sealed partial class PosPaymentForm : global::Brineria.Component.Formlar.
         PaymentTypes = new global::System.ComponentModel.BindingList<global::FenviVo.OdemeGeciciTip>();
         belgeBilgi = belge;
         posAyar = posAyarlar;
+        // The register of this till, from the POS definitions.
+        teraziTanim = BrineriaRepo.PosTerazi.FirstOrDefault(t => t.KasaId == posAyar.KasaID);
         tumVadeAktarim = tumVade;
         if (tumVade)
         {
             this.txtFaturaTutari.Text = BrineriaRepo.CariHareket
-                .Where(h => h.CariID == this.belgeBilgi.cariHesap.ID)
+                .Where(h => h.CariID == this.belgeBilgi.cariHesap.ID && h.FirmaID == Genel.Firma.ID)
                 .Sum(h => h.Borc - h.Alacak)
                 .ToString(StringTable.eot(-684753184));
         }
