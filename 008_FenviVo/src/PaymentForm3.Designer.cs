@@ -224,6 +224,7 @@ public sealed partial class PaymentForm3
     /// </summary>
     private void age()
     {
+        groupControl.Visible = false;
         paymentLinesView.OptionsBehavior.Editable = true;
         string tutar = currentOperation == IslemTurleri.ODEME ? "Cikan" : "Giren";
         foreach (DevExpress.XtraGrid.Columns.GridColumn sutun in paymentLinesView.Columns)
