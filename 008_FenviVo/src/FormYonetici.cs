@@ -37,6 +37,18 @@ public sealed class FormYonetici : XtraForm
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());
+        MenuEkle(ekranlar, "Yeni Satış Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.SATIS_FATURASI));
+        MenuEkle(ekranlar, "Yeni Alış Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.ALIS_FATURASI));
+        MenuEkle(ekranlar, "Yeni Satıştan İade Faturası", () => new InvoiceForm("", Brineria.Data.TanimTurleri.SATISTAN_IADE_FATURASI));
+        MenuEkle(ekranlar, "Yeni Sipariş", () => new OrderQuoteForm(Brineria.Data.TanimTurleri.ALINAN_SIPARIS.Ad, Brineria.Data.TanimTurleri.ALINAN_SIPARIS));
+        MenuEkle(ekranlar, "Yeni Teklif", () => new OrderQuoteForm(Brineria.Data.TanimTurleri.VERILEN_TEKLIF.Ad, Brineria.Data.TanimTurleri.VERILEN_TEKLIF));
+        MenuEkle(ekranlar, "Fatura Hareketleri", () => new InvoiceMovementsForm());
+        MenuEkle(ekranlar, "Notlar", () => new NoteEditorForm());
+        MenuEkle(ekranlar, "Firma Bilgileri", () => new CompanyInfoForm());
+        MenuEkle(ekranlar, "Yeni Cari", () => new AccountEditForm(new Brineria.Data.CariHesaplar()));
+        MenuEkle(ekranlar, "Stok Kartları", () => new ProductGridForm());
+        MenuEkle(ekranlar, "Yeni Stok Kartı", () => new StockCardForm2(new Brineria.Data.StokKartlari()));
+        MenuEkle(ekranlar, "ÖKC / Terazi Tanımları", () => new PosScaleForm());
         MenuEkle(ekranlar, "Ödeme Hareketleri", () => new PaymentMovementsForm());
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
@@ -44,7 +56,8 @@ public sealed class FormYonetici : XtraForm
         pnlEkranlar.Controls.Add(panelGoster);
         Controls.Add(pnlEkranlar);
         Controls.Add(pnlUst);
-        // The first screen, which stays open (Kapanabilir false): FormAc(new AccountsForm());
+        // The first screen, which stays open (Kapanabilir false).
+        FormAc(new AccountsForm());
     }
 
     private void MenuEkle(ToolStripMenuItem ust, string baslik, Func<GenelFormBase> yeni) => ust.DropDownItems.Add(baslik, null, (s, e) => FormAc(yeni()));

@@ -131,7 +131,6 @@ namespace FenviVo.Tests
         public void DevirFisi_TekNakitSatiriylaKaydedilirVeAcilir()
         {
             var cari = Cari();
-            int id = 0;
             Ui(() =>
             {
                 using var fis = new PaymentForm3(cari, IslemTurleri.TAHSILAT, 0, TanimTurleri.FINANSDEVIR);
@@ -140,14 +139,17 @@ namespace FenviVo.Tests
                 var gorunum = Alan<MyGridView>(fis, "paymentLinesView");
                 gorunum.SetRowCellValue(0, gorunum.Columns["Giren"], 250m);
                 Tikla(fis, "simpleButton1");
-                id = BrineriaRepo.Odeme.FirstOrDefault(o => o.CariID == cari.ID).ID;
             });
             var hareket = BrineriaRepo.CariHareket.FirstOrDefault(h => h.CariID == cari.ID);
             Assert.Equal((TanimTurleri.FINANSDEVIR.Ad, 250m), (hareket.BelgeTuru, hareket.Borc));
             Ui(() =>
             {
-                using var acilan = new PaymentForm3(cari, IslemTurleri.TAHSILAT, id);
-                Assert.Equal("Nakit", Assert.Single(Alan<OdemeBilgi>(acilan, "paymentInfo").odemeHareket).OdemeTuru);
+                // The statement row opens the stored slip through the document opener.
+                using var ana = new FormYonetici();
+                NullableValueHolders.OpenDocument(hareket);
+                var acilan = Alan<List<Brineria.Component.Formlar.GenelFormBase>>(ana, "formlar").OfType<PaymentForm3>().Single();
+                var satir = Assert.Single(Alan<OdemeBilgi>(acilan, "paymentInfo").odemeHareket);
+                Assert.Equal(("Nakit", 250m), (satir.OdemeTuru, satir.Giren));
                 Assert.Equal("Önceki Hesap Bakiyesi: 0.00 ₺", Alan<LabelControl>(acilan, "previousBalanceLabel").Text);
                 Assert.False(Alan<SimpleButton>(acilan, "simpleButton1").Enabled);
             });
