@@ -60,6 +60,7 @@ public sealed class FormYonetici : XtraForm
         MenuEkle(ekranlar, "Stok Kartları", () => new ProductGridForm());
         MenuEkle(ekranlar, "Yeni Stok Kartı", () => new StockCardForm2(new Brineria.Data.StokKartlari()));
         MenuEkle(ekranlar, "ÖKC / Terazi Tanımları", () => new PosScaleForm());
+        MenuEkle(ekranlar, "Ödeme Hareketleri", () => new PaymentMovementsForm());
         menu.Items.Add(ekranlar);
         pnlUst.Controls.Add(menu);
         pnlUst.Controls.Add(cmbFormlar);

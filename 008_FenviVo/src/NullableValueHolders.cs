@@ -25,6 +25,8 @@ public static class NullableValueHolders
             _ when new[] { TanimTurleri.ALIS_FATURASI, TanimTurleri.SATIS_FATURASI, TanimTurleri.ALISTAN_IADE_FATURASI, TanimTurleri.SATISTAN_IADE_FATURASI }.Contains(tur) => new InvoiceForm("", tur, id),
             _ when new[] { TanimTurleri.ALIS_IRSALIYESI, TanimTurleri.SATIS_IRSALIYESI, TanimTurleri.ALISTAN_IADE_IRSALIYESI, TanimTurleri.SATISTAN_IADE_IRSALIYESI }.Contains(tur) => new InvoiceForm2(id),
             _ when new[] { TanimTurleri.ALINAN_SIPARIS, TanimTurleri.VERILEN_SIPARIS, TanimTurleri.ALINAN_TEKLIF, TanimTurleri.VERILEN_TEKLIF }.Contains(tur) => new OrderQuoteForm(tur.Ad, tur, id),
+            // A finance slip's account movement (BelgeID the slip) opens the stored slip.
+            _ when tur == TanimTurleri.FINANS || tur == TanimTurleri.FINANSDEVIR => new PaymentForm3(null, satir is CariHareketler c ? IslemTurleri.GetByAd(c.IslemTuru) : null, id),
             _ => null
         };
         if (form != null)
