@@ -27,6 +27,9 @@ trap 'runuser -u postgres -- pg_ctl -D "$pg/data" -m fast stop >/dev/null; rm -r
 dotnet build Brineria.sln -c Release -v q -nologo
 for p in tests/Brineria.Data.Tests tests/Aktarim.Tests tests/Brineria.Component.Tests tests/Brineria.OkcWrapper.Tests tests/FenviVo.Tests tests/Brineria.EDonusum.Tests; do
   xvfb-run -a dotnet test "$p" -c Release --no-build -f net48
+  # The Inpos helper stand-in serves one machine-wide pipe and ends 10 s after its last client:
+  # let it end before the next suite starts its own, which writes receipts in its own folder.
+  for i in $(seq 30); do pgrep -f OtomaplarInterop.exe >/dev/null || break; sleep 1; done
 done
 for p in tests/Brineria.Data.Tests tests/InposExt.Tests tests/Brineria.Servis.Tests; do
   dotnet test "$p" -c Release --no-build -f net10.0
