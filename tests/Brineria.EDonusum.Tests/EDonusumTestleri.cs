@@ -113,13 +113,13 @@ namespace Brineria.EDonusum.Tests
         [Fact]
         public void MukellefVeAliasListeleriSunucudanIndirilir()
         {
-            string Liste(string ad, IEnumerable<string> ogeler) =>
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Liste>\n" + string.Concat(ogeler.Select(o => $"  <{ad}>{o}</{ad}>\n")) + "</Liste>";
+            string Liste(string ad, IEnumerable<string> ogeler, string ara = "\n  ") =>
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Liste>" + string.Concat(ogeler.Select(o => $"{ara}<{ad}>{o}</{ad}>")) + "</Liste>";
             string mukellefler = Path.Combine(gecici, "GibAccount.xml"), aliaslar = Path.Combine(gecici, "GibAccountAlias.xml");
             File.WriteAllText(mukellefler, Liste("GibAccount", Enumerable.Range(1, 3).Select(i =>
                 $"<Id>{900 + i}</Id><GibAccountName>Firma {i}</GibAccountName><EInvoiceStartDate>2020-01-0{i}T00:00:00</EInvoiceStartDate><IdentifierNo>900000000{i}</IdentifierNo>")));
             File.WriteAllText(aliaslar, Liste("GibAccountAlias", new[] { 901, 901, 902, 903 }.Select((g, i) =>
-                $"<GibAccountId>{g}</GibAccountId><Alias>PK{i}</Alias><AliasCreateDate>2020-02-01T00:00:00</AliasCreateDate><AliasType>0</AliasType>")));
+                $"<GibAccountId>{g}</GibAccountId><Alias>PK{i}</Alias><AliasCreateDate>2020-02-01T00:00:00</AliasCreateDate><AliasType>0</AliasType>"), ""));
 
             var bos = new TcpListener(IPAddress.Loopback, 0);
             bos.Start();
@@ -136,10 +136,13 @@ namespace Brineria.EDonusum.Tests
                     IstekUrlleri.MukellefListesi = $"http://127.0.0.1:{port}/{DosyaAdlari.MukellefList}.zip";
                     IstekUrlleri.AliasListesi = $"http://127.0.0.1:{port}/{DosyaAdlari.AliasList}.zip";
                     MukellefYardimci.Baslat();
-                    MukellefYardimci.TumMukellefleriGetir(DosyaAdlari.MukellefList, 2);
-                    Assert.Equal("GibAccount işlemi tamamlandı.", MukellefKayit.SonIlerleme.Durum);
-                    MukellefYardimci.TumMukellefleriGetir(DosyaAdlari.AliasList, 2);
-                    Assert.Equal("GibAccountAlias işlemi tamamlandı.", MukellefKayit.SonIlerleme.Durum);
+                    // Each list twice (the alias list with no whitespace between records): the second
+                    // download replaces the first instead of adding to it.
+                    foreach (string ad in new[] { DosyaAdlari.MukellefList, DosyaAdlari.AliasList, DosyaAdlari.MukellefList, DosyaAdlari.AliasList })
+                    {
+                        MukellefYardimci.TumMukellefleriGetir(ad, 2);
+                        Assert.Equal(ad + " işlemi tamamlandı.", MukellefKayit.SonIlerleme.Durum);
+                    }
                 }
                 finally { sunucu.Kill(); }
             }

@@ -215,18 +215,23 @@ public partial class MukellefServisi
             // One serializer is created per file and reused for every element.
             XmlSerializer serializer = new XmlSerializer(type);
 
+            // Deserialize consumes the element and leaves the reader on the node after it, so the
+            // loop reads on only when nothing was deserialized.
+            bool okundu = false;
             // Streaming parse - tüm dosyayı memory'ye yüklemeden oku
-            while (reader.Read())
+            while (okundu || reader.Read())
             {
+                okundu = false;
                 if (reader.NodeType == XmlNodeType.Element &&
                     reader.Name == xmlNodeName)
                 {
-                    // Deserialize consumes the element and moves the reader past it. A malformed
-                    // element is logged and skipped, so one bad record does not stop the file.
+                    // A malformed element is logged and skipped, so one bad record does not stop
+                    // the file.
                     try
                     {
                         // Context-aware deserialize - sadece tek node
                         var obj = serializer.Deserialize(reader);
+                        okundu = true;
                         if (obj is var item && item != null)
                         {
                             currentBatch.Add(item);
