@@ -71,9 +71,9 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
             }
             else
             {
-                // The open receipt is closed only when cash was taken. A card-only failure leaves
-                // it as it is.
-                if (payments.Where(x => x.OdemeTipi == Brineria.OkcWrapper.HuginT300.hugWrapper.hugOdemeTip.Nakit).Sum(x => x.Tutar) > 0m)
+                // The open receipt is ended after a failure only when a card was taken, as
+                // FiscalSaleService does.
+                if (payments.Where(x => x.OdemeTipi == Brineria.OkcWrapper.HuginT300.hugWrapper.hugOdemeTip.KrediKarti).Sum(x => x.Tutar) > 0m)
                 {
                     register.HataFisSonlandir();
                 }
@@ -90,9 +90,9 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
         }
         else
         {
-            // This is the same rule as the sale branch: the receipt is closed only if cash was
+            // This is the same rule as the sale branch: the receipt is ended only if a card was
             // part of the payment.
-            if (payments.Where(x => x.OdemeTipi == Brineria.OkcWrapper.HuginT300.hugWrapper.hugOdemeTip.Nakit).Sum(x => x.Tutar) > 0m)
+            if (payments.Where(x => x.OdemeTipi == Brineria.OkcWrapper.HuginT300.hugWrapper.hugOdemeTip.KrediKarti).Sum(x => x.Tutar) > 0m)
             {
                 register.HataFisSonlandir();
             }

@@ -233,14 +233,14 @@ public sealed partial class PaymentForm3
     }
 
     /// <summary>
-    /// The lines' total and the account's balance after them (incoming amounts post as debit,
-    /// outgoing ones as credit, as FinansServis books them).
+    /// The lines' total and the account's balance after them (incoming amounts post as credit,
+    /// outgoing ones as debit, as FinansServis books them).
     /// </summary>
     private void Toplamlar()
     {
         var satirlar = paymentInfo.odemeHareket;
         textEdit3.Text = satirlar.Sum(h => h.Giren + h.Cikan).ToString("N2");
-        balanceLabel.Text = (paymentInfo.cariHesap.Bakiye + satirlar.Sum(h => h.Giren - h.Cikan)).ToString("N2") + " ₺";
+        balanceLabel.Text = (paymentInfo.cariHesap.Bakiye + satirlar.Sum(h => h.Cikan - h.Giren)).ToString("N2") + " ₺";
     }
 
     /// <summary>

@@ -169,7 +169,6 @@ public sealed partial class PaymentForm3 : GenelFormBase
         accountLabel.Text = "Muhatap Kodu: " + paymentInfo.cariHesap.CariKodu + "  -  " + paymentInfo.cariHesap.CariAdi;
         // The account's balance before this slip; balanceLabel follows the lines (afz).
         previousBalanceLabel.Text = "Önceki Hesap Bakiyesi: " + paymentInfo.cariHesap.Bakiye.ToString("N2") + " ₺";
-        balanceLabel.Text = paymentInfo.cariHesap.Bakiye.ToString("N2") + " ₺";
 
         // A new opening-balance transfer document hides the payment type choice and starts with a
         // single cash line dated today. The ID check keeps loaded documents from getting an extra

@@ -113,6 +113,7 @@ public class InposTestleri
     {
         var okc = Okc();
         Assert.True((await okc.SatisYap(Urunler(Yeni()), new() { Nakit(32.5m) })).Durum);
+        OKCHelperManager.Client.BaglantiKapat(); // as on a fresh helper: the reports connect first
         okc.ZRaporuBaslat();
         okc.XRaporuBaslat();
 

@@ -119,7 +119,7 @@ namespace Brineria.Servis.Tests
 
             var satir = Assert.Single(await (await c.PostAsync($"api/Cari/Ozet?CariID={cari}", null)).Content.ReadFromJsonAsync<List<CariSatir>>());
             Assert.Equal("FN-1", satir.FaturaNumarasi);
-            Assert.Equal(40m, satir.Bakiye);
+            Assert.Equal(-40m, satir.Bakiye);
             var kasa = BrineriaRepo.KasaHareket.FirstOrDefault(x => x.CariID == cari);
             Assert.Equal((40m, "TL"), (kasa.Giren, kasa.DovizBirimi));
         }

@@ -99,7 +99,7 @@ namespace FenviVo.Tests
             var cari = Cari();
             Ui(() =>
             {
-                foreach (var (islem, kart, alan) in new[] { (IslemTurleri.TAHSILAT, "simpleButton5", "Borc"), (IslemTurleri.ODEME, "simpleButton4", "Alacak") })
+                foreach (var (islem, kart, alan) in new[] { (IslemTurleri.TAHSILAT, "simpleButton5", "Alacak"), (IslemTurleri.ODEME, "simpleButton4", "Borc") })
                 {
                     using var fis = new PaymentForm3(cari, islem);
                     fis.Show();
@@ -111,6 +111,7 @@ namespace FenviVo.Tests
                     var ekstre = (List<CariHareketler>)Alan<MyDataGridView>(fis, "dataGridView1").DataSource;
                     var satir = ekstre.Single(h => h.FaturaNumarasi == Alan<TextEdit>(fis, "textEdit1").Text);
                     Assert.Equal(150m, alan == "Borc" ? satir.Borc : satir.Alacak);
+                    Assert.Equal(alan == "Borc" ? "0.00 ₺" : "-150.00 ₺", Alan<LabelControl>(fis, "balanceLabel").Text);
                     Assert.Equal(islem.Ad, satir.IslemTuru);
                 }
             });
@@ -141,7 +142,7 @@ namespace FenviVo.Tests
                 Tikla(fis, "simpleButton1");
             });
             var hareket = BrineriaRepo.CariHareket.FirstOrDefault(h => h.CariID == cari.ID);
-            Assert.Equal((TanimTurleri.FINANSDEVIR.Ad, 250m), (hareket.BelgeTuru, hareket.Borc));
+            Assert.Equal((TanimTurleri.FINANSDEVIR.Ad, 250m), (hareket.BelgeTuru, hareket.Alacak));
             Ui(() =>
             {
                 // The statement row opens the stored slip through the document opener.
@@ -151,6 +152,7 @@ namespace FenviVo.Tests
                 var satir = Assert.Single(Alan<OdemeBilgi>(acilan, "paymentInfo").odemeHareket);
                 Assert.Equal(("Nakit", 250m), (satir.OdemeTuru, satir.Giren));
                 Assert.Equal("Önceki Hesap Bakiyesi: 0.00 ₺", Alan<LabelControl>(acilan, "previousBalanceLabel").Text);
+                Assert.Equal("-250.00 ₺", Alan<LabelControl>(acilan, "balanceLabel").Text);
                 Assert.False(Alan<SimpleButton>(acilan, "simpleButton1").Enabled);
             });
         }
@@ -234,6 +236,26 @@ namespace FenviVo.Tests
             Assert.Equal((ad, 4, 24m), ((string)fis["Fis"]["Items"][0]["Name"], (int)fis["Fis"]["Items"][0]["Department"], (decimal)fis["Fis"]["Total"]));
             if (cariKodu == "C-1")
                 Assert.Equal(("12345678901", belge.fatura.FaturaNumarasi), ((string)fis["Fis"]["TcVknNo"], (string)fis["Fis"]["BelgeNo"]));
+        }
+
+        [Fact]
+        public void HuginKartReddi_FisiIptalEderSonrakiFaturaKesilir()
+        {
+            var pos = new PosTeraziTanim { SeriNo = "AV0000001", IpAdres = "127.0.0.1", PortNo = huginPort.ToString() };
+            var sonuclar = new List<bool>();
+            // A card may not pay more than the 24 due; the refused invoice must not block the next.
+            foreach (var (tur, tutar) in new[] { (OdemeTurleri.VISA.Ad, 30m), (OdemeTurleri.NAKIT.Ad, 24m) })
+            {
+                var belge = new BelgeBilgi
+                {
+                    fatura = new Fatura { FaturaNumarasi = Yeni(), Tarih = DateTime.Today },
+                    cariHesap = new CariHesaplar { CariKodu = "C-1", VergiTcNo = "12345678901" },
+                    faturaHareket = new List<FaturaHareketleri> { new FaturaHareketleri { StokAdi = Yeni(), Birim = "ADET", _KDV = 20, _Miktar = 2, _BirimFiyatDahil = 12 } },
+                    odemeHareket = new List<OdemeHareket> { new OdemeHareket { OdemeTuru = tur, Giren = tutar, _EslesmeAlan = Guid.NewGuid() } }
+                };
+                Ui(() => sonuclar.Add(new HuginInvoiceSubmitter().SendDocumentAsync(belge, pos, BrineriaRepo.Kdv.ToList()).Result));
+            }
+            Assert.Equal(new[] { false, true }, sonuclar);
         }
 
         [Fact]

@@ -27,13 +27,13 @@ namespace Brineria.Data.Ekstre
                 odeme.Durum = 1;
                 odeme.ID = BrineriaRepo.Odeme.Insert(odeme);
 
-                // Incoming amounts post as debit (Borc) and outgoing ones as credit (Alacak), one
-                // account row per slip, as PosOdemeServis books them.
+                // Incoming amounts (a collection) post as credit (Alacak) and outgoing ones (a
+                // payment) as debit (Borc), one account row per slip, as 001's transfer books them.
                 BrineriaRepo.CariHareket.Insert(new CariHareketler
                 {
                     Aciklama = odeme.Aciklama,
-                    Alacak = belge.odemeHareket.Sum(n => n.Cikan),
-                    Borc = belge.odemeHareket.Sum(n => n.Giren),
+                    Alacak = belge.odemeHareket.Sum(n => n.Giren),
+                    Borc = belge.odemeHareket.Sum(n => n.Cikan),
                     BelgeTuru = odeme.BelgeTuru,
                     BelgeID = odeme.ID,
                     CariID = odeme.CariID,

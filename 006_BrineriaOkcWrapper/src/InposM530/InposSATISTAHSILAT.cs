@@ -135,6 +135,7 @@ namespace Brineria.OkcWrapper.InposM530
         /// </summary>
         public void ZRaporuBaslat()
         {
+            inpObject.Baglanti();
             inpObject.ZRapor();
         }
         /// <summary>
@@ -142,6 +143,7 @@ namespace Brineria.OkcWrapper.InposM530
         /// </summary>
         public void XRaporuBaslat()
         {
+            inpObject.Baglanti();
             inpObject.XRapor();
         }
     }
