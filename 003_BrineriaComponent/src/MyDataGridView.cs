@@ -535,7 +535,7 @@ namespace Brineria.Component
             }
         }
 
-        void OnExportOnExcle_Xlsx_Click(object sender, EventArgs e)
+        public void OnExportOnExcle_Xlsx_Click(object sender, EventArgs e)
         {
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {

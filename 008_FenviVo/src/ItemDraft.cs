@@ -39,6 +39,10 @@ public sealed class ItemDraft {
     public string ero() => category;
     public string erm() => description;
     public System.Drawing.Color jax() => color;
+    // As ReportListForm reads them: the table, the query and the filter fields.
+    public string erp() => tableName;
+    public string ern() => query;
+    public System.Collections.Generic.List<FieldDefinition> Alanlar() => fields;
 }
 
 public enum EntityKind { Cari, Stok }

@@ -107,13 +107,21 @@ public sealed partial class ReportListForm : GenelFormBase
     private RepositoryItemTextEdit repositoryItemTextEdit10 = default!;
     private RepositoryItemTextEdit repositoryItemTextEdit11 = default!;
 
+    private readonly ItemDraft rapor;
+    /// <summary>
+    /// The report's shown fields, each with the value of its filter (null while empty).
+    /// </summary>
+    private readonly List<(FieldDefinition Alan, Func<object> Deger)> filtreler = new();
+
     /// <summary>
     /// Every control is created and laid out by InitializeComponent. No field may be used before
-    /// that call.
+    /// that call. The cards then take the report's filters.
     /// </summary>
-    public ReportListForm()
+    public ReportListForm(ItemDraft rapor)
     {
         InitializeComponent();
+        this.rapor = rapor;
+        FiltreleriKur();
     }
 
     /// <summary>

@@ -38,11 +38,11 @@ public sealed partial class TileMenuForm
     }
 
     /// <summary>
-    /// A tile opens the report list screen in the main window under the chosen report's title.
+    /// A tile opens the chosen report's list screen in the main window under its title.
     /// </summary>
     private void dle(object sender, TileItemEventArgs e)
     {
         var rapor = (ItemDraft)e.Item.Tag;
-        FormYonetici.Current.FormAc(new ReportListForm { Text = rapor.jaw() });
+        FormYonetici.Current.FormAc(new ReportListForm(rapor) { Text = rapor.jaw() });
     }
 }

@@ -502,6 +502,9 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItemComboBox CreateRepositoryItem() => new RepositoryItemComboBox();
         public RepositoryItemComboBox Properties { get; }
         public event EventHandler EditValueChanged;
+        // Raised as the list opens, before it shows its items.
+        public event CancelEventHandler QueryPopUp;
+        protected override void OnDropDown(EventArgs e) { QueryPopUp?.Invoke(this, new CancelEventArgs()); base.OnDropDown(e); }
 
         public object EditValue
         {

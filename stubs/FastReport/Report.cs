@@ -1,12 +1,11 @@
 // A stand-in for FastReport's Report (not served): what the main program asks of it. It has no
 // designer and reads no .frx layout: a prepared report is one A4 document with the name as title,
-// the parameters as heading lines and each registered data source as a table (its element type's
-// public properties are the columns), drawn with PDFsharp. Print writes that PDF to
+// the parameters as heading lines and each registered data source as a table (a DataTable's columns,
+// or its element type's public properties, are the columns), drawn with PDFsharp. Print writes that PDF to
 // PrintSettings.Printer (a folder; the system temp folder when empty) and hands it to lp when lp exists.
 using System.Collections;
 using System.Diagnostics;
 using System.Globalization;
-using System.Reflection;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
@@ -36,6 +35,8 @@ namespace FastReport
             veriler.RemoveAll(v => v.Key == name);
             veriler.Add(new KeyValuePair<string, IEnumerable>(name, data));
         }
+
+        public void RegisterData(System.Data.DataTable data, string name) => RegisterData(data.DefaultView, name);
 
         public void SetParameterValue(string name, object value)
         {
@@ -79,7 +80,7 @@ namespace FastReport
                 var tur = v.Value.GetType().GetInterfaces().Concat(new[] { v.Value.GetType() })
                     .Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(t => t.GetGenericArguments()[0]).FirstOrDefault()
                     ?? satirlar.FirstOrDefault()?.GetType() ?? typeof(object);
-                var kolonlar = tur.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(k => k.GetIndexParameters().Length == 0).ToList();
+                var kolonlar = (v.Value is System.ComponentModel.ITypedList tl ? tl.GetItemProperties(null) : System.ComponentModel.TypeDescriptor.GetProperties(tur)).Cast<System.ComponentModel.PropertyDescriptor>().ToList();
                 if (kolonlar.Count == 0) continue;
                 double w = genislik / kolonlar.Count;
                 void Satir(IList<string> hucreler, XFont f, XBrush arka)

@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using NPOI.XSSF.UserModel;
+using SqlSugar;
 using Xunit;
 using static FenviVo.Tests.Ortam;
 
@@ -47,10 +48,33 @@ namespace FenviVo.Tests
                 kutu.PerformItemClick();
                 var rapor = Bul<ReportListForm>(ana).Single();
                 Assert.Equal(StringTable.eot(-684742905), rapor.Text);
-                Assert.Equal(rapor.Text, Bul<ComboBoxEdit>(ana).Single().Text);
+                Assert.Equal(rapor.Text, Alan<ComboBoxEdit>(ana, "cmbFormlar").Text);
                 rapor.CloseButton.PerformClick();
                 Assert.Empty(Bul<ReportListForm>(ana));
             });
+        }
+
+        [Fact]
+        public void RaporListesi_ZorunluFiltreIstenirRaporTablosuFiltreyleSorulur()
+        {
+            var sorgular = new List<(string Sql, SugarParameter[] Degerler)>();
+            Ui(() =>
+            {
+                using var ana = new FormYonetici();
+                ana.Show();
+                var cari = new TileMenuForm(EntityKind.Cari);
+                ana.FormAc(cari);
+                // The account statement: a select of its table, with a required account name.
+                Alan<TileControl>(cari, "tileControl1").Groups[1].Items[0].PerformItemClick();
+                var rapor = Bul<ReportListForm>(ana).Single();
+                Assert.Equal(StringTable.eot(-684763932) + " boş olamaz.", Assert.Single(Mesajlar(() => rapor.RefreshButton.PerformClick())));
+                Bul<ComboBoxEdit>(rapor).Last().Text = "Ali";
+                BrineriaRepo.Context.Aop.OnLogExecuting = (sql, p) => sorgular.Add((sql, p));
+                try { Assert.Contains($"\"{StringTable.eot(-684743926)}\"", Assert.Single(Mesajlar(() => rapor.RefreshButton.PerformClick()))); }
+                finally { BrineriaRepo.Context.Aop.OnLogExecuting = null; }
+            });
+            var (sorgu, degerler) = sorgular.Last();
+            Assert.Equal(("Ali", true), (degerler.Single().Value, sorgu.EndsWith($"\"{StringTable.eot(-684762143)}\" = @p0")));
         }
 
         [Fact]
