@@ -438,8 +438,8 @@ namespace Brineria.Data
             }
         }
         /// <summary>
-        /// Discount editors only store the value and recalculate. They raise no change
-        /// notification.
+        /// Discount editors store the value, recalculate and raise the change notification, as
+        /// _Miktar does.
         /// </summary>
         [SugarColumn(IsIgnore = true)]
         public decimal _Isk1
@@ -449,6 +449,7 @@ namespace Brineria.Data
             {
                 Isk1 = value;
                 BelgeHesaplaUygula();
+                OnPropertyChanged(nameof(_Isk1));
             }
         }
         [SugarColumn(IsIgnore = true)]
@@ -459,6 +460,7 @@ namespace Brineria.Data
             {
                 Isk2 = value;
                 BelgeHesaplaUygula();
+                OnPropertyChanged(nameof(_Isk2));
             }
         }
         [SugarColumn(IsIgnore = true)]
@@ -469,6 +471,7 @@ namespace Brineria.Data
             {
                 Isk3 = value;
                 BelgeHesaplaUygula();
+                OnPropertyChanged(nameof(_Isk3));
             }
         }
         [SugarColumn(IsIgnore = true)]
@@ -479,6 +482,7 @@ namespace Brineria.Data
             {
                 Isk4 = value;
                 BelgeHesaplaUygula();
+                OnPropertyChanged(nameof(_Isk4));
             }
         }
         [SugarColumn(IsIgnore = true)]
@@ -489,6 +493,7 @@ namespace Brineria.Data
             {
                 Isk5 = value;
                 BelgeHesaplaUygula();
+                OnPropertyChanged(nameof(_Isk5));
             }
         }
         [SugarColumn(IsIgnore = true)]
@@ -499,6 +504,7 @@ namespace Brineria.Data
             {
                 Isk6 = value;
                 BelgeHesaplaUygula();
+                OnPropertyChanged(nameof(_Isk6));
             }
         }
         [SugarColumn(IsIgnore = true)]

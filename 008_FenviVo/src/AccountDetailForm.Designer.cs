@@ -74,7 +74,7 @@ public sealed partial class AccountDetailForm
         this.documentView = (GridView)this.documentGrid.MainView;
         this.secondView = (GridView)this.secondGrid.MainView;
         Kolonlar(this.documentView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak");
-        Kolonlar(this.secondView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "Miktar:Miktar", "Fiyat:Fiyat", "ToplamDahil:Tutar");
+        Kolonlar(this.secondView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "Fiyat:Fiyat", "ToplamDahil:Tutar");
         this.tabPage1.Controls.Add(this.documentGrid);
         this.tabPage2.Controls.Add(this.secondGrid);
         this.tabControl.TabPages.AddRange(new TabPage[] { this.tabPage1, this.tabPage2 });

@@ -100,9 +100,9 @@ public sealed partial class DocumentInfoForm
     /// <summary>
     /// Prints the document with these settings, or shows it as it prints.
     /// </summary>
-    private void Yazdir(bool onizle)
+    internal void Yazdir(bool onizle)
     {
-        RaporDoldur(_report, _belge, checkEdit2.Checked, toggleSwitch1.IsOn, comboBoxEdit3.SelectedIndex == 0);
+        RaporDoldur(_report = new FastReport.Report(), _belge, checkEdit2.Checked, toggleSwitch1.IsOn, comboBoxEdit3.SelectedIndex == 0);
         _report.Name = textEdit1.Text;
         _report.PrintSettings.Printer = comboBoxEdit1.Text;
         _report.PrintSettings.Copies = Convert.ToInt32(comboBoxEdit2.EditValue);

@@ -58,8 +58,8 @@ public sealed partial class DocumentInfoForm : GenelFormBase
         // The document info is kept by reference rather than cloned, so changes made through the
         // form reach the caller's object.
         _belge = belge;
-        // A new Report is created for each form instance; it is not released in Dispose below,
-        // which frees only designer components.
+        // Each print or preview fills a new Report, so it shows the document as it is then; none is
+        // released in Dispose below, which frees only designer components.
         _report = new Report();
     }
     protected override void Dispose(bool disposing)

@@ -110,7 +110,7 @@ public sealed partial class InvoiceForm : StockMovementListener
         this.barButtonItem1.ItemClick += (s, e) => SaveInvoice();
         this.barButtonItem2.ItemClick += (s, e) => PrintInvoice();
         this.barButtonItem3.ItemClick += (s, e) => PrintPreview();
-        this.barButtonItem4.ItemClick += (s, e) => new DocumentInfoForm(documentInfo).ShowDialog(this);
+        this.barButtonItem4.ItemClick += (s, e) => (documentInfoForm ??= new DocumentInfoForm(documentInfo)).ShowDialog(this);
         this.barButtonItem5.ItemClick += (s, e) => (stockMovementForm = new StockMovementForm(0, this)).ShowDialog(this);
         this.barButtonItem6.ItemClick += (s, e) => ClearLines();
         this.simpleButton1.Click += (s, e) => SaveInvoice();
@@ -321,12 +321,27 @@ public sealed partial class InvoiceForm : StockMovementListener
     }
 
     /// <summary>
-    /// The line given in the stock movement screen: its card and quantity at the price given there.
+    /// The line given in the stock movement screen: its card and quantity at the price given there,
+    /// the kind of price StokFiyati offered (gross for a VAT-inclusive card).
     /// </summary>
     public void StokHareketiEklendi(StokHareketleri hareket)
     {
-        StokEkle(BrineriaRepo.Stok.FirstOrDefault(s => s.ID == hareket.StokID), hareket.Miktar);
-        documentInfo.faturaHareket.Last()._BirimFiyat = hareket.Fiyat;
+        var stok = BrineriaRepo.Stok.FirstOrDefault(s => s.ID == hareket.StokID);
+        StokEkle(stok, hareket.Miktar);
+        if (stok.KDVDahil == 1)
+            documentInfo.faturaHareket.Last()._BirimFiyatDahil = hareket.Fiyat;
+        else
+            documentInfo.faturaHareket.Last()._BirimFiyat = hareket.Fiyat;
+    }
+
+    /// <summary>
+    /// The price the stock movement screen offers for the card: its line price on this document,
+    /// gross for a VAT-inclusive card.
+    /// </summary>
+    public decimal StokFiyati(StokKartlari stok)
+    {
+        var h = NesneDonusturme.StokKartFatHareket(stok, documentInfo, Genel, documentType, 1);
+        return stok.KDVDahil == 1 ? h._BirimFiyatDahil : h._BirimFiyat;
     }
 
     private void SatirEkle(FaturaHareketleri satir)
@@ -448,15 +463,19 @@ public sealed partial class InvoiceForm : StockMovementListener
 
     #region Yazdırma
     /// <summary>
-    /// Prints the invoice (the report's Print) and marks it printed.
+    /// Prints the invoice (the report's Print), with the settings chosen in "Yazdırma Ayarları" once
+    /// it was opened, and marks it printed.
     /// </summary>
     private void PrintInvoice()
     {
-        using (var rapor = new FastReport.Report())
-        {
-            DocumentInfoForm.RaporDoldur(rapor, documentInfo, optionFlag, stateFlag);
-            rapor.Print();
-        }
+        if (documentInfoForm != null)
+            documentInfoForm.Yazdir(false);
+        else
+            using (var rapor = new FastReport.Report())
+            {
+                DocumentInfoForm.RaporDoldur(rapor, documentInfo, optionFlag, stateFlag);
+                rapor.Print();
+            }
         documentInfo.fatura.Yazdirildi = true;
         if (documentInfo.fatura.ID > 0)
             BrineriaRepo.Fatura.Update(documentInfo.fatura, x => x.ID == documentInfo.fatura.ID);

@@ -42,6 +42,7 @@ public sealed partial class InvoiceForm : GenelFormBase
     private BelgeBilgi documentInfo = new BelgeBilgi();
     private List<TeraziKodTanim> scaleCodes;
     private ReportDesignForm reportDesignForm;
+    private DocumentInfoForm documentInfoForm;
     private StockMovementForm stockMovementForm;
     private bool optionFlag = false;
     private bool stateFlag = false;
@@ -281,6 +282,7 @@ public sealed partial class InvoiceForm : GenelFormBase
                     invoiceDateEdit.DateTime = documentInfo.fatura.Tarih;
                     descriptionMemo.Text = documentInfo.fatura.Aciklama;
                     discountEdit.EditValue = documentInfo.fatura.AltIskonto;
+                    RefreshTotals();
                     TahsilatlariGetir(id);
                     cashRegisterEdit.Text = documentInfo.kasaTanim.KasaTanimi;
                     warehouseEdit.Text = documentInfo.depoTanim.DepoTanimi;

@@ -307,12 +307,27 @@ public sealed partial class OrderQuoteForm : StockMovementListener
     }
 
     /// <summary>
-    /// The line given in the stock movement screen: its card and quantity at the price given there.
+    /// The line given in the stock movement screen: its card and quantity at the price given there,
+    /// the kind of price StokFiyati offered (gross for a VAT-inclusive card).
     /// </summary>
     public void StokHareketiEklendi(StokHareketleri hareket)
     {
-        StokEkle(BrineriaRepo.Stok.FirstOrDefault(s => s.ID == hareket.StokID), hareket.Miktar);
-        siparis.siparisHareket.Last()._BirimFiyat = hareket.Fiyat;
+        var stok = BrineriaRepo.Stok.FirstOrDefault(s => s.ID == hareket.StokID);
+        StokEkle(stok, hareket.Miktar);
+        if (stok.KDVDahil == 1)
+            siparis.siparisHareket.Last()._BirimFiyatDahil = hareket.Fiyat;
+        else
+            siparis.siparisHareket.Last()._BirimFiyat = hareket.Fiyat;
+    }
+
+    /// <summary>
+    /// The price the stock movement screen offers for the card: its line price on this document,
+    /// gross for a VAT-inclusive card.
+    /// </summary>
+    public decimal StokFiyati(StokKartlari stok)
+    {
+        var h = NesneDonusturme.StokKartSipTekHareket(stok, siparis, Genel, belgeTuruClass, 1);
+        return stok.KDVDahil == 1 ? h._BirimFiyatDahil : h._BirimFiyat;
     }
 
     /// <summary>

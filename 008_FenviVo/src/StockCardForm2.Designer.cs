@@ -169,6 +169,7 @@ public sealed partial class StockCardForm2
         }
         stokKarti1 = EditedStockCard.Klon();
         Text = EditedStockCard.StokAdi + " - Stok Kartı";
+        FormYonetici.Current?.GuncelleComboMetni(this);
         load();
         DialogResult = DialogResult.OK;
     }

@@ -69,7 +69,7 @@ public sealed partial class StockMovementForm
 
     /// <summary>
     /// Shows the card with its barcodes and movements. The quantity and price given to the form
-    /// win over the card's own (1 and its sale price).
+    /// win over the card's quantity and the price the listener's document takes for the card.
     /// </summary>
     private void Goster(StokKartlari kart)
     {
@@ -78,7 +78,7 @@ public sealed partial class StockMovementForm
         stockCard = kart;
         textEdit1.Text = kart.StokKodu;
         textEdit2.Text = kart.StokAdi;
-        textEdit3.EditValue = secondValue != 0 ? secondValue : kart.SatisFiyati;
+        textEdit3.EditValue = secondValue != 0 ? secondValue : listener?.StokFiyati(kart) ?? kart.SatisFiyati;
         calcEdit1.EditValue = firstValue != 0 ? firstValue : kart.Miktar;
         gridControl1.DataSource = BrineriaRepo.Barkod.ToList(x => x.StokID == kart.ID);
         myDataGridView1.DataSource = BrineriaRepo.StokHareket.ToList(x => x.StokID == kart.ID);

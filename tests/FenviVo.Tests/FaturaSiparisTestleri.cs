@@ -4,6 +4,8 @@ using Brineria.Component.Formlar;
 using Brineria.Data;
 using Brineria.Data.Brineria;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static FenviVo.Tests.Ortam;
 
@@ -22,9 +24,9 @@ namespace FenviVo.Tests
             cari.ID = BrineriaRepo.Cari.Insert(cari);
         }
 
-        private StokKartlari Stok(int kdv, decimal fiyat)
+        private StokKartlari Stok(int kdv, decimal fiyat, int kdvDahil = 0)
         {
-            var s = new StokKartlari { StokKodu = kod + kdv, StokAdi = "Stok %" + kdv, Birim = "Adet", KDV = kdv, KDVDahil = 0, SatisFiyati = fiyat, AlisFiyati = fiyat / 2, FirmaID = GenelFormBase.Genel.Firma.ID, Durum = 1 };
+            var s = new StokKartlari { StokKodu = kod + kdv, StokAdi = "Stok %" + kdv, Birim = "Adet", KDV = kdv, KDVDahil = kdvDahil, SatisFiyati = fiyat, AlisFiyati = fiyat / 2, FirmaID = GenelFormBase.Genel.Firma.ID, Durum = 1 };
             s.ID = BrineriaRepo.Stok.Insert(s);
             return s;
         }
@@ -101,7 +103,60 @@ namespace FenviVo.Tests
         }
 
         [Fact]
-        public void Fatura_TahsilatlariBaskiOnizlemeVeYazdirma()
+        public void StokEkle_BelgeninFiyatiyla_BarkodSeciciGibi()
+        {
+            Ui(() =>
+            {
+                // A card whose sale price 25 includes 20% VAT: net 25 / 1.2 on a sale, its purchase price 12.5 on a purchase.
+                var s = Stok(20, 25, 1);
+                foreach (var (tur, net) in new[] { (TanimTurleri.SATIS_FATURASI, 25m / 1.2m), (TanimTurleri.ALIS_FATURASI, 12.5m) })
+                {
+                    using var form = new InvoiceForm(kod, tur);
+                    form.StokEkle(s, 1);
+                    using (var hareket = new StockMovementForm(s.ID, form, 1))
+                    {
+                        hareket.Show();
+                        Cagir(hareket, "simpleButton1_Click");
+                    }
+                    Assert.Equal(new[] { net, net }, Belge(form).faturaHareket.Select(h => h._BirimFiyat));
+                }
+            });
+        }
+
+        [Fact]
+        public void Fatura_SatirIskontosuToplamlariHemenDegistirir()
+        {
+            Ui(() =>
+            {
+                using var form = new InvoiceForm(kod, TanimTurleri.SATIS_FATURASI);
+                form.StokEkle(Stok(20, 100), 1);
+                Belge(form).faturaHareket[0]._Isk3 = 10;
+                Assert.Equal(10m.ToString("N2"), Alan<TextEdit>(form, "textEdit2").Text);
+            });
+        }
+
+        [Fact]
+        public void StokHareketleri_GridlerMiktariGosterir()
+        {
+            Ui(() =>
+            {
+                using var form = Fatura(TanimTurleri.SATIS_FATURASI, (Stok(20, 10), 2));
+                using var ana = new FormYonetici();
+                ana.Show();
+                var grid = Alan<Brineria.Component.MyDataGridView>(Alan<List<GenelFormBase>>(ana, "formlar").OfType<AccountsForm>().Single(), "htw");
+                for (var son = DateTime.Now.AddSeconds(30); grid.DataSource == null && DateTime.Now < son; Thread.Sleep(10))
+                    Application.DoEvents();
+                var detay = new AccountDetailForm(cari);
+                ana.FormAc(detay);
+                detay.FormYenile();
+                // Ana Sayfa's "Stok Hareketleri" and the account detail's stock movements.
+                foreach (var v in new[] { (GridView)grid.MainView, Alan<GridView>(detay, "secondView") })
+                    Assert.Equal(2m, v.GetRowCellValue(Enumerable.Range(0, v.RowCount).Single(i => ((StokHareketleri)v.GetRow(i)).CariID == cari.ID), v.Columns.Cast<GridColumn>().Single(c => c.Caption == "Miktar")));
+            });
+        }
+
+        [Fact]
+        public void Fatura_ToplamlariTahsilatlariBaskiOnizlemeVeYazdirma()
         {
             Ui(() =>
             {
@@ -111,6 +166,7 @@ namespace FenviVo.Tests
                 BrineriaRepo.OdemeHareket.Insert(new OdemeHareket { FaturaNumarasi = f.FaturaNumarasi, CariID = cari.ID, FirmaID = f.FirmaID, Giren = 70, BelgeTuru = "Finans Fişi", Tarih = DateTime.Today, Durum = 1 });
                 using var acilan = new InvoiceForm("", TanimTurleri.SATIS_FATURASI, f.ID);
                 Assert.Equal(70m, Belge(acilan).odemeHareket.Sum(o => o.Giren));
+                Assert.Equal(120m.ToString("N2"), Alan<TextEdit>(acilan, "textEdit5").Text);
 
                 Calistir(acilan, "PrintInvoice", acilan, EventArgs.Empty);
                 Calistir(acilan, "PrintPreview");
@@ -121,6 +177,15 @@ namespace FenviVo.Tests
                 var pdf = Directory.GetFiles(Path.GetTempPath(), f.BelgeTuru + " " + f.FaturaNumarasi + "-*.pdf").Single(p => File.GetLastWriteTime(p) >= once);
                 Assert.Equal("%PDF", new string(File.ReadAllText(pdf).Take(4).ToArray()));
                 Assert.True(BrineriaRepo.Fatura.FirstOrDefault(x => x.ID == f.ID).Yazdirildi);
+
+                // Once "Yazdırma Ayarları" is opened, the invoice prints with its folder and letterhead.
+                Mesajlar(() => Alan<DevExpress.XtraBars.BarButtonItem>(acilan, "barButtonItem4").PerformClick());
+                var ayar = Alan<DocumentInfoForm>(acilan, "documentInfoForm");
+                Alan<ComboBoxEdit>(ayar, "comboBoxEdit1").Text = Path.Combine(Path.GetTempPath(), kod);
+                Alan<CheckEdit>(ayar, "checkEdit2").Checked = true;
+                Calistir(acilan, "PrintInvoice");
+                var rapor = Alan<FastReport.Report>(ayar, "_report");
+                Assert.Equal((Path.Combine(Path.GetTempPath(), kod), true), (Path.GetDirectoryName(rapor.PrintedFile), rapor.GetParameterValue("Firma") != null));
             });
         }
 

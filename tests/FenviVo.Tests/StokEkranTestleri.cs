@@ -121,6 +121,22 @@ namespace FenviVo.Tests
         }
 
         [Fact]
+        public void YeniStokKarti_KaydedinceAnaPencereninListesindeAdiylaDurur()
+        {
+            Ui(() =>
+            {
+                using var ana = new FormYonetici();
+                ana.Show();
+                var ekran = new StockCardForm2(new StokKartlari());
+                ana.FormAc(ekran);
+                Alan<TextEdit>(ekran, "txtStokKodu").Text = YeniKod();
+                Alan<TextEdit>(ekran, "txtStokAdi").Text = "Başlık";
+                Cagir(ekran, "Kaydet_Click");
+                Assert.Equal(new object[] { "Ana Sayfa", "Başlık - Stok Kartı" }, Alan<ComboBoxEdit>(ana, "cmbFormlar").Properties.Items);
+            });
+        }
+
+        [Fact]
         public void StokKarti_KodsuzKaydedilmez()
         {
             string ad = YeniKod();
@@ -223,6 +239,7 @@ namespace FenviVo.Tests
         {
             public List<StokHareketleri> Hareketler = new();
             public void StokHareketiEklendi(StokHareketleri hareket) => Hareketler.Add(hareket);
+            public decimal StokFiyati(StokKartlari stok) => 0;
         }
 
         [Fact]
