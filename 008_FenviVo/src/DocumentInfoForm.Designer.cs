@@ -75,13 +75,13 @@ public sealed partial class DocumentInfoForm
         this.Controls.Add(this.panel1);
         this.Name = "DocumentInfoForm";
         this.Text = "Belge Yazdırma Ayarları";
-        this.Load += (s, e) =>
-        {
-            textEdit1.Text = TanimTurleri.GetByAd(_belge.fatura.BelgeTuru)?.Ad + " " + _belge.fatura.FaturaNumarasi;
-            lookUpEdit1.Properties.DataSource = BrineriaRepo.PosTerazi.ToList(p => p.Durum == 1);
-        };
+        this.Load += (s, e) => lookUpEdit1.Properties.DataSource = BrineriaRepo.PosTerazi.ToList(p => p.Durum == 1);
+        // The title follows the document each time the dialog is shown.
+        this.VisibleChanged += (s, e) => { if (Visible) BaslikYaz(); };
         this.ResumeLayout(false);
     }
+
+    private void BaslikYaz() => textEdit1.Text = TanimTurleri.GetByAd(_belge.fatura.BelgeTuru)?.Ad + " " + _belge.fatura.FaturaNumarasi;
 
     private static void Satirlar(Control sayfa, params (LabelControl etiket, Control alan)[] satirlar)
     {
@@ -102,6 +102,9 @@ public sealed partial class DocumentInfoForm
     /// </summary>
     internal void Yazdir(bool onizle)
     {
+        // Printed from the document, not from the open dialog: the title is the document's as it is now.
+        if (!Visible)
+            BaslikYaz();
         RaporDoldur(_report = new FastReport.Report(), _belge, checkEdit2.Checked, toggleSwitch1.IsOn, comboBoxEdit3.SelectedIndex == 0);
         _report.Name = textEdit1.Text;
         _report.PrintSettings.Printer = comboBoxEdit1.Text;

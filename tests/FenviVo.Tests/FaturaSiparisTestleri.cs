@@ -178,14 +178,19 @@ namespace FenviVo.Tests
                 Assert.Equal("%PDF", new string(File.ReadAllText(pdf).Take(4).ToArray()));
                 Assert.True(BrineriaRepo.Fatura.FirstOrDefault(x => x.ID == f.ID).Yazdirildi);
 
-                // Once "Yazdırma Ayarları" is opened, the invoice prints with its folder and letterhead.
-                Mesajlar(() => Alan<DevExpress.XtraBars.BarButtonItem>(acilan, "barButtonItem4").PerformClick());
-                var ayar = Alan<DocumentInfoForm>(acilan, "documentInfoForm");
+                // "Yazdırma Ayarları" opened before the first save: the invoice prints with its folder,
+                // its letterhead and the number the save gave.
+                using var yeni = new InvoiceForm(kod, TanimTurleri.ALIS_FATURASI);
+                yeni.StokEkle(Stok(20, 100), 1);
+                Mesajlar(() => Alan<DevExpress.XtraBars.BarButtonItem>(yeni, "barButtonItem4").PerformClick());
+                var ayar = Alan<DocumentInfoForm>(yeni, "documentInfoForm");
                 Alan<ComboBoxEdit>(ayar, "comboBoxEdit1").Text = Path.Combine(Path.GetTempPath(), kod);
                 Alan<CheckEdit>(ayar, "checkEdit2").Checked = true;
-                Calistir(acilan, "PrintInvoice");
+                Assert.True((bool)Calistir(yeni, "SaveInvoice"));
+                Calistir(yeni, "PrintInvoice");
                 var rapor = Alan<FastReport.Report>(ayar, "_report");
-                Assert.Equal((Path.Combine(Path.GetTempPath(), kod), true), (Path.GetDirectoryName(rapor.PrintedFile), rapor.GetParameterValue("Firma") != null));
+                var y = Belge(yeni).fatura;
+                Assert.Equal((Path.Combine(Path.GetTempPath(), kod), true, y.BelgeTuru + " " + y.FaturaNumarasi), (Path.GetDirectoryName(rapor.PrintedFile), rapor.GetParameterValue("Firma") != null, rapor.Name));
             });
         }
 
