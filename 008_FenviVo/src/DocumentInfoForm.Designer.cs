@@ -77,11 +77,13 @@ public sealed partial class DocumentInfoForm
         this.Text = "Belge Yazdırma Ayarları";
         this.Load += (s, e) => lookUpEdit1.Properties.DataSource = BrineriaRepo.PosTerazi.ToList(p => p.Durum == 1);
         // The title follows the document each time the dialog is shown.
-        this.VisibleChanged += (s, e) => { if (Visible) BaslikYaz(); };
+        this.VisibleChanged += (s, e) =>
+        {
+            if (Visible)
+                textEdit1.Text = TanimTurleri.GetByAd(_belge.fatura.BelgeTuru)?.Ad + " " + _belge.fatura.FaturaNumarasi;
+        };
         this.ResumeLayout(false);
     }
-
-    private void BaslikYaz() => textEdit1.Text = TanimTurleri.GetByAd(_belge.fatura.BelgeTuru)?.Ad + " " + _belge.fatura.FaturaNumarasi;
 
     private static void Satirlar(Control sayfa, params (LabelControl etiket, Control alan)[] satirlar)
     {
@@ -102,11 +104,10 @@ public sealed partial class DocumentInfoForm
     /// </summary>
     internal void Yazdir(bool onizle)
     {
-        // Printed from the document, not from the open dialog: the title is the document's as it is now.
-        if (!Visible)
-            BaslikYaz();
         RaporDoldur(_report = new FastReport.Report(), _belge, checkEdit2.Checked, toggleSwitch1.IsOn, comboBoxEdit3.SelectedIndex == 0);
-        _report.Name = textEdit1.Text;
+        // Printed from the invoice with the dialog closed: RaporDoldur's name, the document's type and number now.
+        if (Visible)
+            _report.Name = textEdit1.Text;
         _report.PrintSettings.Printer = comboBoxEdit1.Text;
         _report.PrintSettings.Copies = Convert.ToInt32(comboBoxEdit2.EditValue);
         _report.PrintSettings.ShowDialog = checkEdit1.Checked;
