@@ -111,12 +111,18 @@ public partial class frmAktarim : XtraForm
     #region Kontroller
     /// <summary>
     /// This returns true when something is missing, so callers proceed only on false. It needs the
-    /// source connection, a selected target company and a selected period.
+    /// source connection, a selected source company and year (the source queries are built from
+    /// them), a selected target company and a selected period.
     /// </summary>
     private bool Kontrol()
     {
         bool Kontrol = false;
         if (string.IsNullOrEmpty(KCon))
+        {
+            Kontrol = true;
+        }
+
+        if (Convert.ToString(gCFirmaTuru.EditValue).Length < 1 || Convert.ToString(gCVersiyonYear.EditValue).Length < 1)
         {
             Kontrol = true;
         }
@@ -140,7 +146,7 @@ public partial class frmAktarim : XtraForm
 
     /// <summary>
     /// This is the same check as Kontrol, but it requires the target connection instead of the
-    /// source one.
+    /// source connection, company and year.
     /// </summary>
     private bool KontrolBrineria()
     {
@@ -306,10 +312,8 @@ public partial class frmAktarim : XtraForm
                                     // they exist.
                                     var BirimFiyatlar = item.TBLBIRIMLER[0];
                                     // Price levels 1, 2 and 3 are passed as FiyatTanimID.
-                                    // S_FiyatEkle looks that ID up with First, which throws when
-                                    // no definition has it. That exception ends this item through
-                                    // the catch below, after the card and its barcodes have
-                                    // already been inserted.
+                                    // S_FiyatEkle finds the definition of each level by its name,
+                                    // which FiyatTanimEkle has made sure of, whatever its ID.
                                     if (BirimFiyatlar.SATISFIYATI1 > 0)
                                         S_FiyatEkle(StokKartlari, 1, BirimFiyatlar.SATISFIYATI1, StokKartlari.Birim);
                                     if (BirimFiyatlar.SATISFIYATI2 > 0)
@@ -427,7 +431,8 @@ public partial class frmAktarim : XtraForm
     /// <summary>
     /// This inserts or updates the sale price of one stock card for one price level and unit. The
     /// pair is identified by the level number as text ("1", "2", "3"), the unit name and the stock
-    /// ID.
+    /// ID. Levels 1, 2 and 3 are the definitions "Satış Fiyatı", "Toptan Satış Fiyatı" and
+    /// "Perakende Fiyatı", found by name since the target may have given them other IDs.
     /// </summary>
     private void S_FiyatEkle(StokKartlari StokKart, int FiyatTanimID, decimal Fiyat, string Birim)
     {
@@ -448,7 +453,7 @@ public partial class frmAktarim : XtraForm
                 FirmaID = StokKart.FirmaID,
                 SatisFiyati = Fiyat,
                 Birim = Birim,
-                FiyatTanimID = FiyatTanimlari.First(s => s.ID == FiyatTanimID).ID,
+                FiyatTanimID = FiyatTanimlari.First(s => s.FiyatTanim == new[] { "Satış Fiyatı", "Toptan Satış Fiyatı", "Perakende Fiyatı" }[FiyatTanimID - 1]).ID,
                 FiyatTanim = string.Format("{0}", FiyatTanimID),
                 EskiSatisFiyati = 0,
                 DegistirmeTarihi = DateTime.Now.Date
@@ -774,7 +779,8 @@ public partial class frmAktarim : XtraForm
     }
 
     /// <summary>
-    /// Changing the source company reloads its year list in the same way.
+    /// Changing the source company reloads its year list in the same way, and clears the chosen
+    /// year so that the source strings are built again for the new company.
     /// </summary>
     private void GCFirmaTuru_EditValueChanged(object sender, EventArgs e)
     {
@@ -782,6 +788,7 @@ public partial class frmAktarim : XtraForm
         {
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
             gCVersiyonYear.Properties.DataSource = null;
+            gCVersiyonYear.EditValue = null;
             var Versiyonlar = db.Ado.SqlQuery<dynamic>(Sorgular.CVersiyonYear, new { CFirma = gCFirmaTuru.EditValue }).ToList();
             gCVersiyonYear.Properties.DataSource = Versiyonlar;
         }
@@ -789,11 +796,12 @@ public partial class frmAktarim : XtraForm
 
     /// <summary>
     /// The source strings are rebuilt every time the year changes, so the account query always uses
-    /// the current selection.
+    /// the current selection. A cleared year or company builds nothing; Kontrol then refuses.
     /// </summary>
     private void GCVersiyonYear_EditValueChanged(object sender, EventArgs e)
     {
-        SqlServerConString();
+        if (gCFirmaTuru.EditValue != null && gCVersiyonYear.EditValue != null)
+            SqlServerConString();
     }
 
     /// <summary>

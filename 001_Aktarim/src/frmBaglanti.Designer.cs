@@ -99,7 +99,7 @@ namespace Aktarim
             // 
             // txtSifre
             // 
-            this.txtSifre.EditValue = "169520*";
+            this.txtSifre.EditValue = "";
             this.txtSifre.Location = new System.Drawing.Point(83, 92);
             this.txtSifre.Name = "txtSifre";
             this.txtSifre.Properties.UseSystemPasswordChar = true;
@@ -191,7 +191,7 @@ namespace Aktarim
             // 
             // txtSifre_Oper
             // 
-            this.txtSifre_Oper.EditValue = "169520*";
+            this.txtSifre_Oper.EditValue = "";
             this.txtSifre_Oper.Location = new System.Drawing.Point(83, 92);
             this.txtSifre_Oper.Name = "txtSifre_Oper";
             this.txtSifre_Oper.Properties.UseSystemPasswordChar = true;

@@ -130,6 +130,9 @@ namespace Aktarim.Tests
             Assert.Equal(new[] { "SQL Veritabanı Ayarları" }, Pencereler);
             Assert.Equal("", frm.OCon);
             frm.Close();
+            // No password comes with the program: the user types it for each test.
+            using var b = new frmBaglanti();
+            Assert.Equal(("", ""), (Bul<TextEdit>(b, "txtSifre").Text, Bul<TextEdit>(b, "txtSifre_Oper").Text));
         }
 
         [Fact]
@@ -169,6 +172,40 @@ namespace Aktarim.Tests
             StokAktar(frm, ikinci);
             Assert.Equal("Deneme Kalem", db.Queryable<StokKartlari>().Where(s => s.StokKodu == "STK-001").ToList().Single().StokAdi);
             Assert.Equal(2, db.Queryable<Barkodlar>().Where(b => b.StokID == kart.ID).Count());
+            frm.Close();
+        }
+
+        [Fact]
+        public void Fiyatlar_hedefin_fiyat_tanimlarina_adiyla_baglanir()
+        {
+            var frm = Hazir();
+            using var db = Hedef(frm);
+            // The target already has a price list of its own, so the three definitions get other IDs.
+            db.Ado.ExecuteCommand("TRUNCATE \"FiyatTanimlari\" RESTART IDENTITY");
+            db.Insertable(new FiyatTanimlari { FiyatTanim = "Kampanya Fiyatı", Durum = 1 }).ExecuteCommand();
+            var liste = Stoklar();
+            liste[0].STOKKODU = "STK-002";
+            liste[0].TBLBIRIMLER.ForEach(b => b.BARCODE = null);
+            StokAktar(frm, liste);
+            var kart = db.Queryable<StokKartlari>().Where(s => s.StokKodu == "STK-002").ToList().Single();
+            var tanimlar = db.Queryable<FiyatTanimlari>().ToList().ToDictionary(t => t.ID, t => t.FiyatTanim);
+            var fiyatlar = db.Queryable<StokFiyatlari>().Where(f => f.StokID == kart.ID).ToList();
+            Assert.Equal(new[] { "Adet Perakende Fiyatı 8", "Adet Satış Fiyatı 10", "Adet Toptan Satış Fiyatı 9", "Paket Satış Fiyatı 100" },
+                fiyatlar.Select(f => $"{f.Birim} {tanimlar[f.FiyatTanimID]} {f.SatisFiyati:0}").OrderBy(x => x));
+            db.Ado.ExecuteCommand("TRUNCATE \"FiyatTanimlari\" RESTART IDENTITY");
+            frm.Close();
+        }
+
+        [Fact]
+        public void Kaynak_firma_ve_yil_secilmeden_liste_getirilmez()
+        {
+            var frm = Hazir();
+            frm.KCon = "Server=127.0.0.1, 1;User Id = sa;Password = ;";
+            Pencereler.Clear();
+            Bul<SimpleButton>(frm, "BtnStokGetir").PerformClick();
+            Bul<DevExpress.XtraTab.XtraTabControl>(frm, "tcAktarim").SelectedTabPage = Bul<DevExpress.XtraTab.XtraTabPage>(frm, "tpCari");
+            Bul<SimpleButton>(frm, "BtnCariAktar").PerformClick();
+            Assert.Equal(new[] { "Bilgilendirme!", "Bilgilendirme!" }, Pencereler);
             frm.Close();
         }
 
