@@ -128,7 +128,7 @@ namespace Brineria.Servis.Tests
         public async Task BilinmeyenCariyeFisKaydedilmez()
         {
             var fis = new FinansDTO { CariID = 999999, BelgeTuru = "Finans", IslemTuru = IslemTurleri.ODEME.Ad, FaturaNumarasi = "FN-2", Detay = new() };
-            Assert.Equal(HttpStatusCode.InternalServerError, (await c.PostAsJsonAsync("api/Finans/Ekle", fis)).StatusCode);
+            Assert.Equal(HttpStatusCode.BadRequest, (await c.PostAsJsonAsync("api/Finans/Ekle", fis)).StatusCode);
             Assert.Null(BrineriaRepo.Odeme.FirstOrDefault(x => x.FaturaNumarasi == "FN-2"));
         }
 
@@ -138,6 +138,12 @@ namespace Brineria.Servis.Tests
             var cevap = await c.PostAsync("api/Kullanici?Kullanici=DENEME&Sifre=0", null);
             Assert.Equal("{\"kullaniciAdi\":\"DENEME\",\"rol\":0}", await cevap.Content.ReadAsStringAsync());
             Assert.Equal(HttpStatusCode.BadRequest, (await c.PostAsync("api/Kullanici?Kullanici=DENEME&Sifre=1", null)).StatusCode);
+        }
+
+        [Fact]
+        public async Task KullaniciListesiSifreVermez()
+        {
+            Assert.All(await c.GetFromJsonAsync<List<Kullanicilar>>("api/Kullanici"), k => Assert.Null(k.Sifre));
         }
 
         [Fact]
@@ -172,8 +178,19 @@ namespace Brineria.Servis.Tests
         {
             var istek = new SayimDTO { detay = new() { new() { StokKodu = "STK-1", Miktar = 2 } } };
             Assert.True((await (await c.PostAsJsonAsync("api/Stok/Etiket", istek)).Content.ReadFromJsonAsync<KaydetCevap>()).Durum);
-            istek.detay[0].StokKodu = "YOK-999";
-            Assert.Equal(HttpStatusCode.InternalServerError, (await c.PostAsJsonAsync("api/Stok/Etiket", istek)).StatusCode);
+            foreach (var kod in new[] { "YOK-999", "STK" })
+            {
+                istek.detay[0].StokKodu = kod;
+                Assert.Equal(HttpStatusCode.BadRequest, (await c.PostAsJsonAsync("api/Stok/Etiket", istek)).StatusCode);
+            }
+        }
+
+        [Fact]
+        public async Task BilinmeyenStokKoduylaSayimKaydedilmez()
+        {
+            var sayim = new SayimDTO { DepoID = o.DepoID, Adi = "Raf 2", Tarih = DateTime.Now, detay = new() { new() { StokKodu = "YOK-999", Miktar = 1, Tarih = DateTime.Now } } };
+            Assert.Equal(HttpStatusCode.BadRequest, (await c.PostAsJsonAsync("api/Stok/Sayim", sayim)).StatusCode);
+            Assert.Null(BrineriaRepo.Sayim.FirstOrDefault(x => x.Tanim == "Raf 2"));
         }
 
         public class CariSatir

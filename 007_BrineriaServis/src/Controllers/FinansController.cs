@@ -19,6 +19,7 @@ namespace Brineria.Servis.Controllers
         {
             OdemeBilgi o = new OdemeBilgi();
             o.cariHesap = BrineriaRepo.Cari.FirstOrDefault(p => p.ID == gfinans.CariID)!;
+            if (o.cariHesap == null) return BadRequest(new { islem = false, mesaj = "Cari bulunamadı" });
             o.odeme = new Odeme()
             {
                 BelgeTuru = gfinans.BelgeTuru!,

@@ -16,7 +16,7 @@ namespace Brineria.Servis.Controllers
             foreach (Kullanicilar kullanici in Liste)
             {
                 kullanici.KullaniciAdi = GuvenliSifreleme.SifreCoz(kullanici.KullaniciAdi);
-                kullanici.Sifre = GuvenliSifreleme.SifreCoz(kullanici.Sifre);
+                kullanici.Sifre = null;
             }
             return Ok(Liste);
         }

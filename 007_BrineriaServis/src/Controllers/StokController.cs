@@ -73,7 +73,7 @@ public class StokController : ControllerBase
     public IActionResult Etiket(SayimDTO sayim)
     {
 
-        if (sayim.detay.Count > 0)
+        if (sayim.detay.Count > 0 && sayim.detay.All(d => FetchStok(d.StokKodu) != null))
         {
             DataSet ds = new DataSet();
 
@@ -81,7 +81,7 @@ public class StokController : ControllerBase
             foreach (var det in sayim.detay)
             {
                 var stk = FetchStok(det.StokKodu);
-                for (int i = 0; i < stk.Miktar; i++)
+                for (int i = 0; i < det.Miktar; i++)
                 {
                     stoklar.Add(stk);
                 }
@@ -99,9 +99,10 @@ public class StokController : ControllerBase
     [HttpPost]
     public IActionResult Sayim(SayimDTO veri)
     {
-        if (veri.detay.Count > 0)
+        if (veri.detay.Count > 0 && veri.detay.All(d => FetchStok(d.StokKodu) != null))
         {
             var depo = BrineriaRepo.Depo.FirstOrDefault(x => x.ID == veri.DepoID);
+            if (depo == null) return BadRequest(new KaydetCevap { Durum = false, Mesaj = "Hatalı depo.!" });
             var sayim = new Brineria.Data.Sayim()
             {
                 FirmaID = 1,
@@ -159,7 +160,7 @@ public class StokController : ControllerBase
     {
         var stok = BrineriaRepo.Stok.Queryable
             .With(SqlWith.NoLock)
-            .Where(x => (x.FirmaID == 1 || x.FirmalarOrtakStok == 1) && x.Durum == 1 && x.StokKodu.Contains(stokKodu)).OrderBy(x => x.FirmaID).First();
+            .Where(x => (x.FirmaID == 1 || x.FirmalarOrtakStok == 1) && x.Durum == 1 && x.StokKodu == stokKodu).OrderBy(x => x.FirmaID).First();
 
         return stok;
     }
