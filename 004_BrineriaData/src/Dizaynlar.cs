@@ -16,10 +16,10 @@ namespace Brineria.Data
         public int KullaniciID { get => _KullaniciID; set => _KullaniciID = value; }
 
         /// <summary>
-        /// No length given, so the column is left at the default SqlSugar size for large layout
-        /// text.
+        /// The layout's XML, of any length: a large text (IsClob) column.
         /// </summary>
         string _XmlDizayn;
+        [SugarColumn(IsNullable = true, ExtendedAttribute = "IsClob=True")]
         public string XmlDizayn { get => _XmlDizayn; set => _XmlDizayn = value; }
 
         string _Modul;

@@ -153,7 +153,7 @@ namespace Brineria.Data
                     if (dr != null)
                     {
                         // Only "BrineriaUygulama" gets the Server/Database/Username format. Every
-                        // other name gets the Data Source format with no database name.
+                        // other name gets SQL Server's format: Data Source=server,port and Database.
                         if (baglantiAdi == "BrineriaUygulama")
                         {
                             // Each stored field is decrypted on its own. A given p is used as the
@@ -168,10 +168,11 @@ namespace Brineria.Data
                         }
                         else
                         {
-                            return "Data Source=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) +
+                            var port = GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString());
+                            return "Data Source=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) + (port == "" ? "" : "," + port) +
+                                ";Database=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["VeritabaniAdi"].ToString()) +
                                 ";PASSWORD=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sifre"].ToString()) +
-                                ";USER ID=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) +
-                                ";Port=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString()) + ";";
+                                ";USER ID=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) + ";";
                         }
                     }
                     else

@@ -46,7 +46,7 @@ public static class SqlCreateScriptGenerator
 
         var existingCols = type.GetProperties()
             .Where(p => p.GetCustomAttribute<SugarColumn>()?.IsIgnore != true)
-            .ToDictionary(p => p.Name, p => p, StringComparer.OrdinalIgnoreCase);
+            .ToDictionary(p => p.GetCustomAttribute<SugarColumn>()?.ColumnName ?? p.Name, p => p, StringComparer.OrdinalIgnoreCase);
 
         var dbCols = db.DbMaintenance.GetColumnInfosByTableName(tableName, true); // Db'deki gerçek kolonlar
 
@@ -62,11 +62,20 @@ public static class SqlCreateScriptGenerator
             // it as given.
             if (!db.DbMaintenance.IsAnyColumn(tableName.ToLower(), colName, true))
             {
-                string sqlType = GetSqlType(prop.PropertyType, length, decimalDigits);
+                // A column the model renamed (OldColumnName) is renamed in place, so its data stays.
+                var eski = dbCols.FirstOrDefault(c => string.Equals(c.DbColumnName, col?.OldColumnName, StringComparison.OrdinalIgnoreCase));
+                if (eski != null)
+                {
+                    db.Ado.ExecuteCommand($"ALTER TABLE \"{tableName}\" RENAME COLUMN \"{eski.DbColumnName}\" TO \"{colName}\"");
+                    dbCols.Remove(eski);
+                    continue;
+                }
+                // A large text (IsClob) column is TEXT.
+                string sqlType = GetAttr(col?.ExtendedAttribute, "IsClob") == "True" ? "TEXT" : GetSqlType(prop.PropertyType, length, decimalDigits);
                 // With no attribute, the column is nullable.
                 string notNull = col?.IsNullable ?? true ? string.Empty : "NOT NULL";
-                string isClob = GetAttr(col?.ExtendedAttribute, "IsClob") == "True" ? "CLOB" : string.Empty;
-                db.Ado.ExecuteCommand($"ALTER TABLE \"{tableName}\" ADD \"{colName}\" {sqlType} {notNull} {isClob}");
+                string unique = GetAttr(col?.ExtendedAttribute, "IsUnique") == "true" ? "UNIQUE" : string.Empty;
+                db.Ado.ExecuteCommand($"ALTER TABLE \"{tableName}\" ADD \"{colName}\" {sqlType} {notNull} {unique}");
             }
         }
 
@@ -74,8 +83,9 @@ public static class SqlCreateScriptGenerator
         foreach (var dbCol in dbCols)
         {
             var tabloAdi = dbCol.DbColumnName;
-            // A database column is kept only if a non-ignored property carries the same name, case
-            // ignored; every other column is dropped along with its data.
+            // A database column is kept only if a non-ignored property maps to the same name (its
+            // ColumnName, else its own name), case ignored; every other column is dropped along
+            // with its data.
             if (!existingCols.TryGetValue(tabloAdi.ToLower(), out _))
             {
                 db.Ado.ExecuteCommand($"ALTER TABLE \"{tableName}\" DROP COLUMN \"{tabloAdi}\"");
@@ -112,7 +122,8 @@ public static class SqlCreateScriptGenerator
             var isClob = GetAttr(col?.ExtendedAttribute, "IsClob") == "True";
             var length = col?.Length ?? 0;
             var decimalDigits = col?.DecimalDigits ?? 0;
-            var sqlType = GetSqlType(prop.PropertyType, length, decimalDigits);
+            // A large text (IsClob) column is TEXT.
+            var sqlType = isClob ? "TEXT" : GetSqlType(prop.PropertyType, length, decimalDigits);
 
             var line = $" {colName} {sqlType}";
             if (isIdentity)
@@ -122,8 +133,8 @@ public static class SqlCreateScriptGenerator
             // A primary key is always written NOT NULL, even when the model marks it nullable.
             if (!isNullable || isPrimary)
                 line += " NOT NULL";
-            if (isClob)
-                line += " CLOB";
+            if (GetAttr(col?.ExtendedAttribute, "IsUnique") == "true")
+                line += " UNIQUE";
 
             colLines.Add(line);
         }
@@ -164,11 +175,11 @@ public static class SqlCreateScriptGenerator
         if (type == typeof(int) || type == typeof(int?))
             return "INT";
         if (type == typeof(long) || type == typeof(long?))
-            return "INTEGER";
+            return "BIGINT";
         if (type == typeof(bool) || type == typeof(bool?))
             return "INT";
         if (type == typeof(DateTime) || type == typeof(DateTime?))
-            return "DATE";
+            return "TIMESTAMP";
         if (type == typeof(decimal) || type == typeof(decimal?))
         {
             // Both precision and scale must be positive to be used. Length 10 with 4 digits gives

@@ -68,12 +68,14 @@ namespace Brineria.Data.Araclar
                 }
                 else if (!dbSqlite.DbMaintenance.IsAnyColumn("TblConnection", "ConnID", true))
                 {
+                    // SQLite cannot add an identity or primary key column to an existing table, so
+                    // ConnID is added as a plain INTEGER column.
                     dbSqlite.DbMaintenance.AddColumn("TblConnection", new DbColumnInfo
                     {
                         DbColumnName = "ConnID",
                         DataType = "INTEGER",
-                        IsIdentity = true,
-                        IsPrimarykey = true
+                        IsIdentity = false,
+                        IsPrimarykey = false
                     });
                 }
             }
@@ -383,6 +385,8 @@ namespace Brineria.Data.Araclar
             // whatever reads or compares them has to work with that form.
             if (db.Queryable<Kullanicilar>().Count() == 0)
             {
+                // DENEME, the first user, opens the program's session; the web service's login
+                // takes its password "0".
                 db.Insertable(new Kullanicilar
                 {
                     AdiSoyadi = GuvenliSifreleme.Sifrele("DENEME"),
@@ -392,12 +396,16 @@ namespace Brineria.Data.Araclar
                     CariID = GuvenliSifreleme.Sifrele("0")
                 }).ExecuteCommand();
 
+                // SYSTEM gets a random password of its own on each installation.
+                var rastgele = new byte[12];
+                using (var rng = RandomNumberGenerator.Create())
+                    rng.GetBytes(rastgele);
                 db.Insertable(new Kullanicilar
                 {
                     AdiSoyadi = GuvenliSifreleme.Sifrele("SYSTEM"),
                     Durum = 1,
                     KullaniciAdi = GuvenliSifreleme.Sifrele("SYSTEM"),
-                    Sifre = GuvenliSifreleme.Sifrele("<SYSTEM_PASSWORD>"),
+                    Sifre = GuvenliSifreleme.Sifrele(Convert.ToBase64String(rastgele)),
                     CariID = GuvenliSifreleme.Sifrele("0")
                 }).ExecuteCommand();
             }

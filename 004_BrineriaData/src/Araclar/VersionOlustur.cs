@@ -10,6 +10,7 @@ public static class VersionOlustur
         var ana2 = parcalar.Length > 2 ? int.Parse(parcalar[2]) : 0;
         var ana3 = parcalar.Length > 3 ? int.Parse(parcalar[3]) : 0;
 
-        return ana * 1000 + ana1 * 100 + ana2 * 10 + ana3;
+        // Two decimal places for each part after the first, so parts up to 99 keep their order.
+        return ana * 1000000 + ana1 * 10000 + ana2 * 100 + ana3;
     }
 }
