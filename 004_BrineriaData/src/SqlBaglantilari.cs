@@ -141,14 +141,14 @@ namespace Brineria.Data
         /// </summary>
         private string GetSifreliSqlBaglantiAdresi(string baglantiAdi, string p = null)
         {
-            // Any failure returns an empty string, including a missing file, no matching row or a
-            // decryption error. The client is then built with an empty connection string.
+            // Any failure, including a missing file, no matching row or a decryption error, is
+            // thrown with the connection's name, rather than building a client with an empty string.
             try
             {
                 using (SqlSugarClient db = BaglantiSqlite())
                 {
                     // Only the first row is used. With no rows, Rows[0] throws and the catch
-                    // returns an empty string.
+                    // reports it.
                     var dr = db.Ado.GetDataTable("SELECT *FROM GirisBilgileri WHERE Baglanti=@Baglanti", new SugarParameter("@Baglanti", baglantiAdi));
                     if (dr != null)
                     {
@@ -179,7 +179,7 @@ namespace Brineria.Data
                         return String.Empty;
                 }
             }
-            catch { return String.Empty; }
+            catch (Exception ex) { throw new InvalidOperationException(baglantiAdi + " bağlantı ayarları Brineria.db'den okunamadı.", ex); }
         }
 
         /// <summary>

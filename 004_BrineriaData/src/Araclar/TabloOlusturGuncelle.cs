@@ -82,8 +82,8 @@ namespace Brineria.Data.Araclar
         }
 
         /// <summary>
-        /// Runs PendingMigration.sql once, if it exists, then deletes it. Because of the delete,
-        /// the script runs at most once whether it succeeds or fails.
+        /// Runs PendingMigration.sql, if it exists, then deletes it. A script that fails is kept, so
+        /// it runs again at the next start.
         /// </summary>
         private static void _PendingSqlRunner()
         {
@@ -98,14 +98,13 @@ namespace Brineria.Data.Araclar
                 {
                     try
                     {
-                        // The whole file is sent as one command batch. Any error is swallowed, so
-                        // a partly applied script still counts as done.
+                        // The whole file is sent as one command batch.
                         BrineriaRepo.Ado.ExecuteCommand(sql);
                     }
                     catch
                     {
-                        // MS SQL'de "Column already exists" gibi hatalar buraya düşebilir, sorun yok.
-                        // Log dosyası burada olmadığı için sessiz geçiyoruz.
+                        // Başarısız betik silinmez: dosya kalır, sonraki açılışta yeniden çalışır.
+                        return;
                     }
                 }
 
@@ -478,11 +477,13 @@ namespace Brineria.Data.Araclar
         }
 
         /// <summary>
-        /// Returns null rather than throwing when the file is absent. Callers store that null
-        /// directly as the document body.
+        /// Reads a picture from the program's folder (a leading backslash is not the root). Returns
+        /// null rather than throwing when the file is absent. Callers store that null directly as
+        /// the document body.
         /// </summary>
         public static byte[] ResmiYukle(string dosyaYolu)
         {
+            dosyaYolu = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dosyaYolu.TrimStart('\\', '/'));
             if (!File.Exists(dosyaYolu))
             {
                 return null;
