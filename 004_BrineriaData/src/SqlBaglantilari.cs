@@ -141,19 +141,19 @@ namespace Brineria.Data
         /// </summary>
         private string GetSifreliSqlBaglantiAdresi(string baglantiAdi, string p = null)
         {
-            // Any failure returns an empty string, including a missing file, no matching row or a
-            // decryption error. The client is then built with an empty connection string.
+            // Any failure, including a missing file, no matching row or a decryption error, is
+            // thrown with the connection's name, rather than building a client with an empty string.
             try
             {
                 using (SqlSugarClient db = BaglantiSqlite())
                 {
                     // Only the first row is used. With no rows, Rows[0] throws and the catch
-                    // returns an empty string.
+                    // reports it.
                     var dr = db.Ado.GetDataTable("SELECT *FROM GirisBilgileri WHERE Baglanti=@Baglanti", new SugarParameter("@Baglanti", baglantiAdi));
                     if (dr != null)
                     {
                         // Only "BrineriaUygulama" gets the Server/Database/Username format. Every
-                        // other name gets the Data Source format with no database name.
+                        // other name gets SQL Server's format: Data Source=server,port and Database.
                         if (baglantiAdi == "BrineriaUygulama")
                         {
                             // Each stored field is decrypted on its own. A given p is used as the
@@ -168,17 +168,18 @@ namespace Brineria.Data
                         }
                         else
                         {
-                            return "Data Source=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) +
+                            var port = GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString());
+                            return "Data Source=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) + (port == "" ? "" : "," + port) +
+                                ";Database=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["VeritabaniAdi"].ToString()) +
                                 ";PASSWORD=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sifre"].ToString()) +
-                                ";USER ID=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) +
-                                ";Port=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString()) + ";";
+                                ";USER ID=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) + ";";
                         }
                     }
                     else
                         return String.Empty;
                 }
             }
-            catch { return String.Empty; }
+            catch (Exception ex) { throw new InvalidOperationException(baglantiAdi + " bağlantı ayarları Brineria.db'den okunamadı.", ex); }
         }
 
         /// <summary>

@@ -68,20 +68,22 @@ namespace Brineria.Data.Araclar
                 }
                 else if (!dbSqlite.DbMaintenance.IsAnyColumn("TblConnection", "ConnID", true))
                 {
+                    // SQLite cannot add an identity or primary key column to an existing table, so
+                    // ConnID is added as a plain INTEGER column.
                     dbSqlite.DbMaintenance.AddColumn("TblConnection", new DbColumnInfo
                     {
                         DbColumnName = "ConnID",
                         DataType = "INTEGER",
-                        IsIdentity = true,
-                        IsPrimarykey = true
+                        IsIdentity = false,
+                        IsPrimarykey = false
                     });
                 }
             }
         }
 
         /// <summary>
-        /// Runs PendingMigration.sql once, if it exists, then deletes it. Because of the delete,
-        /// the script runs at most once whether it succeeds or fails.
+        /// Runs PendingMigration.sql, if it exists, then deletes it. A script that fails is kept, so
+        /// it runs again at the next start.
         /// </summary>
         private static void _PendingSqlRunner()
         {
@@ -96,14 +98,13 @@ namespace Brineria.Data.Araclar
                 {
                     try
                     {
-                        // The whole file is sent as one command batch. Any error is swallowed, so
-                        // a partly applied script still counts as done.
+                        // The whole file is sent as one command batch.
                         BrineriaRepo.Ado.ExecuteCommand(sql);
                     }
                     catch
                     {
-                        // MS SQL'de "Column already exists" gibi hatalar buraya düşebilir, sorun yok.
-                        // Log dosyası burada olmadığı için sessiz geçiyoruz.
+                        // Başarısız betik silinmez: dosya kalır, sonraki açılışta yeniden çalışır.
+                        return;
                     }
                 }
 
@@ -383,6 +384,8 @@ namespace Brineria.Data.Araclar
             // whatever reads or compares them has to work with that form.
             if (db.Queryable<Kullanicilar>().Count() == 0)
             {
+                // DENEME, the first user, opens the program's session; the web service's login
+                // takes its password "0".
                 db.Insertable(new Kullanicilar
                 {
                     AdiSoyadi = GuvenliSifreleme.Sifrele("DENEME"),
@@ -392,12 +395,16 @@ namespace Brineria.Data.Araclar
                     CariID = GuvenliSifreleme.Sifrele("0")
                 }).ExecuteCommand();
 
+                // SYSTEM gets a random password of its own on each installation.
+                var rastgele = new byte[12];
+                using (var rng = RandomNumberGenerator.Create())
+                    rng.GetBytes(rastgele);
                 db.Insertable(new Kullanicilar
                 {
                     AdiSoyadi = GuvenliSifreleme.Sifrele("SYSTEM"),
                     Durum = 1,
                     KullaniciAdi = GuvenliSifreleme.Sifrele("SYSTEM"),
-                    Sifre = GuvenliSifreleme.Sifrele("<SYSTEM_PASSWORD>"),
+                    Sifre = GuvenliSifreleme.Sifrele(Convert.ToBase64String(rastgele)),
                     CariID = GuvenliSifreleme.Sifrele("0")
                 }).ExecuteCommand();
             }
@@ -470,11 +477,13 @@ namespace Brineria.Data.Araclar
         }
 
         /// <summary>
-        /// Returns null rather than throwing when the file is absent. Callers store that null
-        /// directly as the document body.
+        /// Reads a picture from the program's folder (a leading backslash is not the root). Returns
+        /// null rather than throwing when the file is absent. Callers store that null directly as
+        /// the document body.
         /// </summary>
         public static byte[] ResmiYukle(string dosyaYolu)
         {
+            dosyaYolu = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dosyaYolu.TrimStart('\\', '/'));
             if (!File.Exists(dosyaYolu))
             {
                 return null;
