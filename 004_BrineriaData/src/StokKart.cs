@@ -260,9 +260,9 @@ namespace Brineria.Data
         /// such as _arananBirim are shared, so changing that Barkodlar object on the copy also
         /// changes it on the source.
         /// </summary>
-        public new StokKartlari Klon()
+        public new StokKart Klon()
         {
-            return (StokKartlari)this.MemberwiseClone();
+            return (StokKart)this.MemberwiseClone();
         }
     }
 

@@ -407,7 +407,8 @@ namespace Brineria.Data
         }
         /// <summary>
         /// Editing the net total sets the unit price to total / quantity, then rebuilds the totals
-        /// from it. The stored total may therefore differ after rounding.
+        /// from it. The stored total may therefore differ after rounding. With zero quantity the
+        /// price is left as it was and the totals fall to 0.
         /// </summary>
         [SugarColumn(IsIgnore = true)]
         public decimal _ToplamHaric
@@ -415,7 +416,8 @@ namespace Brineria.Data
             get { return ToplamHaric; }
             set
             {
-                BirimFiyat = (value / _Miktar);
+                if (_Miktar != 0)
+                    BirimFiyat = (value / _Miktar);
                 BirimFiyatDahil = (BirimFiyat * KDVHesapla(KDV));
                 BelgeHesaplaUygula();
                 OnPropertyChanged(nameof(_ToplamHaric));
@@ -423,7 +425,7 @@ namespace Brineria.Data
         }
         /// <summary>
         /// Editing the gross total derives the gross unit price from the quantity, then backs out
-        /// the net.
+        /// the net. With zero quantity the price is left as it was and the totals fall to 0.
         /// </summary>
         [SugarColumn(IsIgnore = true)]
         public decimal _ToplamDahil
@@ -431,7 +433,8 @@ namespace Brineria.Data
             get { return ToplamDahil; }
             set
             {
-                BirimFiyatDahil = (value / _Miktar);
+                if (_Miktar != 0)
+                    BirimFiyatDahil = (value / _Miktar);
                 BirimFiyat = (BirimFiyatDahil / KDVHesapla(KDV));
                 BelgeHesaplaUygula();
                 OnPropertyChanged(nameof(_ToplamDahil));

@@ -76,6 +76,10 @@ namespace Brineria.Data.Tests
         public void FaturaSatiriKdvVeIskontoyuHesaplar()
         {
             var satir = new FaturaHareketleri { _KDV = 20, _BirimFiyat = 100 };
+            // A total typed while the quantity is still 0 leaves the price as it was.
+            satir._ToplamHaric = 250;
+            satir._ToplamDahil = 300;
+            Assert.Equal(100m, satir.BirimFiyat);
             satir._Miktar = 3;
             Assert.Equal(300m, satir.ToplamHaric);
             Assert.Equal(360m, satir.ToplamDahil);
@@ -100,7 +104,19 @@ namespace Brineria.Data.Tests
             Assert.Equal(3 * 10m + 4 * 11m, StokMaliyetHesaplama.Hesapla(stok, DateTime.Today, 7, firma));
             // 1 left at 11, the rest at the card's purchase price.
             Assert.Equal(11m + 2 * 12m, StokMaliyetHesaplama.Hesapla(stok, DateTime.Today, 3, firma));
+            // Another firm's movements of the same card make a queue of their own.
+            BrineriaRepo.StokHareket.Insert(new StokHareketleri { StokID = stok, FirmaID = firma + 1, Tarih = gun, Saat = "10:00:00", Giren = 4, NetFiyat = 20, BelgeTuru = "", FaturaNumarasi = "" });
+            Assert.Equal(2 * 20m, StokMaliyetHesaplama.Hesapla(stok, DateTime.Today, 2, firma + 1));
             StokMaliyetHesaplama.Reset(stok);
+        }
+
+        [Fact]
+        public void StokKartKlonuAyriBirKopyadir()
+        {
+            var kart = new StokKart { StokKodu = "K-1" };
+            var kopya = kart.Klon();
+            kopya.StokKodu = "K-2";
+            Assert.Equal("K-1", kart.StokKodu);
         }
 
         [Fact]

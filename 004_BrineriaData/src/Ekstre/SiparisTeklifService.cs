@@ -17,11 +17,13 @@ namespace Brineria.Data.Ekstre
             get { return _instance; }
         }
         /// <summary>
-        /// Returns false after rolling back on any failure, and the exception is not rethrown. IDs
-        /// already written into belge stay set after a rollback.
+        /// Returns false after rolling back on any failure, and the exception is not rethrown. The
+        /// rollback also takes back the IDs this save wrote into belge, so a retry inserts again.
         /// </summary>
         public bool Kaydet(SiparisTeklifBilgi belge)
         {
+            var belgeID = belge.siparis.ID;
+            var yeniHareketler = belge.siparisHareket.Where(n => n.ID == 0).Select(n => (hareket: n, n.BelgeID)).ToList();
             try
             {
                 BrineriaRepo.Db.BeginTran();
@@ -44,9 +46,8 @@ namespace Brineria.Data.Ekstre
                     // loop.
                     var tumHareketler = BrineriaRepo.SiparisTeklifHareket.Where(n => n.BelgeID == belge.siparis.ID)
                         .ToList();
-                    // Submitted lines with BelgeID 0 are skipped here, so they are neither
-                    // inserted nor kept.
-                    foreach (var item in belge.siparisHareket.Where(n => n.BelgeID > 0))
+                    // Submitted lines with ID 0, new ones with BelgeID 0 among them, are inserted.
+                    foreach (var item in belge.siparisHareket)
                     {
                         var hareket = YeniOlustur(item, belge.siparis);
                         if (item.ID == 0)
@@ -65,6 +66,8 @@ namespace Brineria.Data.Ekstre
             {
 
                 BrineriaRepo.Db.RollbackTran();
+                belge.siparis.ID = belgeID;
+                yeniHareketler.ForEach(n => { n.hareket.ID = 0; n.hareket.BelgeID = n.BelgeID; });
                 return false;
             }
         }

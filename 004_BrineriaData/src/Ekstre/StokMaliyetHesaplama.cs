@@ -5,7 +5,8 @@ namespace Brineria.Data.Ekstre;
 
 public static class StokMaliyetHesaplama
 {
-    private static readonly ConcurrentDictionary<int, CacheEntry> _Cache = new();
+    // One lot queue per item and firm, as the replay below reads one firm's movements.
+    private static readonly ConcurrentDictionary<(int, int), CacheEntry> _Cache = new();
     public static decimal Hesapla(int stokId, DateTime tarih, decimal cikanMiktar, int FirmaID)
     {
         // A zero or negative quantity returns 0 and leaves the cache unchanged.
@@ -16,7 +17,7 @@ public static class StokMaliyetHesaplama
         decimal alisFiyati = (decimal)stok.AlisFiyati;
 
 
-        var cache = _Cache.GetOrAdd(stokId, _ => new CacheEntry());
+        var cache = _Cache.GetOrAdd((stokId, FirmaID), _ => new CacheEntry());
 
         // Locking the item's cache entry serialises the replay and the consumption, so two calls
         // for the same item never dequeue the same lot.
@@ -68,7 +69,8 @@ public static class StokMaliyetHesaplama
 
     public static void Reset(int stokId)
     {
-        _Cache.TryRemove(stokId, out _);
+        foreach (var anahtar in _Cache.Keys.Where(k => k.Item1 == stokId))
+            _Cache.TryRemove(anahtar, out _);
     }
     public static void ResetAll()
     {
