@@ -250,9 +250,9 @@ namespace Brineria.Data
             decimal karBir = decimal.One;
             decimal karDort = decimal.One;
 
-            // For purchases the roles of BirimFiyat and Fiyat swap, so karBir is always the cost
-            // side and karDort is always the sale side.
-            if (fatHar.SatisSekli == "ALIS")
+            // For purchases, and for sales returns, the roles of BirimFiyat and Fiyat swap, so karBir
+            // is always the cost side and karDort is always the sale side.
+            if ((fatHar.SatisSekli == "ALIS") != bt.Iade)
             {
                 karBir = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
                 karDort = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
@@ -434,7 +434,8 @@ namespace Brineria.Data
             decimal karBir = decimal.One;
             decimal karDort = decimal.One;
 
-            if (fatHar.SatisSekli == "ALIS")
+            // A return's prices follow the sale layout, so its margin does too.
+            if (fatHar.SatisSekli == "ALIS" && !bt.Iade)
             {
                 karBir = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
                 karDort = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
