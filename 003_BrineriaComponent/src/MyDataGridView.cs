@@ -216,8 +216,10 @@ namespace Brineria.Component
                 {
                     // The footer shows the last row's own value, not an aggregate. The format
                     // string has no {0} placeholder, so the text appears literally: a last value
-                    // of 1234.5 shows "1,234.50" under a comma-grouping culture.
-                    string netOdemeFormatted = Convert.ToDecimal(gridView.GetRowCellValue(rowCount - 1, columnView)).ToString("#,0.00");
+                    // of 1234.5 shows "1,234.50" under a comma-grouping culture. A DBNull value
+                    // shows as 0, as a null one does.
+                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnView);
+                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
                     columnView.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
                     columnView.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
                     gridView.UpdateSummary();
@@ -228,7 +230,8 @@ namespace Brineria.Component
 
                 if (columnAmount != null)
                 {
-                    string netOdemeFormatted = Convert.ToDecimal(gridView.GetRowCellValue(rowCount - 1, columnAmount)).ToString("#,0.00");
+                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnAmount);
+                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
                     columnAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
                     columnAmount.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
                     gridView.UpdateSummary();

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -29,12 +30,12 @@ namespace Brineria.Component.Tests
 
         public void Dispose() => form.Dispose();
 
-        MyDataGridView Grid()
+        MyDataGridView Grid(object kaynak = null)
         {
             var grid = new MyDataGridView { Dock = DockStyle.Fill };
             form.Controls.Add(grid);
             form.Show();
-            grid.DataSource = cariler;
+            grid.DataSource = kaynak ?? cariler;
             Application.DoEvents();
             return grid;
         }
@@ -164,6 +165,19 @@ namespace Brineria.Component.Tests
             Assert.Equal(Color.LightGreen, Renk(0));
             Assert.Equal(Color.LightCoral, Renk(1));
             Assert.True(Renk(2).IsEmpty);
+        }
+
+        [Fact]
+        public void SonSatirdaTutarVeBakiyeBossaAltindaSifirYazar()
+        {
+            var tablo = new DataTable();
+            tablo.Columns.Add("Amount", typeof(decimal));
+            tablo.Columns.Add("Bakiye", typeof(decimal));
+            tablo.Rows.Add(5m, 5m);
+            tablo.Rows.Add(DBNull.Value, DBNull.Value);
+            var g = Grid(tablo);
+            Assert.Equal(0m.ToString("#,0.00"), Alt(g, "Amount"));
+            Assert.Equal(0m.ToString("#,0.00"), Alt(g, "Bakiye"));
         }
 
         [Fact]
