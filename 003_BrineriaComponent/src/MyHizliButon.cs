@@ -54,7 +54,7 @@ public class MyHizliButon : UserControl
 		OnClick(e);
 	}
 
-	[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 	[Category("Görsel")]
 	[Description("Resim ayarları")]
 	public Image panelResim
@@ -93,7 +93,7 @@ public class MyHizliButon : UserControl
 	{
 		get
 		{
-			return labelControl2.Text + " TL";
+			return labelControl2.Text;
 		}
 		set
 		{

@@ -41,7 +41,7 @@ public class MyHizliButonGrup : UserControl
 		OnClick(e);
 	}
 
-	[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 	[Category("Görsel")]
 	[Description("Resim ayarları")]
 	public Image panelResim

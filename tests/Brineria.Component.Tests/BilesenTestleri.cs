@@ -220,6 +220,14 @@ namespace Brineria.Component.Tests
         }
 
         [Fact]
+        public void HizliButonFiyatMetniOkunupYazilincaAyniKalir()
+        {
+            var buton = new MyHizliButon { panelFiyatTutari = "12,50 TL" };
+            buton.panelFiyatTutari = buton.panelFiyatTutari;
+            Assert.Equal("12,50 TL", buton.panelFiyatTutari);
+        }
+
+        [Fact]
         public void HataMesajiPenceredeGosterilir()
         {
             var gorulen = new List<string>();
