@@ -1,3 +1,4 @@
+using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -29,12 +30,12 @@ namespace Brineria.Component.Tests
 
         public void Dispose() => form.Dispose();
 
-        MyDataGridView Grid()
+        MyDataGridView Grid(object kaynak = null)
         {
             var grid = new MyDataGridView { Dock = DockStyle.Fill };
             form.Controls.Add(grid);
             form.Show();
-            grid.DataSource = cariler;
+            grid.DataSource = kaynak ?? cariler;
             Application.DoEvents();
             return grid;
         }
@@ -167,6 +168,19 @@ namespace Brineria.Component.Tests
         }
 
         [Fact]
+        public void SonSatirdaTutarVeBakiyeBossaAltindaSifirYazar()
+        {
+            var tablo = new DataTable();
+            tablo.Columns.Add("Amount", typeof(decimal));
+            tablo.Columns.Add("Bakiye", typeof(decimal));
+            tablo.Rows.Add(5m, 5m);
+            tablo.Rows.Add(DBNull.Value, DBNull.Value);
+            var g = Grid(tablo);
+            Assert.Equal(0m.ToString("#,0.00"), Alt(g, "Amount"));
+            Assert.Equal(0m.ToString("#,0.00"), Alt(g, "Bakiye"));
+        }
+
+        [Fact]
         public void BelgeAcmaOtomatikCiftTiklamaVeEnterdaSatiriAcar()
         {
             var g = Grid();
@@ -203,6 +217,14 @@ namespace Brineria.Component.Tests
             edit.ButtonClick += (s, e) => basilan++;
             Olay(edit, "OnKeyDown", new KeyEventArgs(Keys.F4));
             Assert.Equal(1, basilan);
+        }
+
+        [Fact]
+        public void HizliButonFiyatMetniOkunupYazilincaAyniKalir()
+        {
+            var buton = new MyHizliButon { panelFiyatTutari = "12,50 TL" };
+            buton.panelFiyatTutari = buton.panelFiyatTutari;
+            Assert.Equal("12,50 TL", buton.panelFiyatTutari);
         }
 
         [Fact]
