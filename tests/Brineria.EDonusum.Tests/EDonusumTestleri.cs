@@ -213,6 +213,16 @@ namespace Brineria.EDonusum.Tests
         }
 
         [Fact]
+        public void SonFaturalarIndirilemezseBeklemeFormuKapanir()
+        {
+            // The menu's client has no integrator service here, so the download fails at its first call.
+            var uc = Ac<ucGelenFaturalar>("Gelen E-Faturalar");
+            var indir = Alan<MyDataGridView>(uc, "gridGelenFaturalar").contextMenu.Items.Cast<ToolStripItem>().Single(m => m.Text == StringTable.bc(-1095332774));
+            Assert.ThrowsAny<Exception>(() => indir.PerformClick());
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is BeklemeForm && f.Visible);
+        }
+
+        [Fact]
         public void GidenFaturalarListelenirVeUblXslttenPdfOnizlenir()
         {
             var belge = Belge();

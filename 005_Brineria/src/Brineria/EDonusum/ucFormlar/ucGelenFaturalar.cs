@@ -68,70 +68,101 @@ namespace Brineria.EDonusum.ucFormlar
                 string zipIcerik = istemci.Fatura.GelenFaturaXmlGetir(ettn);
                 if (zipIcerik != null)
                 {
-                    Brineria.EDonusum.Modeller.Invoice fatura = EfaturaZipHelper.Base64ZipOkuVeXml(zipIcerik).Item1;
-                    EfaturaZipHelper.DecodeEmbeddedXml(fatura);
+                    System.ValueTuple<Brineria.EDonusum.Modeller.Invoice, string> sonuc = EfaturaZipHelper.Base64ZipOkuVeXml(zipIcerik);
+                    Brineria.EDonusum.Modeller.Invoice fatura = sonuc.Item1;
+                    string tasarimXml = EfaturaZipHelper.DecodeEmbeddedXml(fatura);
+                    // Stored as SonFaturalariIndir stores them, once per FirmaID and Ettn. The new
+                    // list gives only ETTNs, so the fields come from the invoice itself, and EDurum 1
+                    // lets the list show it.
+                    if (BrineriaRepo.EDonusumGelen.Count(x => x.FirmaID == ucBase.Genel.Firma.ID && x.Ettn == ettn) == 0)
+                    {
+                        Brineria.EDonusum.Modeller.Party kesen = fatura.AccountingSupplierParty?.Party;
+                        BrineriaRepo.EDonusumGelen.Insert(new Brineria.Data.EDonusumGelen()
+                        {
+                            FirmaID = ucBase.Genel.Firma.ID,
+                            Ettn = ettn,
+                            Durum = 1,
+                            EDurum = 1,
+                            BelgeTuru = fatura.ProfileID.ToString(),
+                            FaturaNumarasi = fatura.ID?.Value,
+                            Tarih = fatura.IssueDate,
+                            KesenFirma = kesen?.PartyName?.Name,
+                            BelgeXML = sonuc.Item2,
+                            TasarimXML = tasarimXml,
+                            DovizCinsi = fatura.DocumentCurrencyCode,
+                            Tutar = fatura.LegalMonetaryTotal?.TaxInclusiveAmount?.Amount ?? 0,
+                            KesenTcVknNo = kesen?.PartyIdentification?.FirstOrDefault()?.ID?.Value,
+                            Senaryo = fatura.InvoiceTypeCode.ToString()
+                        });
+                    }
                 }
             }
-            // The grid is reloaded from the database, so it shows only stored records, not the
-            // invoices read in this loop.
+            // The grid is reloaded from the database, so it shows the records stored above.
             GelenFaturalariListele();
         }
 
         private void SonFaturalariIndir(object sender, System.EventArgs e)
         {
             BeklemeForm.Goster();
-            DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription(StringTable.bc(-1095331924));
-            // The window runs from the start of the day 30 days ago to the start of today. For
-            // example, any time on day 31 gives day 1 00:00 to day 31 00:00.
-            System.Collections.Generic.List<Brineria.EDonusum.Modeller.GelenFaturaIcerik> faturalar = istemci.Fatura.GelenFaturalariGetir(System.DateTime.Now.AddDays(-30d).Date, System.DateTime.Now.Date, 500);
-            DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription(StringTable.bc(-1095331967) + faturalar.Count);
-            int sira = 1;
-            foreach (Brineria.EDonusum.Modeller.GelenFaturaIcerik fatura in faturalar)
+            // The wait form closes however the download ends, also when a call or a record fails.
+            try
             {
-                DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription(StringTable.bc(-1095331860) + sira + StringTable.bc(-1095331851) + faturalar.Count);
-                string zipIcerik = istemci.Fatura.GelenFaturaXmlGetir(fatura.ettn);
-                // When the service returns no content, the invoice is skipped and not stored. The
-                // counter still advances, so the progress text stays in step with the list.
-                if (zipIcerik != null)
+                DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription(StringTable.bc(-1095331924));
+                // The window runs from the start of the day 30 days ago to the start of today. For
+                // example, any time on day 31 gives day 1 00:00 to day 31 00:00.
+                System.Collections.Generic.List<Brineria.EDonusum.Modeller.GelenFaturaIcerik> faturalar = istemci.Fatura.GelenFaturalariGetir(System.DateTime.Now.AddDays(-30d).Date, System.DateTime.Now.Date, 500);
+                DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription(StringTable.bc(-1095331967) + faturalar.Count);
+                int sira = 1;
+                foreach (Brineria.EDonusum.Modeller.GelenFaturaIcerik fatura in faturalar)
                 {
-                    System.ValueTuple<Brineria.EDonusum.Modeller.Invoice, string> sonuc = EfaturaZipHelper.Base64ZipOkuVeXml(zipIcerik);
-                    string belgeXml = sonuc.Item2;
-                    string tasarimXml = EfaturaZipHelper.DecodeEmbeddedXml(sonuc.Item1);
-                    // Ettn per FirmaID is the duplicate key, so re-running the download never
-                    // inserts the same invoice twice for one company. Download and decode still
-                    // run for invoices already stored.
-                    if (BrineriaRepo.EDonusumGelen.Count(x => x.FirmaID == ucBase.Genel.Firma.ID && x.Ettn == fatura.ettn) == 0)
+                    DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription(StringTable.bc(-1095331860) + sira + StringTable.bc(-1095331851) + faturalar.Count);
+                    string zipIcerik = istemci.Fatura.GelenFaturaXmlGetir(fatura.ettn);
+                    // When the service returns no content, the invoice is skipped and not stored. The
+                    // counter still advances, so the progress text stays in step with the list.
+                    if (zipIcerik != null)
                     {
-                        Brineria.Data.EDonusumGelen kayit = new Brineria.Data.EDonusumGelen() { FirmaID = ucBase.Genel.Firma.ID, Ettn = fatura.ettn };
-                        // Durum 1 is what the list query requires, so new records are visible
-                        // right away.
-                        kayit.Durum = 1;
-                        // Only this status text gives EDurum 1. Other invoices are still stored
-                        // with 2 but never appear in the grid, because the list keeps only EDurum
-                        // 1.
-                        kayit.EDurum = fatura.invoiceStatusText == StringTable.bc(-1095331891) ? 1 : 2;
-                        kayit.BelgeTuru = fatura.profile;
-                        kayit.FaturaNumarasi = fatura.docNo;
-                        // This parses with the current culture and throws FormatException on text
-                        // it cannot read, which aborts the remaining loop.
-                        kayit.Tarih = System.Convert.ToDateTime(fatura.docDate);
-                        kayit.KesenFirma = fatura.accountName;
-                        kayit.BelgeXML = belgeXml;
-                        kayit.TasarimXML = tasarimXml;
-                        kayit.DovizCinsi = fatura.currencyCode;
-                        kayit.Tutar = fatura.taxInclusiveAmount;
-                        kayit.KesenTcVknNo = fatura.vknTckn;
-                        kayit.Senaryo = fatura.invoiceType;
-                        kayit.pkAlias = fatura.pkAlias;
-                        kayit.gbAlias = fatura.gbAlias;
-                        BrineriaRepo.EDonusumGelen.Insert(kayit);
+                        System.ValueTuple<Brineria.EDonusum.Modeller.Invoice, string> sonuc = EfaturaZipHelper.Base64ZipOkuVeXml(zipIcerik);
+                        string belgeXml = sonuc.Item2;
+                        string tasarimXml = EfaturaZipHelper.DecodeEmbeddedXml(sonuc.Item1);
+                        // Ettn per FirmaID is the duplicate key, so re-running the download never
+                        // inserts the same invoice twice for one company. Download and decode still
+                        // run for invoices already stored.
+                        if (BrineriaRepo.EDonusumGelen.Count(x => x.FirmaID == ucBase.Genel.Firma.ID && x.Ettn == fatura.ettn) == 0)
+                        {
+                            Brineria.Data.EDonusumGelen kayit = new Brineria.Data.EDonusumGelen() { FirmaID = ucBase.Genel.Firma.ID, Ettn = fatura.ettn };
+                            // Durum 1 is what the list query requires, so new records are visible
+                            // right away.
+                            kayit.Durum = 1;
+                            // Only this status text gives EDurum 1. Other invoices are still stored
+                            // with 2 but never appear in the grid, because the list keeps only EDurum
+                            // 1.
+                            kayit.EDurum = fatura.invoiceStatusText == StringTable.bc(-1095331891) ? 1 : 2;
+                            kayit.BelgeTuru = fatura.profile;
+                            kayit.FaturaNumarasi = fatura.docNo;
+                            // docDate is read as a DateTime when the reply is deserialized; a date
+                            // that cannot be read fails GelenFaturalariGetir above, before the loop.
+                            kayit.Tarih = System.Convert.ToDateTime(fatura.docDate);
+                            kayit.KesenFirma = fatura.accountName;
+                            kayit.BelgeXML = belgeXml;
+                            kayit.TasarimXML = tasarimXml;
+                            kayit.DovizCinsi = fatura.currencyCode;
+                            kayit.Tutar = fatura.taxInclusiveAmount;
+                            kayit.KesenTcVknNo = fatura.vknTckn;
+                            kayit.Senaryo = fatura.invoiceType;
+                            kayit.pkAlias = fatura.pkAlias;
+                            kayit.gbAlias = fatura.gbAlias;
+                            BrineriaRepo.EDonusumGelen.Insert(kayit);
+                        }
                     }
+                    sira++;
                 }
-                sira++;
+                // Refresh happens after all inserts, so a single query reflects the whole batch.
+                GelenFaturalariListele();
             }
-            // Refresh happens after all inserts, so a single query reflects the whole batch.
-            GelenFaturalariListele();
-            BeklemeForm.Kapat();
+            finally
+            {
+                BeklemeForm.Kapat();
+            }
         }
 
         public void GelenFaturalariListele()
