@@ -116,10 +116,9 @@ namespace Brineria.EDonusum
             if (Parametre?.ID > 0)
             {
                 cmbOnEk.Properties.Items.Add(Parametre.OnEk);
-                // This writes into the shared entry from TumTanimTurleri, so later lookups of the
-                // same kind see this firm's prefix as the default.
-                TurBilgi.DefaultOnEk = Parametre.OnEk;
-                nx = TurBilgi;
+                // A copy with this firm's prefix; the shared entry from TumTanimTurleri keeps the
+                // kind's default for other firms.
+                nx = new TanimTuruInfo { Ad = TurBilgi.Ad, Uzunluk = TurBilgi.Uzunluk, BelgeMi = TurBilgi.BelgeMi, DefaultOnEk = Parametre.OnEk, Kategori = TurBilgi.Kategori, Iade = TurBilgi.Iade };
             }
             else
             {

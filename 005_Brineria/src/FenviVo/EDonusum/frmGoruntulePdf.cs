@@ -46,7 +46,7 @@ namespace FenviVo.EDonusum
         }
         private void btnIndir_Click(object sender, EventArgs e)
         {
-            SaveFileDialog sf = new SaveFileDialog()
+            using SaveFileDialog sf = new SaveFileDialog()
             {
                 Filter = "Adobe PDF Dosyası(*.pdf)| *.pdf",
                 FileName = iFn + ".pdf"

@@ -166,6 +166,7 @@ public partial class MukellefServisi
             if (!File.Exists(xmlFilePath))
             {
                 XtraMessageBox.Show($"XML dosyası bulunamadı: {xmlFilePath}");
+                return;
             }
 
             // Streaming ve batch processing ile memory-efficient parse
