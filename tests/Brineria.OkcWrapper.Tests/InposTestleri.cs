@@ -42,6 +42,29 @@ public class InposTestleri
     }
 
     [Fact]
+    public async Task Iki_kasada_satis_kendi_kasasinin_sicil_noyla_kesilir()
+    {
+        var birinci = Okc();
+        _ = new InposSATISTAHSILAT("AV0000002", "127.0.0.1", 4444);
+
+        Assert.True((await birinci.SatisYap(Urunler(Yeni()), new() { Nakit(32.5m) })).Durum);
+        Assert.Equal("AV0000001", (string)Son(Fisler)[0]["CihazSicilNo"]);
+    }
+
+    [Fact]
+    public async Task SatisYap_eksik_odenen_fis_kapanmadigi_icin_basarisiz_doner()
+    {
+        var okc = Okc();
+        var ad = Yeni();
+        var sonuc = await okc.SatisYap(Urunler(ad), new() { Nakit(10) }, 32.5);
+
+        Assert.False(sonuc.Durum);
+        okc.HataFisSonlandir();
+        var fis = Son(Fisler)[0];
+        Assert.Equal(("Iptal", ad), ((string)fis["Tur"], Adlar(fis)[0]));
+    }
+
+    [Fact]
     public async Task FaturaKes_faturayi_tip_vkn_ve_belge_noyla_kapatir()
     {
         var belge = Yeni();
@@ -77,6 +100,20 @@ public class InposTestleri
         var fis = Son(Fisler)[0];
         Assert.Equal(("Tahsilat", belge, (int)inpFaturaTip.EFATURA), ((string)fis["Tur"], (string)fis["Fis"]["BelgeNo"], (int)fis["Fis"]["InvoiceType"]));
         Assert.Equal(new[] { "1:100", "0:50" }, fis["Fis"]["Payments"].Select(p => $"{p["Type"]}:{(decimal)p["Amount"]:0.##}"));
+    }
+
+    [Fact]
+    public async Task TahsilatYap_baslatilamayinca_odemeyi_acik_faturaya_eklemez()
+    {
+        var okc = Okc();
+        var belge = Yeni();
+        Assert.False((await okc.FaturaKes(Urunler(belge), inpFaturaTip.EFATURA, "1234567890", belge, DateTime.Today, new() { Nakit(10) })).Durum);
+
+        Assert.False(okc.TahsilatYap("1234567890", "Deneme Ltd.", Yeni(), 50, 0, DateTime.Now));
+        okc.HataFisSonlandir();
+        var fis = Son(Fisler)[0];
+        Assert.Equal(("Iptal", belge), ((string)fis["Tur"], Adlar(fis)[0]));
+        Assert.Equal("1:10", fis["Fis"]["Payments"].Select(p => $"{p["Type"]}:{(decimal)p["Amount"]:0.##}").Single());
     }
 
     [Fact]

@@ -106,6 +106,8 @@ namespace Brineria.OkcWrapper.InposM530
         public void Durdur()
         {
             try { _inpos?.Kill(); } catch { }
+            _inpos?.Dispose();
+            _inpos = null;
         }
 
 

@@ -11,10 +11,9 @@ namespace Brineria.OkcWrapper.InposM530
     public class InposSATISTAHSILAT
     {
         /// <summary>
-        /// Static field: every new instance replaces the wrapper for all instances, and the most
-        /// recently constructed device settings win.
+        /// Each instance keeps its own wrapper, so each register keeps its own device settings.
         /// </summary>
-        private static inpWrapper inpObject;
+        private readonly inpWrapper inpObject;
 
         /// <summary>
         /// WRAPPER CLASS OLUŞTURULUYOR
@@ -57,9 +56,10 @@ namespace Brineria.OkcWrapper.InposM530
             if (!sonuc.Durum)
                 return sonuc;
 
-            // The result of EndReceipt is not checked; the caller gets back the payment step's
-            // result.
-            inpObject.EndReceipt(false, BelgeBarkod);
+            // A receipt still open after its payments (not closed on the device) is a failure.
+            var sonSonuc = inpObject.EndReceipt(false, BelgeBarkod);
+            if (!sonSonuc.Durum)
+                return sonSonuc;
             return sonuc;
         }
 
@@ -100,7 +100,9 @@ namespace Brineria.OkcWrapper.InposM530
             if (!faturaSonuc.Durum)
                 return faturaSonuc;
 
-            inpObject.EndReceipt(false, BelgeBarkod);
+            var sonSonuc = inpObject.EndReceipt(false, BelgeBarkod);
+            if (!sonSonuc.Durum)
+                return sonSonuc;
             return sonuc;
         }
 

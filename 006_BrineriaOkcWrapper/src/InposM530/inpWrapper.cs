@@ -356,11 +356,16 @@ namespace Brineria.OkcWrapper.InposM530
                 odemeler.Add(new OdemeDto { OdemeTipi = (int)inpOdemeTip.Nakit, Tutar = nakit });
             if (visa > 0)
                 odemeler.Add(new OdemeDto { OdemeTipi = (int)inpOdemeTip.KrediKarti, Tutar = visa });
-            Baglanti();
-            TahsilatBaslat();
-            // The results of Baglanti, TahsilatBaslat and OdemeEkle are ignored; only the invoice finish
-            // decides the returned value.
-            OdemeEkle(odemeler);
+            if (!Baglanti().Durum)
+                return false;
+            if (!TahsilatBaslat().Durum)
+                return false;
+            // A payment that is not taken cancels the collection opened above.
+            if (!OdemeEkle(odemeler).Durum)
+            {
+                FisIptal();
+                return false;
+            }
 
             return FaturaSonlandir(inpFaturaTip.EFATURA, tcvknno, bno).Durum;
         }
@@ -416,9 +421,15 @@ namespace Brineria.OkcWrapper.InposM530
         /// </summary>
         /// <param name="basarili"></param>
         /// <param name="BelgeBarkod"></param>
-        internal void EndReceipt(bool basarili, string BelgeBarkod)
+        internal OkcSonucDto EndReceipt(bool basarili, string BelgeBarkod)
         {
             BeklemeForm.Kapat();
+            // The register must answer and have no receipt still running; else the receipt did
+            // not close on the device.
+            var sonuc = _client.KasaDurum();
+            if (sonuc.Durum && sonuc.EcrState == (int)Inpos.InposEcrState.Inpos_Ecr_SlipRunning)
+                return new OkcSonucDto { Durum = false, EcrState = sonuc.EcrState, HataDetay = "Fiş kapanmadı" };
+            return sonuc;
         }
 
         /// <summary>
@@ -428,8 +439,7 @@ namespace Brineria.OkcWrapper.InposM530
         /// <param name="args">parametresi</param>
         public void Log(string format, params object[] args)
         {
-            // Only the format string is logged; args are not applied.
-            Logtutma.Log(format);
+            Logtutma.Log(args.Length == 0 ? format : string.Format(format, args));
         }
         #endregion
         #region Dispose
