@@ -474,15 +474,22 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
     /// </summary>
     private async Task CalculateTotalsAsync()
     {
-        // The account list must be loaded before either sum runs. If the query throws, the
-        // exception leaves this method before any panel is written. If it returns null, the Where
-        // call throws.
-        await LoadAccountsAsync();
-        // The sum of balances over active accounts is negated with MinusOne, so a total of 1500
-        // shows as -1500. The format string comes from the same StringTable entry as the line
-        // below, so both panels format alike.
-        htd.panelTutar = (decimal.MinusOne * hsx.Where(ActiveAccountFilter).Sum(AccountBalanceSelector)).ToString(StringTable.Get(-684753184));
-        htf.panelTutar = hsx.Where(InactiveAccountFilter).Sum(AccountAmountSelector).ToString(StringTable.Get(-684753184));
+        try
+        {
+            // The account list must be loaded before either sum runs. If the query throws, or
+            // returns null so that the Where call throws, no panel is written and a message is
+            // shown.
+            await LoadAccountsAsync();
+            // The sum of balances over active accounts is negated with MinusOne, so a total of 1500
+            // shows as -1500. The format string comes from the same StringTable entry as the line
+            // below, so both panels format alike.
+            htd.panelTutar = (decimal.MinusOne * hsx.Where(ActiveAccountFilter).Sum(AccountBalanceSelector)).ToString(StringTable.Get(-684753184));
+            htf.panelTutar = hsx.Where(InactiveAccountFilter).Sum(AccountAmountSelector).ToString(StringTable.Get(-684753184));
+        }
+        catch (Exception ex)
+        {
+            HataGoster("Cari toplamları hesaplanamadı: " + ex.Message);
+        }
     }
 
     private async Task LoadSalesInvoicesAsync()
@@ -546,22 +553,27 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
     private async Task LoadChequesAsync()
     {
         ((DevExpress.XtraGrid.GridControl)hyz).DataSource = null;
-        // Each related entity needed by the grid is included explicitly, so the status filter and
-        // the columns read values loaded with the row. This call has no try/catch, so a query
-        // failure leaves the grid empty and shows no message.
-        List<CekSenetHareketleri> hari = await BrineriaRepo.RunAsync((SqlSugarClient ykb) => ykb.Queryable<CekSenetHareketleri>()
-            .Includes(p => p.OdemeStatu).Includes(p => p.CekSenetTipi).Includes(p => p.KasaHareket)
-            .Includes(p => p.BankaHareket).Includes(p => p.CariledekiYeri).ToList());
-        ((DevExpress.XtraGrid.GridControl)hyz).DataSource = (from p in hari
-            where p.OdemeStatu?.Id == 1
-            select p).ToList();
+        try
+        {
+            // Each related entity needed by the grid is included explicitly, so the status filter and
+            // the columns read values loaded with the row.
+            List<CekSenetHareketleri> hari = await BrineriaRepo.RunAsync((SqlSugarClient ykb) => ykb.Queryable<CekSenetHareketleri>()
+                .Includes(p => p.OdemeStatu).Includes(p => p.CekSenetTipi).Includes(p => p.KasaHareket)
+                .Includes(p => p.BankaHareket).Includes(p => p.CariledekiYeri).ToList());
+            ((DevExpress.XtraGrid.GridControl)hyz).DataSource = (from p in hari
+                where p.OdemeStatu?.Id == 1
+                select p).ToList();
+        }
+        catch (Exception ex)
+        {
+            HataGoster("Çek/senet listesi yüklenemedi: " + ex.Message);
+        }
     }
 
     /// <summary>
     /// None of the loaders is awaited, so their queries run concurrently and finish in any order.
     /// Each one writes only its own panel or grid, which keeps the result independent of completion
-    /// order. A failure in an unawaited task that has no catch of its own, such as the cheque list
-    /// or the account totals, is not shown to the user.
+    /// order. Each loader catches its own failure and shows it to the user.
     /// </summary>
     private async Task YukleVerileri()
     {

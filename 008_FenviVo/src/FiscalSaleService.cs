@@ -72,51 +72,56 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
             });
         }
         // The wait form shows while the register works (after the lines, whose department lookup
-        // may throw), and is closed on both branches.
+        // may throw), and is closed once the register is done, also when a call throws.
         BeklemeForm.Goster();
-        // The producer account gets a sale receipt. Every other account gets an invoice.
-        if (belgeBilgi.cariHesap.CariKodu == "120.MUSTAHSİL")
+        try
         {
-            var result = await okc.SatisYap(urunList, odemeTurListesi, toplam, belgeBilgi.fatura.FaturaNumarasi);
-            if (result.Durum)
+            // The producer account gets a sale receipt. Every other account gets an invoice.
+            if (belgeBilgi.cariHesap.CariKodu == "120.MUSTAHSİL")
             {
-                Listele(belgeBilgi, result.OdemeList);
-            }
-            if (!result.Durum)
-            {
-                // The receipt is ended after a failure only when the card (type 0) payments add up
-                // to more than zero.
-                if (odemeTurListesi.Where(x => x.OdemeTipi == 0).Sum(x => x.Tutar) > 0)
+                var result = await okc.SatisYap(urunList, odemeTurListesi, toplam, belgeBilgi.fatura.FaturaNumarasi);
+                if (result.Durum)
                 {
-                    okc.HataFisSonlandir();
+                    Listele(belgeBilgi, result.OdemeList);
                 }
+                if (!result.Durum)
+                {
+                    // The receipt is ended after a failure only when the card (type 0) payments add up
+                    // to more than zero.
+                    if (odemeTurListesi.Where(x => x.OdemeTipi == 0).Sum(x => x.Tutar) > 0)
+                    {
+                        okc.HataFisSonlandir();
+                    }
+
+                }
+                return result.Durum;
+            }
+            else
+            {
+
+                // A tax or ID number shorter than 10 characters is replaced by the fixed ten-digit
+                // value. The invoice number is passed both as the document number and as the last
+                // argument.
+                var result = await okc.FaturaKes(urunList, Inpos_Model.inpFaturaTip.KurumsalSatis, belgeBilgi.cariHesap.VergiTcNo.Length < 10 ? "1111111111" : belgeBilgi.cariHesap.VergiTcNo, belgeBilgi.fatura.FaturaNumarasi, belgeBilgi.fatura.Tarih, odemeTurListesi, toplam, belgeBilgi.fatura.FaturaNumarasi);
+                if (result.Durum)
+                {
+                    Listele(belgeBilgi, result.OdemeList);
+                }
+                if (!result.Durum)
+                {
+                    if (odemeTurListesi.Where(x => x.OdemeTipi == 0).Sum(x => x.Tutar) > 0)
+                    {
+                        okc.HataFisSonlandir();
+                    }
+
+                }
+                return result.Durum;
 
             }
-            BeklemeForm.Kapat();
-            return result.Durum;
         }
-        else
+        finally
         {
-
-            // A tax or ID number shorter than 10 characters is replaced by the fixed ten-digit
-            // value. The invoice number is passed both as the document number and as the last
-            // argument.
-            var result = await okc.FaturaKes(urunList, Inpos_Model.inpFaturaTip.KurumsalSatis, belgeBilgi.cariHesap.VergiTcNo.Length < 10 ? "1111111111" : belgeBilgi.cariHesap.VergiTcNo, belgeBilgi.fatura.FaturaNumarasi, belgeBilgi.fatura.Tarih, odemeTurListesi, toplam, belgeBilgi.fatura.FaturaNumarasi);
-            if (result.Durum)
-            {
-                Listele(belgeBilgi, result.OdemeList);
-            }
-            if (!result.Durum)
-            {
-                if (odemeTurListesi.Where(x => x.OdemeTipi == 0).Sum(x => x.Tutar) > 0)
-                {
-                    okc.HataFisSonlandir();
-                }
-
-            }
             BeklemeForm.Kapat();
-            return result.Durum;
-
         }
 
     }

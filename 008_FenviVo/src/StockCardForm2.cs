@@ -219,14 +219,12 @@ public sealed partial class StockCardForm2 : GenelFormBase
         if (EditedStockCard.KDVKisimID == 0 && EditedStockCard.ID > 0)
         {
             HataGoster("Stok Kartında KDV Atanmamış, İlk KDV Atanıyor");
-            // FirstOrDefault returns null when the Kdv repository has no rows, and the
-            // null-forgiving operator does not stop that; reading ID would then throw while the
-            // form is being built.
-            EditedStockCard.KDVKisimID = kdvD.FirstOrDefault()!.ID;
+            // With no departments defined yet the card keeps department 0 and the form still opens.
+            EditedStockCard.KDVKisimID = kdvD.FirstOrDefault()?.ID ?? 0;
         }
         else if (EditedStockCard.ID == 0)
         {
-            EditedStockCard.KDVKisimID = kdvD.FirstOrDefault()!.ID;
+            EditedStockCard.KDVKisimID = kdvD.FirstOrDefault()?.ID ?? 0;
         }
         else
         {

@@ -106,6 +106,27 @@ namespace FenviVo.Tests
         }
 
         [Fact]
+        public void AnaSayfa_VeritabaniYokken_CekListesiVeCariToplamlariHataGosterir()
+        {
+            Ui(() =>
+            {
+                using var panel = new AccountsForm();
+                // The settings name a port where no server answers; they are stored back after.
+                AyarlariKaydet("127.0.0.1", Veritabani, "postgres", "1", "postgres");
+                try
+                {
+                    var mesajlar = Mesajlar(() => panel.FormYenile(), 10);
+                    Assert.Contains(mesajlar, m => m.StartsWith("Çek/senet listesi yüklenemedi: "));
+                    Assert.Contains(mesajlar, m => m.StartsWith("Cari toplamları hesaplanamadı: "));
+                }
+                finally
+                {
+                    AyarlariKaydet("127.0.0.1", Veritabani, "postgres", Port, "postgres");
+                }
+            });
+        }
+
+        [Fact]
         public void CariDetay_KodlaBaskaCariyeGecer_BilinmeyenKoduReddeder()
         {
             var cari = CariEkle();

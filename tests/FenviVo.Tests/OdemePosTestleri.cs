@@ -239,6 +239,24 @@ namespace FenviVo.Tests
         }
 
         [Fact]
+        public void MaliSatis_VergiNumarasizCaride_HataVerirBeklemeEkraniKapanir()
+        {
+            var belge = new BelgeBilgi
+            {
+                fatura = new Fatura { FaturaNumarasi = Yeni(), Tarih = DateTime.Today },
+                cariHesap = new CariHesaplar { CariKodu = "C-1" },
+                faturaHareket = new List<FaturaHareketleri> { new FaturaHareketleri { StokAdi = Yeni(), Birim = "ADET", _KDV = 20, _Miktar = 1, _BirimFiyatDahil = 12 } },
+                odemeHareket = new List<OdemeHareket> { new OdemeHareket { OdemeTuru = OdemeTurleri.NAKIT.Ad, Giren = 12, _EslesmeAlan = Guid.NewGuid() } }
+            };
+            var pos = new PosTeraziTanim { SeriNo = "AV0000001", IpAdres = "127.0.0.1", PortNo = "4444" };
+            Ui(() =>
+            {
+                Assert.ThrowsAny<Exception>(() => new FiscalSaleService().SendDocumentAsync(belge, pos, BrineriaRepo.Kdv.ToList()).Wait());
+                Assert.Empty(Application.OpenForms.OfType<BeklemeForm>());
+            });
+        }
+
+        [Fact]
         public void HuginKartReddi_FisiIptalEderSonrakiFaturaKesilir()
         {
             var pos = new PosTeraziTanim { SeriNo = "AV0000001", IpAdres = "127.0.0.1", PortNo = huginPort.ToString() };

@@ -166,6 +166,26 @@ namespace FenviVo.Tests
         }
 
         [Fact]
+        public void YeniStokKarti_KdvDepartmaniYokkenAcilir()
+        {
+            // No VAT departments yet (deleted inside a transaction that is rolled back).
+            BrineriaRepo.Context.BeginTran();
+            try
+            {
+                BrineriaRepo.Context.Deleteable<KdvDepartman>().ExecuteCommand();
+                Ui(() =>
+                {
+                    using var ekran = new StockCardForm2(new StokKartlari());
+                    Assert.Equal(0, ekran.EditedStockCard.KDVKisimID);
+                });
+            }
+            finally
+            {
+                BrineriaRepo.Context.RollbackTran();
+            }
+        }
+
+        [Fact]
         public void BirimFiyati_KartinBirimFiyatlarindanSecilir()
         {
             var kart = KartEkle(YeniKod(), YeniKod());
