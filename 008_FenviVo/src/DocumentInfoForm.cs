@@ -58,8 +58,8 @@ public sealed partial class DocumentInfoForm : GenelFormBase
         // The document info is kept by reference rather than cloned, so changes made through the
         // form reach the caller's object.
         _belge = belge;
-        // Each print or preview fills a new Report, so it shows the document as it is then; none is
-        // released in Dispose below, which frees only designer components.
+        // Each print or preview fills a new Report, so it shows the document as it is then; the last
+        // one is released in Dispose below.
         _report = new Report();
     }
     protected override void Dispose(bool disposing)
@@ -67,7 +67,10 @@ public sealed partial class DocumentInfoForm : GenelFormBase
         // The null-conditional call covers a form whose designer created no container, so
         // disposing never throws here.
         if (disposing)
+        {
             components?.Dispose();
+            _report?.Dispose();
+        }
         base.Dispose(disposing);
     }
 }

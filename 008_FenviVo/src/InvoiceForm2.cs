@@ -42,8 +42,8 @@ public sealed partial class InvoiceForm2 : GenelFormBase
     CariHesaplar cari;
 
     /// <summary>
-    /// Frees the designer components only on an explicit dispose; on the finalizer path managed
-    /// objects may already be gone, so only the base cleanup runs.
+    /// Frees the designer components and the report only on an explicit dispose; on the finalizer
+    /// path managed objects may already be gone, so only the base cleanup runs.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
@@ -51,6 +51,8 @@ public sealed partial class InvoiceForm2 : GenelFormBase
         {
             components.Dispose();
         }
+        if (disposing)
+            ServerRap?.Dispose();
 
         base.Dispose(disposing);
     }

@@ -287,6 +287,7 @@ namespace BrineriaALFA
                 }
                 catch (Exception hata)
                 {
+                    sqllitebaglan.Close();
                     hataaciklama.Text = hata.Message;
                 }
             }
