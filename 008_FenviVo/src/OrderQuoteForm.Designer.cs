@@ -346,7 +346,7 @@ public sealed partial class OrderQuoteForm : StockMovementListener
             s.FaturaNumarasi = TxtBelgeNo.Text.Length > 0 ? TxtBelgeNo.Text : BelgeNoUretici.Uret(Genel, belgeTuruClass, "Siparis", "SiparisTeklif").Numara;
         foreach (var h in siparis.siparisHareket)
         {
-            // The service adds a stored document's new lines only when they name it already.
+            // Each line carries the document's header fields.
             h.BelgeID = s.ID;
             h.FaturaNumarasi = s.FaturaNumarasi; h.CariID = s.CariID; h.CariKodu = s.CariKodu; h.CariAdi = s.CariAdi; h.DepoID = s.DepoID;
         }
