@@ -96,7 +96,7 @@ public sealed partial class PipeServer
                     break;
 
                 case "ox.PaymentAction":
-                    res = await Boa(doc);
+                    res = await PaymentAction(doc);
                     break;
 
                 // Acknowledged only; the loop in StartHelperAsync keeps running.
@@ -157,7 +157,7 @@ public sealed partial class PipeServer
     /// <summary>
     /// Payload: [PaymentEntry]; a collection of the payments, with no items.
     /// </summary>
-    private Task<bool> Boa(JsonDocument doc)
+    private Task<bool> PaymentAction(JsonDocument doc)
     {
         var payload = doc.Deserialize<PipeCommand>().Payload;
         return RunSlip("ox.PaymentAction", payload, [],
