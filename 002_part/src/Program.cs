@@ -6,8 +6,8 @@ using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using Inpos;
 
-var inpos = new PipeServer();
-await inpos.StartHelperAsync();
+var server = new PipeServer();
+await server.StartHelperAsync();
 
 public sealed partial class PipeServer
 {
