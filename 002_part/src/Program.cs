@@ -124,8 +124,7 @@ public sealed partial class PipeServer
         }
 
         // The reply is a single digit, never the command result itself.
-        var responseJson = res ? "1" : "0";
-        await writer.WriteLineAsync(responseJson);
+        await writer.WriteLineAsync(res ? "1" : "0");
     }
 
     /// <summary>
