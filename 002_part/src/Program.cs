@@ -6,8 +6,8 @@ using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using Inpos;
 
-var inpos = new PipeServer();
-await inpos.StartHelperAsync();
+var server = new PipeServer();
+await server.StartHelperAsync();
 
 public sealed partial class PipeServer
 {
@@ -96,7 +96,7 @@ public sealed partial class PipeServer
                     break;
 
                 case "ox.PaymentAction":
-                    res = await Boa(doc);
+                    res = await PaymentAction(doc);
                     break;
 
                 // Acknowledged only; the loop in StartHelperAsync keeps running.
@@ -124,8 +124,7 @@ public sealed partial class PipeServer
         }
 
         // The reply is a single digit, never the command result itself.
-        var responseJson = res ? "1" : "0";
-        await writer.WriteLineAsync(responseJson);
+        await writer.WriteLineAsync(res ? "1" : "0");
     }
 
     /// <summary>
@@ -157,7 +156,7 @@ public sealed partial class PipeServer
     /// <summary>
     /// Payload: [PaymentEntry]; a collection of the payments, with no items.
     /// </summary>
-    private Task<bool> Boa(JsonDocument doc)
+    private Task<bool> PaymentAction(JsonDocument doc)
     {
         var payload = doc.Deserialize<PipeCommand>().Payload;
         return RunSlip("ox.PaymentAction", payload, [],
