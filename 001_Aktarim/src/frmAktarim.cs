@@ -43,7 +43,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void SqlServerConString()
     {
-        CFCon = gCFirmaTuru.EditValue.ToString().Length > 999 ? @"Server=" + gCFirmaTuru.EditValue.ToString() : @"Server=" + gCFirmaTuru.EditValue.ToString();
+        CFCon = @"Server=" + gCFirmaTuru.EditValue.ToString();
         // The year value is left-padded with zeros to four characters after the backslash. For
         // example, "5" becomes "\0005", "12" becomes "\0012", "123" becomes "\0123", and "2024"
         // stays "\2024".
