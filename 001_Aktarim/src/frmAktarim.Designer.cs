@@ -26,7 +26,7 @@ partial class frmAktarim
         this.gCVersiyonYear = new DevExpress.XtraEditors.LookUpEdit();
         this.lblCVersiyon = new DevExpress.XtraEditors.LabelControl();
         this.lblCFirma = new DevExpress.XtraEditors.LabelControl();
-        this.BtnCostumerService = new DevExpress.XtraEditors.SimpleButton();
+        this.BtnBaglanti = new DevExpress.XtraEditors.SimpleButton();
         this.tcAktarim = new DevExpress.XtraTab.XtraTabControl();
         this.tpStok = new DevExpress.XtraTab.XtraTabPage();
         this.gcStoklar = new DevExpress.XtraGrid.GridControl();
@@ -230,18 +230,18 @@ partial class frmAktarim
         this.lblCFirma.TabIndex = 3;
         this.lblCFirma.Text = "";
         // 
-        // BtnCostumerService
+        // BtnBaglanti
         // 
-        this.BtnCostumerService.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.BtnCostumerService.Appearance.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Bold);
-        this.BtnCostumerService.Appearance.Options.UseFont = true;
-        this.BtnCostumerService.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnCostumerService.ImageOptions.Image")));
-        this.BtnCostumerService.Location = new System.Drawing.Point(871, 12);
-        this.BtnCostumerService.Name = "BtnCostumerService";
-        this.BtnCostumerService.Size = new System.Drawing.Size(111, 88);
-        this.BtnCostumerService.TabIndex = 6;
-        this.BtnCostumerService.Text = "";
-        this.BtnCostumerService.Click += new System.EventHandler(this.BtnCostumerService_Click);
+        this.BtnBaglanti.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.BtnBaglanti.Appearance.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Bold);
+        this.BtnBaglanti.Appearance.Options.UseFont = true;
+        this.BtnBaglanti.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnBaglanti.ImageOptions.Image")));
+        this.BtnBaglanti.Location = new System.Drawing.Point(871, 12);
+        this.BtnBaglanti.Name = "BtnBaglanti";
+        this.BtnBaglanti.Size = new System.Drawing.Size(111, 88);
+        this.BtnBaglanti.TabIndex = 6;
+        this.BtnBaglanti.Text = "";
+        this.BtnBaglanti.Click += new System.EventHandler(this.BtnBaglanti_Click);
         // 
         // tcAktarim
         // 
@@ -712,7 +712,7 @@ partial class frmAktarim
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(994, 625);
         this.Controls.Add(this.tcAktarim);
-        this.Controls.Add(this.BtnCostumerService);
+        this.Controls.Add(this.BtnBaglanti);
         this.Controls.Add(this.grpKaynak);
         this.Controls.Add(this.grpBrineria);
         this.Name = "frmAktarim";
@@ -768,7 +768,7 @@ partial class frmAktarim
     private DevExpress.XtraEditors.LookUpEdit gCVersiyonYear;
     private DevExpress.XtraEditors.LabelControl lblCVersiyon;
     private DevExpress.XtraEditors.LabelControl lblCFirma;
-    private DevExpress.XtraEditors.SimpleButton BtnCostumerService;
+    private DevExpress.XtraEditors.SimpleButton BtnBaglanti;
     private DevExpress.XtraTab.XtraTabControl tcAktarim;
     private DevExpress.XtraTab.XtraTabPage tpStok;
     private DevExpress.XtraGrid.GridControl gcStoklar;

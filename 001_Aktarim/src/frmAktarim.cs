@@ -63,7 +63,7 @@ public partial class frmAktarim : XtraForm
     /// This opens the connection dialog and takes both connection strings from it once it closes,
     /// then reloads the company lists for each side.
     /// </summary>
-    private void BtnCostumerService_Click(object sender, EventArgs e)
+    private void BtnBaglanti_Click(object sender, EventArgs e)
     {
         using (frmBaglanti frm = new frmBaglanti())
         {
@@ -810,7 +810,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void FrmAktarim_Shown(object sender, EventArgs e)
     {
-        BtnCostumerService.PerformClick();
+        BtnBaglanti.PerformClick();
     }
     #endregion
 }
