@@ -74,7 +74,7 @@ public partial class frmAktarim : XtraForm
         // The shared client writes into the same target as the entered connection.
         BrineriaRepo.Context = new SqlBaglantilari().Varsayilan(OCon);
         CFirmaDoldur();
-        CServisDoldur();
+        OFirmaDoldur();
     }
     #endregion
 
@@ -82,13 +82,13 @@ public partial class frmAktarim : XtraForm
     /// <summary>
     /// This fills the target company list only when a target connection string is present.
     /// </summary>
-    private void CServisDoldur()
+    private void OFirmaDoldur()
     {
         if (!string.IsNullOrEmpty(OCon))
         {
             using SqlSugarClient db = new SqlBaglantilari().Varsayilan(OCon);
             gOFirma.Properties.DataSource = null;
-            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.CFirmalar).ToList();
+            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.OFirmalar).ToList();
             gOFirma.Properties.DataSource = Firmalar;
         }
     }
@@ -102,7 +102,7 @@ public partial class frmAktarim : XtraForm
         {
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
             gCFirmaTuru.Properties.DataSource = null;
-            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.o_CFirmalar).ToList();
+            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.CFirmalar).ToList();
             gCFirmaTuru.Properties.DataSource = Firmalar;
         }
     }

@@ -9,11 +9,11 @@ namespace Aktarim.Model;
 /// </summary>
 public static class Sorgular
 {
-    public const string CFirmalar = "SELECT \"ID\", \"FirmaAdi\" FROM \"FirmaTanimlari\" ORDER BY \"ID\"";
+    public const string OFirmalar = "SELECT \"ID\", \"FirmaAdi\" FROM \"FirmaTanimlari\" ORDER BY \"ID\"";
 
     public const string ODonemler = "SELECT \"ID\", \"DonemAdi\" FROM \"DonemTanimlari\" WHERE \"FirmaID\" = @OFirma ORDER BY \"DonemAdi\"";
 
-    public const string o_CFirmalar = @"SELECT SUBSTRING(name, 8, 128) AS FIRMAKODU, database_id AS FIRMANO, SUBSTRING(name, 8, 128) AS FIRMAADI
+    public const string CFirmalar = @"SELECT SUBSTRING(name, 8, 128) AS FIRMAKODU, database_id AS FIRMANO, SUBSTRING(name, 8, 128) AS FIRMAADI
 FROM sys.databases WHERE name LIKE 'Server=%' AND CHARINDEX('\', name) = 0 ORDER BY name";
 
     /// <summary>
