@@ -678,7 +678,7 @@ public partial class frmAktarim : XtraForm
                     // A debit balance is posted as ODEME and a credit balance as TAHSILAT.
                     var islem = Borc > 0 ? IslemTurleri.ODEME : IslemTurleri.TAHSILAT;
 
-                    var Odeme = BrineriaRepo.Odeme.Insert(new Odeme
+                    var OdemeID = BrineriaRepo.Odeme.Insert(new Odeme
                     {
                         Sube = "Merkez",
                         Kasa = "Merkez",
@@ -700,7 +700,7 @@ public partial class frmAktarim : XtraForm
 
                     // OdemeID links this movement to the document just inserted. The account
                     // movement below uses both IDs as BelgeID and HareketID.
-                    var OdemeHareket = BrineriaRepo.OdemeHareket.Insert(new OdemeHareket
+                    var OdemeHareketID = BrineriaRepo.OdemeHareket.Insert(new OdemeHareket
                     {
                         BankaID = 0,
                         Giren = Borc,
@@ -715,7 +715,7 @@ public partial class frmAktarim : XtraForm
                         SubeID = 1,
                         Islem = islem.Ad,
                         CariID = Cari.ID,
-                        OdemeID = Odeme,
+                        OdemeID = OdemeID,
                         FaturaNumarasi = DateTime.Now.ToString("dd.MM.yy HH:mm:ss"),
                         OdemeTuru = OdemeTurleri.NAKIT.Ad,
                         Tarih = DateTime.Now.Date,
@@ -727,8 +727,8 @@ public partial class frmAktarim : XtraForm
                         SubeID = 1,
                         FirmaID = Cari.FirmaID,
                         CariID = Cari.ID,
-                        BelgeID = Odeme,
-                        HareketID = OdemeHareket,
+                        BelgeID = OdemeID,
+                        HareketID = OdemeHareketID,
                         BelgeTuru = TanimTurleri.FINANSDEVIR.Ad,
                         IslemTuru = islem.Ad,
                         Tarih = DateTime.Now.Date,
