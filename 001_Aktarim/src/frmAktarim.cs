@@ -617,21 +617,21 @@ public partial class frmAktarim : XtraForm
                     for (int i = 0; i < gvCariHesaplar.RowCount; i++)
                     {
                         Application.DoEvents();
-                        var OrtakCariEkle = gvCariHesaplar.GetRow(i) as CariHesaplar;
-                        if (OrtakCariEkle != null)
+                        var Cari = gvCariHesaplar.GetRow(i) as CariHesaplar;
+                        if (Cari != null)
                         {
                             // Existing accounts are detected by CariKodu only, and they are
                             // counted rather than updated. Their balance is not posted again.
-                            if (db.Queryable<CariHesaplar>().Where(s => s.CariKodu == OrtakCariEkle.CariKodu).Count() == 0)
+                            if (db.Queryable<CariHesaplar>().Where(s => s.CariKodu == Cari.CariKodu).Count() == 0)
                             {
-                                OrtakCariEkle.FirmaID = Convert.ToInt32(gOFirma.EditValue);
-                                OrtakCariEkle.FirmaOrtakCari = 1;
+                                Cari.FirmaID = Convert.ToInt32(gOFirma.EditValue);
+                                Cari.FirmaOrtakCari = 1;
                                 // The new ID must be set before S_BorcAlacakEkle, which uses it as
                                 // CariID on every movement row.
-                                OrtakCariEkle.ID = db.Insertable(OrtakCariEkle).ExecuteReturnIdentity();
+                                Cari.ID = db.Insertable(Cari).ExecuteReturnIdentity();
 
                                 #region Borc/Alacak Ekle
-                                S_BorcAlacakEkle(OrtakCariEkle);
+                                S_BorcAlacakEkle(Cari);
                                 #endregion
                             }
                             else
