@@ -240,12 +240,12 @@ public partial class frmAktarim : XtraForm
                             // fields set here.
                             if (item.TBLBIRIMLER.Count == 3)
                             {
-                                var BirimSon = item.TBLBIRIMLER[0];
-                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BirimSon.BIRIMADI.ToLower());
-                                StokKartlari.Barkod = BirimSon.BARCODE;
-                                StokKartlari.SatisFiyati = BirimSon.SATISFIYATI1;
-                                StokKartlari.KDV = BirimSon.KDV;
-                                StokKartlari.KDVDahil = BirimSon.KDVDAHIL;
+                                var Birim1 = item.TBLBIRIMLER[0];
+                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim1.BIRIMADI.ToLower());
+                                StokKartlari.Barkod = Birim1.BARCODE;
+                                StokKartlari.SatisFiyati = Birim1.SATISFIYATI1;
+                                StokKartlari.KDV = Birim1.KDV;
+                                StokKartlari.KDVDahil = Birim1.KDVDAHIL;
                                 var Birim2 = item.TBLBIRIMLER[1];
                                 StokKartlari.Birim2 = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim2.BIRIMADI.ToLower());
                                 StokKartlari.Birim2Carpan = Birim2.CARPAN;
@@ -259,12 +259,12 @@ public partial class frmAktarim : XtraForm
                             }
                             else if (item.TBLBIRIMLER.Count == 2)
                             {
-                                var BirimSon = item.TBLBIRIMLER[0];
-                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BirimSon.BIRIMADI.ToLower());
-                                StokKartlari.Barkod = BirimSon.BARCODE;
-                                StokKartlari.SatisFiyati = BirimSon.SATISFIYATI1;
-                                StokKartlari.KDV = BirimSon.KDV;
-                                StokKartlari.KDVDahil = BirimSon.KDVDAHIL;
+                                var Birim1 = item.TBLBIRIMLER[0];
+                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim1.BIRIMADI.ToLower());
+                                StokKartlari.Barkod = Birim1.BARCODE;
+                                StokKartlari.SatisFiyati = Birim1.SATISFIYATI1;
+                                StokKartlari.KDV = Birim1.KDV;
+                                StokKartlari.KDVDahil = Birim1.KDVDAHIL;
                                 var Birim2 = item.TBLBIRIMLER[1];
                                 StokKartlari.Birim2 = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim2.BIRIMADI.ToLower());
                                 StokKartlari.Birim2Carpan = Birim2.CARPAN;
@@ -273,12 +273,12 @@ public partial class frmAktarim : XtraForm
                             }
                             else if (item.TBLBIRIMLER.Count == 1)
                             {
-                                var BirimSon = item.TBLBIRIMLER[0];
-                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BirimSon.BIRIMADI.ToLower());
-                                StokKartlari.Barkod = BirimSon.BARCODE;
-                                StokKartlari.SatisFiyati = BirimSon.SATISFIYATI1;
-                                StokKartlari.KDV = BirimSon.KDV;
-                                StokKartlari.KDVDahil = BirimSon.KDVDAHIL;
+                                var Birim1 = item.TBLBIRIMLER[0];
+                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim1.BIRIMADI.ToLower());
+                                StokKartlari.Barkod = Birim1.BARCODE;
+                                StokKartlari.SatisFiyati = Birim1.SATISFIYATI1;
+                                StokKartlari.KDV = Birim1.KDV;
+                                StokKartlari.KDVDahil = Birim1.KDVDAHIL;
                             }
 
                             // Existence is checked only by StokKodu. A card whose code is already
