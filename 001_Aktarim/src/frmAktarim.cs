@@ -191,7 +191,7 @@ public partial class frmAktarim : XtraForm
                 // the transfer ends.
                 pbProgress.Properties.Maximum = StokList.Count;
                 pbProgress.Position = 0;
-                using (var Schema = new SqlBaglantilari().Varsayilan(OCon))
+                using (var db = new SqlBaglantilari().Varsayilan(OCon))
                 {
                     // This must run before the definitions are reloaded, so that definitions
                     // inserted here are in the FiyatTanimlari list that S_FiyatEkle searches.
@@ -199,7 +199,7 @@ public partial class frmAktarim : XtraForm
                     FiyatTanimlari = BrineriaRepo.FiyatTanim.ToList();
                     // The KDV section is matched by the purchase VAT rate. When no section has
                     // that rate, KDVKisimID is 0.
-                    List<KdvDepartman> KdvDepartmanlari = Schema.Queryable<KdvDepartman>().ToList();
+                    List<KdvDepartman> KdvDepartmanlari = db.Queryable<KdvDepartman>().ToList();
                     List<SayimDetaylari> SayimHareketEkle = new List<SayimDetaylari>();
                     int i = 0;
                     foreach (var item in StokList)
@@ -284,12 +284,12 @@ public partial class frmAktarim : XtraForm
                             // Existence is checked only by StokKodu. A card whose code is already
                             // in the target is skipped entirely, so it gets no barcodes, prices or
                             // count line on a rerun.
-                            if (Schema.Queryable<StokKartlari>().Where(s => s.StokKodu == StokKartlari.StokKodu).ToList().FirstOrDefault() == null)
+                            if (db.Queryable<StokKartlari>().Where(s => s.StokKodu == StokKartlari.StokKodu).ToList().FirstOrDefault() == null)
                             {
                                 // The returned identity is stored on the card before the barcode,
                                 // price and count steps, because all of them key their rows by
                                 // StokKartlari.ID.
-                                StokKartlari.ID = Schema.Insertable(StokKartlari).ExecuteReturnIdentity();
+                                StokKartlari.ID = db.Insertable(StokKartlari).ExecuteReturnIdentity();
 
                                 #region Barkod Ekle
                                 if (!string.IsNullOrEmpty(StokKartlari.Barkod))
@@ -414,8 +414,8 @@ public partial class frmAktarim : XtraForm
             {
                 return;
             }
-            using var Schema = new SqlBaglantilari().Varsayilan(OCon);
-            Schema.Insertable(new Barkodlar
+            using var db = new SqlBaglantilari().Varsayilan(OCon);
+            db.Insertable(new Barkodlar
             {
                 StokID = StokID,
                 Barkod = Barkod,
@@ -436,7 +436,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void S_FiyatEkle(StokKartlari StokKart, int FiyatTanimID, decimal Fiyat, string Birim)
     {
-        using var Schema = new SqlBaglantilari().Varsayilan(OCon);
+        using var db = new SqlBaglantilari().Varsayilan(OCon);
         var FiyatGuncelle = BrineriaRepo.StokFiyat.FirstOrDefault(s => s.FiyatTanim == string.Format("{0}", FiyatTanimID) && s.Birim == Birim && s.StokID == StokKart.ID);
         // When a row exists, only its sale price is overwritten; the other columns keep their
         // values.
@@ -447,7 +447,7 @@ public partial class frmAktarim : XtraForm
         }
         else
         {
-            Schema.Insertable(new StokFiyatlari
+            db.Insertable(new StokFiyatlari
             {
                 StokID = StokKart.ID,
                 FirmaID = StokKart.FirmaID,
@@ -572,10 +572,10 @@ public partial class frmAktarim : XtraForm
     {
         if (Kontrol() == false)
         {
-            using (var o_Schema = new SqlBaglantilari().BaglantiSqlServer(KCon))
+            using (var db = new SqlBaglantilari().BaglantiSqlServer(KCon))
             {
-                StokList = o_Schema.Ado.SqlQuery<TBLSTOKLAR>(Sorgular.Stoklar().Replace("{CVCon}", CVCon));
-                var Birimler = o_Schema.Ado.SqlQuery<TBLBIRIMLER>(Sorgular.Birimler().Replace("{CVCon}", CVCon));
+                StokList = db.Ado.SqlQuery<TBLSTOKLAR>(Sorgular.Stoklar().Replace("{CVCon}", CVCon));
+                var Birimler = db.Ado.SqlQuery<TBLBIRIMLER>(Sorgular.Birimler().Replace("{CVCon}", CVCon));
                 StokList.ForEach(s => s.TBLBIRIMLER = Birimler.Where(b => b.STOKKODU == s.STOKKODU).ToList());
                 gcStoklar.DataSource = StokList;
             }
@@ -591,9 +591,9 @@ public partial class frmAktarim : XtraForm
             // The source database names are spliced into the query by plain text replacement of
             // {CVCon} and {CFCon}. Both must already have been built by SqlServerConString.
             var Cari = Sorgular.CariHesaplar().Replace("{CVCon}", CVCon).Replace("{CFCon}", CFCon);
-            using (var o_Schema = new SqlBaglantilari().BaglantiSqlServer(KCon))
+            using (var db = new SqlBaglantilari().BaglantiSqlServer(KCon))
             {
-                List<CariHesaplar> CariListe = o_Schema.Ado.SqlQuery<CariHesaplar>(Cari).ToList();
+                List<CariHesaplar> CariListe = db.Ado.SqlQuery<CariHesaplar>(Cari).ToList();
                 gcCariHesaplar.DataSource = CariListe;
             }
         }
