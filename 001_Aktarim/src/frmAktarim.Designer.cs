@@ -22,7 +22,7 @@ partial class frmAktarim
         this.lblODonem = new DevExpress.XtraEditors.LabelControl();
         this.lblOFirma = new DevExpress.XtraEditors.LabelControl();
         this.grpKaynak = new DevExpress.XtraEditors.GroupControl();
-        this.gCFirmaTuru = new DevExpress.XtraEditors.LookUpEdit();
+        this.gCFirma = new DevExpress.XtraEditors.LookUpEdit();
         this.gCVersiyonYear = new DevExpress.XtraEditors.LookUpEdit();
         this.lblCVersiyon = new DevExpress.XtraEditors.LabelControl();
         this.lblCFirma = new DevExpress.XtraEditors.LabelControl();
@@ -80,7 +80,7 @@ partial class frmAktarim
         ((System.ComponentModel.ISupportInitialize)(this.gOFirma.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.grpKaynak)).BeginInit();
         this.grpKaynak.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.gCFirmaTuru.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.gCFirma.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.gCVersiyonYear.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tcAktarim)).BeginInit();
         this.tcAktarim.SuspendLayout();
@@ -171,7 +171,7 @@ partial class frmAktarim
         // 
         // grpKaynak
         // 
-        this.grpKaynak.Controls.Add(this.gCFirmaTuru);
+        this.grpKaynak.Controls.Add(this.gCFirma);
         this.grpKaynak.Controls.Add(this.gCVersiyonYear);
         this.grpKaynak.Controls.Add(this.lblCVersiyon);
         this.grpKaynak.Controls.Add(this.lblCFirma);
@@ -181,22 +181,22 @@ partial class frmAktarim
         this.grpKaynak.TabIndex = 5;
         this.grpKaynak.Text = "";
         // 
-        // gCFirmaTuru
+        // gCFirma
         // 
-        this.gCFirmaTuru.Location = new System.Drawing.Point(68, 31);
-        this.gCFirmaTuru.Name = "gCFirmaTuru";
-        this.gCFirmaTuru.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.gCFirma.Location = new System.Drawing.Point(68, 31);
+        this.gCFirma.Name = "gCFirma";
+        this.gCFirma.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.gCFirmaTuru.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+        this.gCFirma.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
         new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMAKODU", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
         new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMANO", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
         new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMAADI", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
-        this.gCFirmaTuru.Properties.DisplayMember = "FIRMAADI";
-        this.gCFirmaTuru.Properties.NullText = "";
-        this.gCFirmaTuru.Properties.ValueMember = "FIRMAKODU";
-        this.gCFirmaTuru.Size = new System.Drawing.Size(312, 20);
-        this.gCFirmaTuru.TabIndex = 6;
-        this.gCFirmaTuru.EditValueChanged += new System.EventHandler(this.GCFirmaTuru_EditValueChanged);
+        this.gCFirma.Properties.DisplayMember = "FIRMAADI";
+        this.gCFirma.Properties.NullText = "";
+        this.gCFirma.Properties.ValueMember = "FIRMAKODU";
+        this.gCFirma.Size = new System.Drawing.Size(312, 20);
+        this.gCFirma.TabIndex = 6;
+        this.gCFirma.EditValueChanged += new System.EventHandler(this.GCFirma_EditValueChanged);
         // 
         // gCVersiyonYear
         // 
@@ -727,7 +727,7 @@ partial class frmAktarim
         ((System.ComponentModel.ISupportInitialize)(this.grpKaynak)).EndInit();
         this.grpKaynak.ResumeLayout(false);
         this.grpKaynak.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.gCFirmaTuru.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.gCFirma.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.gCVersiyonYear.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tcAktarim)).EndInit();
         this.tcAktarim.ResumeLayout(false);
@@ -764,7 +764,7 @@ partial class frmAktarim
     private DevExpress.XtraEditors.LabelControl lblODonem;
     private DevExpress.XtraEditors.LabelControl lblOFirma;
     private DevExpress.XtraEditors.GroupControl grpKaynak;
-    private DevExpress.XtraEditors.LookUpEdit gCFirmaTuru;
+    private DevExpress.XtraEditors.LookUpEdit gCFirma;
     private DevExpress.XtraEditors.LookUpEdit gCVersiyonYear;
     private DevExpress.XtraEditors.LabelControl lblCVersiyon;
     private DevExpress.XtraEditors.LabelControl lblCFirma;

@@ -43,7 +43,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void SqlServerConString()
     {
-        CFCon = @"Server=" + gCFirmaTuru.EditValue.ToString();
+        CFCon = @"Server=" + gCFirma.EditValue.ToString();
         // The year value is left-padded with zeros to four characters after the backslash. For
         // example, "5" becomes "\0005", "12" becomes "\0012", "123" becomes "\0123", and "2024"
         // stays "\2024".
@@ -101,9 +101,9 @@ public partial class frmAktarim : XtraForm
         if (!string.IsNullOrEmpty(KCon))
         {
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
-            gCFirmaTuru.Properties.DataSource = null;
+            gCFirma.Properties.DataSource = null;
             var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.CFirmalar).ToList();
-            gCFirmaTuru.Properties.DataSource = Firmalar;
+            gCFirma.Properties.DataSource = Firmalar;
         }
     }
     #endregion
@@ -122,7 +122,7 @@ public partial class frmAktarim : XtraForm
             Kontrol = true;
         }
 
-        if (Convert.ToString(gCFirmaTuru.EditValue).Length < 1 || Convert.ToString(gCVersiyonYear.EditValue).Length < 1)
+        if (Convert.ToString(gCFirma.EditValue).Length < 1 || Convert.ToString(gCVersiyonYear.EditValue).Length < 1)
         {
             Kontrol = true;
         }
@@ -782,14 +782,14 @@ public partial class frmAktarim : XtraForm
     /// Changing the source company reloads its year list in the same way, and clears the chosen
     /// year so that the source strings are built again for the new company.
     /// </summary>
-    private void GCFirmaTuru_EditValueChanged(object sender, EventArgs e)
+    private void GCFirma_EditValueChanged(object sender, EventArgs e)
     {
-        if (gCFirmaTuru.EditValue != null)
+        if (gCFirma.EditValue != null)
         {
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
             gCVersiyonYear.Properties.DataSource = null;
             gCVersiyonYear.EditValue = null;
-            var Versiyonlar = db.Ado.SqlQuery<dynamic>(Sorgular.CVersiyonYear, new { CFirma = gCFirmaTuru.EditValue }).ToList();
+            var Versiyonlar = db.Ado.SqlQuery<dynamic>(Sorgular.CVersiyonYear, new { CFirma = gCFirma.EditValue }).ToList();
             gCVersiyonYear.Properties.DataSource = Versiyonlar;
         }
     }
@@ -800,7 +800,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void GCVersiyonYear_EditValueChanged(object sender, EventArgs e)
     {
-        if (gCFirmaTuru.EditValue != null && gCVersiyonYear.EditValue != null)
+        if (gCFirma.EditValue != null && gCVersiyonYear.EditValue != null)
             SqlServerConString();
     }
 
