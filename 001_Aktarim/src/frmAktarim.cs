@@ -359,7 +359,7 @@ public partial class frmAktarim : XtraForm
                                         AlisFiyati = StokKartlari.AlisFiyati,
                                         Barkod = StokKartlari.Barkod,
                                         DepoID = 1,
-                                        Durum = 1,
+                                        Durum = (int)EntityDurum.AKTIF,
                                         SatisFiyati = StokKartlari.SatisFiyati,
                                         SayimAdet = StokKartlari.Envanter,
                                         SayimOncesiStok = 0,
@@ -420,7 +420,7 @@ public partial class frmAktarim : XtraForm
                 StokID = StokID,
                 Barkod = Barkod,
                 Birim = Birim,
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             }).ExecuteCommand();
         }
         catch { }
@@ -476,19 +476,19 @@ public partial class frmAktarim : XtraForm
             {
                 FiyatTanim = "Satış Fiyatı",
                 Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             });
             BrineriaRepo.FiyatTanim.Insert(new FiyatTanimlari
             {
                 FiyatTanim = "Toptan Satış Fiyatı",
                 Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             });
             BrineriaRepo.FiyatTanim.Insert(new FiyatTanimlari
             {
                 FiyatTanim = "Perakende Fiyatı",
                 Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             });
         }
         else
@@ -499,7 +499,7 @@ public partial class frmAktarim : XtraForm
                 {
                     FiyatTanim = "Satış Fiyatı",
                     Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                    Durum = 1
+                    Durum = (int)EntityDurum.AKTIF
                 });
             }
             if (!Tanimlar.Any(s => s.FiyatTanim == "Toptan Satış Fiyatı"))
@@ -508,7 +508,7 @@ public partial class frmAktarim : XtraForm
                 {
                     FiyatTanim = "Toptan Satış Fiyatı",
                     Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                    Durum = 1
+                    Durum = (int)EntityDurum.AKTIF
                 });
             }
             if (!Tanimlar.Any(s => s.FiyatTanim == "Perakende Fiyatı"))
@@ -517,7 +517,7 @@ public partial class frmAktarim : XtraForm
                 {
                     FiyatTanim = "Perakende Fiyatı",
                     Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                    Durum = 1
+                    Durum = (int)EntityDurum.AKTIF
                 });
             }
         }
@@ -539,7 +539,7 @@ public partial class frmAktarim : XtraForm
                 FirmaID = Convert.ToInt32(gOFirma.EditValue),
                 Tarih = DateTime.Now.Date,
                 Saat = DateTime.Now.ToString("HH:mm:ss"),
-                Durum = 1,
+                Durum = (int)EntityDurum.AKTIF,
                 KullaniciID = 1,
                 BitisSaat = DateTime.Now.ToString("HH:mm:ss"),
                 BitisTarih = DateTime.Now.Date,
@@ -689,7 +689,7 @@ public partial class frmAktarim : XtraForm
                         Tarih = DateTime.Now.Date,
                         Saat = DateTime.Now.ToString("HH:mm:ss"),
                         Islem = islem.Ad,
-                        Durum = 1,
+                        Durum = (int)EntityDurum.AKTIF,
                         FirmaID = Cari.FirmaID,
                         KullaniciID = 1,
                         SubeID = 1,
@@ -708,7 +708,7 @@ public partial class frmAktarim : XtraForm
                         BankaAdi = string.Empty,
                         Vade = DateTime.Now.Date,
                         Aciklama = "Ext-Devir",
-                        Durum = 1,
+                        Durum = (int)EntityDurum.AKTIF,
                         BelgeTuru = TanimTurleri.FINANSDEVIR.Ad,
                         FirmaID = Cari.FirmaID,
                         KullaniciID = 1,
@@ -737,7 +737,7 @@ public partial class frmAktarim : XtraForm
                         Alacak = Alacak,
                         Aciklama = "Ext-Devir",
                         FaturaNumarasi = DateTime.Now.ToString("dd.MM.yy HH:mm:ss"),
-                        Durum = 1,
+                        Durum = (int)EntityDurum.AKTIF,
                         Kasa = "Ana Kasa",
                         KullaniciID = 1,
                         Sube = "Ana Birim"
