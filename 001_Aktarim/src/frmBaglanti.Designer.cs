@@ -79,7 +79,7 @@ namespace Aktarim
             this.btnTest_KCon.Size = new System.Drawing.Size(91, 44);
             this.btnTest_KCon.TabIndex = 8;
             this.btnTest_KCon.Text = "Test Et";
-            this.btnTest_KCon.Click += new System.EventHandler(btnTest_KConClick);
+            this.btnTest_KCon.Click += new System.EventHandler(btnTest_KCon_Click);
             // 
             // txtPort
             // 

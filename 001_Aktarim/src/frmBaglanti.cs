@@ -18,7 +18,7 @@ namespace Aktarim
             InitializeComponent();
         }
 
-        private void btnTest_KConClick(object sender, EventArgs e)
+        private void btnTest_KCon_Click(object sender, EventArgs e)
         {
             // SqlClient reads "host, port" in Server as a TCP port; the result is kept in KCon
             // only after Open succeeds, so a failed or unreachable test always leaves KCon empty.
