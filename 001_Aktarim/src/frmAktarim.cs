@@ -200,7 +200,7 @@ public partial class frmAktarim : XtraForm
                     // The KDV section is matched by the purchase VAT rate. When no section has
                     // that rate, KDVKisimID is 0.
                     List<KdvDepartman> KdvDepartmanlari = db.Queryable<KdvDepartman>().ToList();
-                    List<SayimDetaylari> SayimHareketEkle = new List<SayimDetaylari>();
+                    List<SayimDetaylari> SayimHareketleri = new List<SayimDetaylari>();
                     int i = 0;
                     foreach (var item in StokList)
                     {
@@ -353,7 +353,7 @@ public partial class frmAktarim : XtraForm
                                 // 0, so the counted amount becomes the full starting stock.
                                 if (StokKartlari.Envanter != 0)
                                 {
-                                    SayimHareketEkle.Add(new SayimDetaylari
+                                    SayimHareketleri.Add(new SayimDetaylari
                                     {
                                         StokKodu = StokKartlari.StokKodu,
                                         AlisFiyati = StokKartlari.AlisFiyati,
@@ -384,9 +384,9 @@ public partial class frmAktarim : XtraForm
                     }
                     // All collected lines go into one count document created after the loop. When
                     // no transferred card has inventory, no count is created.
-                    if (SayimHareketEkle.Count > 0)
+                    if (SayimHareketleri.Count > 0)
                     {
-                        SayimDoldur(SayimHareketEkle);
+                        SayimDoldur(SayimHareketleri);
                         MessageBox.Show("Bütün kayıtlar aktarıldı. Envanter için devam edebilirsiniz.");
                     }
                     else
