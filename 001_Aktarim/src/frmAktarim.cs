@@ -88,8 +88,7 @@ public partial class frmAktarim : XtraForm
         {
             using SqlSugarClient db = new SqlBaglantilari().Varsayilan(OCon);
             gOFirma.Properties.DataSource = null;
-            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.OFirmalar).ToList();
-            gOFirma.Properties.DataSource = Firmalar;
+            gOFirma.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.OFirmalar);
         }
     }
 
@@ -102,8 +101,7 @@ public partial class frmAktarim : XtraForm
         {
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
             gCFirma.Properties.DataSource = null;
-            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.CFirmalar).ToList();
-            gCFirma.Properties.DataSource = Firmalar;
+            gCFirma.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.CFirmalar);
         }
     }
     #endregion
@@ -593,8 +591,7 @@ public partial class frmAktarim : XtraForm
             var Cari = Sorgular.CariHesaplar().Replace("{CVCon}", CVCon).Replace("{CFCon}", CFCon);
             using (var db = new SqlBaglantilari().BaglantiSqlServer(KCon))
             {
-                List<CariHesaplar> CariListe = db.Ado.SqlQuery<CariHesaplar>(Cari).ToList();
-                gcCariHesaplar.DataSource = CariListe;
+                gcCariHesaplar.DataSource = db.Ado.SqlQuery<CariHesaplar>(Cari);
             }
         }
     }
@@ -773,8 +770,7 @@ public partial class frmAktarim : XtraForm
         {
             using SqlSugarClient db = new SqlBaglantilari().Varsayilan(OCon);
             gODonem.Properties.DataSource = null;
-            var Donemler = db.Ado.SqlQuery<dynamic>(Sorgular.ODonemler, new { OFirma = gOFirma.EditValue }).ToList();
-            gODonem.Properties.DataSource = Donemler;
+            gODonem.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.ODonemler, new { OFirma = gOFirma.EditValue });
         }
     }
 
@@ -789,8 +785,7 @@ public partial class frmAktarim : XtraForm
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
             gCVersiyonYear.Properties.DataSource = null;
             gCVersiyonYear.EditValue = null;
-            var Versiyonlar = db.Ado.SqlQuery<dynamic>(Sorgular.CVersiyonYear, new { CFirma = gCFirma.EditValue }).ToList();
-            gCVersiyonYear.Properties.DataSource = Versiyonlar;
+            gCVersiyonYear.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.CVersiyonYear, new { CFirma = gCFirma.EditValue });
         }
     }
 
