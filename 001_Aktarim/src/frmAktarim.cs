@@ -308,16 +308,16 @@ public partial class frmAktarim : XtraForm
                                     // guarded by. Birim2 and Birim3 are only set when the list has
                                     // that many entries, so index 1 and index 2 are only read when
                                     // they exist.
-                                    var BirimFiyatlar = item.TBLBIRIMLER[0];
+                                    var Birim1Fiyatlar = item.TBLBIRIMLER[0];
                                     // Price levels 1, 2 and 3 are passed as FiyatTanimID.
                                     // S_FiyatEkle finds the definition of each level by its name,
                                     // which FiyatTanimEkle has made sure of, whatever its ID.
-                                    if (BirimFiyatlar.SATISFIYATI1 > 0)
-                                        S_FiyatEkle(StokKartlari, 1, BirimFiyatlar.SATISFIYATI1, StokKartlari.Birim);
-                                    if (BirimFiyatlar.SATISFIYATI2 > 0)
-                                        S_FiyatEkle(StokKartlari, 2, BirimFiyatlar.SATISFIYATI2, StokKartlari.Birim);
-                                    if (BirimFiyatlar.SATISFIYATI3 > 0)
-                                        S_FiyatEkle(StokKartlari, 3, BirimFiyatlar.SATISFIYATI3, StokKartlari.Birim);
+                                    if (Birim1Fiyatlar.SATISFIYATI1 > 0)
+                                        S_FiyatEkle(StokKartlari, 1, Birim1Fiyatlar.SATISFIYATI1, StokKartlari.Birim);
+                                    if (Birim1Fiyatlar.SATISFIYATI2 > 0)
+                                        S_FiyatEkle(StokKartlari, 2, Birim1Fiyatlar.SATISFIYATI2, StokKartlari.Birim);
+                                    if (Birim1Fiyatlar.SATISFIYATI3 > 0)
+                                        S_FiyatEkle(StokKartlari, 3, Birim1Fiyatlar.SATISFIYATI3, StokKartlari.Birim);
                                 }
                                 #endregion
                                 #region Birim 2
