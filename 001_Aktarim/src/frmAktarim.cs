@@ -588,10 +588,10 @@ public partial class frmAktarim : XtraForm
         {
             // The source database names are spliced into the query by plain text replacement of
             // {CVCon} and {CFCon}. Both must already have been built by SqlServerConString.
-            var Cari = Sorgular.CariHesaplar().Replace("{CVCon}", CVCon).Replace("{CFCon}", CFCon);
+            var Sorgu = Sorgular.CariHesaplar().Replace("{CVCon}", CVCon).Replace("{CFCon}", CFCon);
             using (var db = new SqlBaglantilari().BaglantiSqlServer(KCon))
             {
-                gcCariHesaplar.DataSource = db.Ado.SqlQuery<CariHesaplar>(Cari);
+                gcCariHesaplar.DataSource = db.Ado.SqlQuery<CariHesaplar>(Sorgu);
             }
         }
     }
