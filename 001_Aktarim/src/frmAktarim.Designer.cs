@@ -48,7 +48,7 @@ partial class frmAktarim
         this.pnlCari = new DevExpress.XtraEditors.PanelControl();
         this.pbCari = new DevExpress.XtraEditors.ProgressBarControl();
         this.BtnCariKaydet = new DevExpress.XtraEditors.SimpleButton();
-        this.BtnCariAktar = new DevExpress.XtraEditors.SimpleButton();
+        this.BtnCariGetir = new DevExpress.XtraEditors.SimpleButton();
         this.tpSekme3 = new DevExpress.XtraTab.XtraTabPage();
         this.gcSekme3 = new DevExpress.XtraGrid.GridControl();
         this.gvSekme3 = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -428,7 +428,7 @@ partial class frmAktarim
         this.pnlCari.Appearance.Options.UseBackColor = true;
         this.pnlCari.Controls.Add(this.pbCari);
         this.pnlCari.Controls.Add(this.BtnCariKaydet);
-        this.pnlCari.Controls.Add(this.BtnCariAktar);
+        this.pnlCari.Controls.Add(this.BtnCariGetir);
         this.pnlCari.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.pnlCari.Location = new System.Drawing.Point(0, 423);
         this.pnlCari.Name = "pnlCari";
@@ -455,15 +455,15 @@ partial class frmAktarim
         this.BtnCariKaydet.Text = "";
         this.BtnCariKaydet.Click += new System.EventHandler(this.BtnCariKaydet_Click);
         // 
-        // BtnCariAktar
+        // BtnCariGetir
         // 
-        this.BtnCariAktar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnCariAktar.ImageOptions.Image")));
-        this.BtnCariAktar.Location = new System.Drawing.Point(5, 6);
-        this.BtnCariAktar.Name = "BtnCariAktar";
-        this.BtnCariAktar.Size = new System.Drawing.Size(131, 45);
-        this.BtnCariAktar.TabIndex = 0;
-        this.BtnCariAktar.Text = "";
-        this.BtnCariAktar.Click += new System.EventHandler(this.BtnCariAktar_Click);
+        this.BtnCariGetir.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnCariGetir.ImageOptions.Image")));
+        this.BtnCariGetir.Location = new System.Drawing.Point(5, 6);
+        this.BtnCariGetir.Name = "BtnCariGetir";
+        this.BtnCariGetir.Size = new System.Drawing.Size(131, 45);
+        this.BtnCariGetir.TabIndex = 0;
+        this.BtnCariGetir.Text = "";
+        this.BtnCariGetir.Click += new System.EventHandler(this.BtnCariGetir_Click);
         // 
         // tpSekme3
         // 
@@ -789,7 +789,7 @@ partial class frmAktarim
     private DevExpress.XtraEditors.PanelControl pnlCari;
     private DevExpress.XtraEditors.ProgressBarControl pbCari;
     private DevExpress.XtraEditors.SimpleButton BtnCariKaydet;
-    private DevExpress.XtraEditors.SimpleButton BtnCariAktar;
+    private DevExpress.XtraEditors.SimpleButton BtnCariGetir;
     private DevExpress.XtraTab.XtraTabPage tpSekme3;
     private DevExpress.XtraGrid.GridControl gcSekme3;
     private DevExpress.XtraGrid.Views.Grid.GridView gvSekme3;

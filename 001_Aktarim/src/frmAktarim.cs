@@ -582,7 +582,7 @@ public partial class frmAktarim : XtraForm
     #endregion
 
     #region Cari Aktar
-    private void BtnCariAktar_Click(object sender, EventArgs e)
+    private void BtnCariGetir_Click(object sender, EventArgs e)
     {
         if (Kontrol() == false)
         {

@@ -204,7 +204,7 @@ namespace Aktarim.Tests
             Pencereler.Clear();
             Bul<SimpleButton>(frm, "BtnStokGetir").PerformClick();
             Bul<DevExpress.XtraTab.XtraTabControl>(frm, "tcAktarim").SelectedTabPage = Bul<DevExpress.XtraTab.XtraTabPage>(frm, "tpCari");
-            Bul<SimpleButton>(frm, "BtnCariAktar").PerformClick();
+            Bul<SimpleButton>(frm, "BtnCariGetir").PerformClick();
             Assert.Equal(new[] { "Bilgilendirme!", "Bilgilendirme!" }, Pencereler);
             frm.Close();
         }
