@@ -435,13 +435,13 @@ public partial class frmAktarim : XtraForm
     private void S_FiyatEkle(StokKartlari StokKart, int FiyatTanimID, decimal Fiyat, string Birim)
     {
         using var db = new SqlBaglantilari().Varsayilan(OCon);
-        var FiyatGuncelle = BrineriaRepo.StokFiyat.FirstOrDefault(s => s.FiyatTanim == string.Format("{0}", FiyatTanimID) && s.Birim == Birim && s.StokID == StokKart.ID);
+        var VarolanFiyat = BrineriaRepo.StokFiyat.FirstOrDefault(s => s.FiyatTanim == string.Format("{0}", FiyatTanimID) && s.Birim == Birim && s.StokID == StokKart.ID);
         // When a row exists, only its sale price is overwritten; the other columns keep their
         // values.
-        if (FiyatGuncelle != null)
+        if (VarolanFiyat != null)
         {
-            FiyatGuncelle.SatisFiyati = Fiyat;
-            BrineriaRepo.StokFiyat.Update(FiyatGuncelle, s => s.ID == FiyatGuncelle.ID);
+            VarolanFiyat.SatisFiyati = Fiyat;
+            BrineriaRepo.StokFiyat.Update(VarolanFiyat, s => s.ID == VarolanFiyat.ID);
         }
         else
         {
