@@ -78,7 +78,7 @@ public partial class frmAktarim : XtraForm
     }
     #endregion
 
-    #region Dolduralar
+    #region Doldurmalar
     /// <summary>
     /// This fills the target company list only when a target connection string is present.
     /// </summary>
