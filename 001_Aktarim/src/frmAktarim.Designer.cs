@@ -22,11 +22,11 @@ partial class frmAktarim
         this.lblODonem = new DevExpress.XtraEditors.LabelControl();
         this.lblOFirma = new DevExpress.XtraEditors.LabelControl();
         this.grpKaynak = new DevExpress.XtraEditors.GroupControl();
-        this.gCFirmaTuru = new DevExpress.XtraEditors.LookUpEdit();
+        this.gCFirma = new DevExpress.XtraEditors.LookUpEdit();
         this.gCVersiyonYear = new DevExpress.XtraEditors.LookUpEdit();
         this.lblCVersiyon = new DevExpress.XtraEditors.LabelControl();
         this.lblCFirma = new DevExpress.XtraEditors.LabelControl();
-        this.BtnCostumerService = new DevExpress.XtraEditors.SimpleButton();
+        this.BtnBaglanti = new DevExpress.XtraEditors.SimpleButton();
         this.tcAktarim = new DevExpress.XtraTab.XtraTabControl();
         this.tpStok = new DevExpress.XtraTab.XtraTabPage();
         this.gcStoklar = new DevExpress.XtraGrid.GridControl();
@@ -48,7 +48,7 @@ partial class frmAktarim
         this.pnlCari = new DevExpress.XtraEditors.PanelControl();
         this.pbCari = new DevExpress.XtraEditors.ProgressBarControl();
         this.BtnCariKaydet = new DevExpress.XtraEditors.SimpleButton();
-        this.BtnCariAktar = new DevExpress.XtraEditors.SimpleButton();
+        this.BtnCariGetir = new DevExpress.XtraEditors.SimpleButton();
         this.tpSekme3 = new DevExpress.XtraTab.XtraTabPage();
         this.gcSekme3 = new DevExpress.XtraGrid.GridControl();
         this.gvSekme3 = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -80,7 +80,7 @@ partial class frmAktarim
         ((System.ComponentModel.ISupportInitialize)(this.gOFirma.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.grpKaynak)).BeginInit();
         this.grpKaynak.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.gCFirmaTuru.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.gCFirma.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.gCVersiyonYear.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tcAktarim)).BeginInit();
         this.tcAktarim.SuspendLayout();
@@ -171,7 +171,7 @@ partial class frmAktarim
         // 
         // grpKaynak
         // 
-        this.grpKaynak.Controls.Add(this.gCFirmaTuru);
+        this.grpKaynak.Controls.Add(this.gCFirma);
         this.grpKaynak.Controls.Add(this.gCVersiyonYear);
         this.grpKaynak.Controls.Add(this.lblCVersiyon);
         this.grpKaynak.Controls.Add(this.lblCFirma);
@@ -181,22 +181,22 @@ partial class frmAktarim
         this.grpKaynak.TabIndex = 5;
         this.grpKaynak.Text = "";
         // 
-        // gCFirmaTuru
+        // gCFirma
         // 
-        this.gCFirmaTuru.Location = new System.Drawing.Point(68, 31);
-        this.gCFirmaTuru.Name = "gCFirmaTuru";
-        this.gCFirmaTuru.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.gCFirma.Location = new System.Drawing.Point(68, 31);
+        this.gCFirma.Name = "gCFirma";
+        this.gCFirma.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.gCFirmaTuru.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+        this.gCFirma.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
         new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMAKODU", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
         new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMANO", "", 20, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
         new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FIRMAADI", "", 50, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
-        this.gCFirmaTuru.Properties.DisplayMember = "FIRMAADI";
-        this.gCFirmaTuru.Properties.NullText = "";
-        this.gCFirmaTuru.Properties.ValueMember = "FIRMAKODU";
-        this.gCFirmaTuru.Size = new System.Drawing.Size(312, 20);
-        this.gCFirmaTuru.TabIndex = 6;
-        this.gCFirmaTuru.EditValueChanged += new System.EventHandler(this.GCFirmaTuru_EditValueChanged);
+        this.gCFirma.Properties.DisplayMember = "FIRMAADI";
+        this.gCFirma.Properties.NullText = "";
+        this.gCFirma.Properties.ValueMember = "FIRMAKODU";
+        this.gCFirma.Size = new System.Drawing.Size(312, 20);
+        this.gCFirma.TabIndex = 6;
+        this.gCFirma.EditValueChanged += new System.EventHandler(this.GCFirma_EditValueChanged);
         // 
         // gCVersiyonYear
         // 
@@ -230,18 +230,18 @@ partial class frmAktarim
         this.lblCFirma.TabIndex = 3;
         this.lblCFirma.Text = "";
         // 
-        // BtnCostumerService
+        // BtnBaglanti
         // 
-        this.BtnCostumerService.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.BtnCostumerService.Appearance.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Bold);
-        this.BtnCostumerService.Appearance.Options.UseFont = true;
-        this.BtnCostumerService.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnCostumerService.ImageOptions.Image")));
-        this.BtnCostumerService.Location = new System.Drawing.Point(871, 12);
-        this.BtnCostumerService.Name = "BtnCostumerService";
-        this.BtnCostumerService.Size = new System.Drawing.Size(111, 88);
-        this.BtnCostumerService.TabIndex = 6;
-        this.BtnCostumerService.Text = "";
-        this.BtnCostumerService.Click += new System.EventHandler(this.BtnCostumerService_Click);
+        this.BtnBaglanti.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.BtnBaglanti.Appearance.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Bold);
+        this.BtnBaglanti.Appearance.Options.UseFont = true;
+        this.BtnBaglanti.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnBaglanti.ImageOptions.Image")));
+        this.BtnBaglanti.Location = new System.Drawing.Point(871, 12);
+        this.BtnBaglanti.Name = "BtnBaglanti";
+        this.BtnBaglanti.Size = new System.Drawing.Size(111, 88);
+        this.BtnBaglanti.TabIndex = 6;
+        this.BtnBaglanti.Text = "";
+        this.BtnBaglanti.Click += new System.EventHandler(this.BtnBaglanti_Click);
         // 
         // tcAktarim
         // 
@@ -428,7 +428,7 @@ partial class frmAktarim
         this.pnlCari.Appearance.Options.UseBackColor = true;
         this.pnlCari.Controls.Add(this.pbCari);
         this.pnlCari.Controls.Add(this.BtnCariKaydet);
-        this.pnlCari.Controls.Add(this.BtnCariAktar);
+        this.pnlCari.Controls.Add(this.BtnCariGetir);
         this.pnlCari.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.pnlCari.Location = new System.Drawing.Point(0, 423);
         this.pnlCari.Name = "pnlCari";
@@ -455,15 +455,15 @@ partial class frmAktarim
         this.BtnCariKaydet.Text = "";
         this.BtnCariKaydet.Click += new System.EventHandler(this.BtnCariKaydet_Click);
         // 
-        // BtnCariAktar
+        // BtnCariGetir
         // 
-        this.BtnCariAktar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnCariAktar.ImageOptions.Image")));
-        this.BtnCariAktar.Location = new System.Drawing.Point(5, 6);
-        this.BtnCariAktar.Name = "BtnCariAktar";
-        this.BtnCariAktar.Size = new System.Drawing.Size(131, 45);
-        this.BtnCariAktar.TabIndex = 0;
-        this.BtnCariAktar.Text = "";
-        this.BtnCariAktar.Click += new System.EventHandler(this.BtnCariAktar_Click);
+        this.BtnCariGetir.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtnCariGetir.ImageOptions.Image")));
+        this.BtnCariGetir.Location = new System.Drawing.Point(5, 6);
+        this.BtnCariGetir.Name = "BtnCariGetir";
+        this.BtnCariGetir.Size = new System.Drawing.Size(131, 45);
+        this.BtnCariGetir.TabIndex = 0;
+        this.BtnCariGetir.Text = "";
+        this.BtnCariGetir.Click += new System.EventHandler(this.BtnCariGetir_Click);
         // 
         // tpSekme3
         // 
@@ -712,7 +712,7 @@ partial class frmAktarim
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(994, 625);
         this.Controls.Add(this.tcAktarim);
-        this.Controls.Add(this.BtnCostumerService);
+        this.Controls.Add(this.BtnBaglanti);
         this.Controls.Add(this.grpKaynak);
         this.Controls.Add(this.grpBrineria);
         this.Name = "frmAktarim";
@@ -727,7 +727,7 @@ partial class frmAktarim
         ((System.ComponentModel.ISupportInitialize)(this.grpKaynak)).EndInit();
         this.grpKaynak.ResumeLayout(false);
         this.grpKaynak.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.gCFirmaTuru.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.gCFirma.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.gCVersiyonYear.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tcAktarim)).EndInit();
         this.tcAktarim.ResumeLayout(false);
@@ -764,11 +764,11 @@ partial class frmAktarim
     private DevExpress.XtraEditors.LabelControl lblODonem;
     private DevExpress.XtraEditors.LabelControl lblOFirma;
     private DevExpress.XtraEditors.GroupControl grpKaynak;
-    private DevExpress.XtraEditors.LookUpEdit gCFirmaTuru;
+    private DevExpress.XtraEditors.LookUpEdit gCFirma;
     private DevExpress.XtraEditors.LookUpEdit gCVersiyonYear;
     private DevExpress.XtraEditors.LabelControl lblCVersiyon;
     private DevExpress.XtraEditors.LabelControl lblCFirma;
-    private DevExpress.XtraEditors.SimpleButton BtnCostumerService;
+    private DevExpress.XtraEditors.SimpleButton BtnBaglanti;
     private DevExpress.XtraTab.XtraTabControl tcAktarim;
     private DevExpress.XtraTab.XtraTabPage tpStok;
     private DevExpress.XtraGrid.GridControl gcStoklar;
@@ -789,7 +789,7 @@ partial class frmAktarim
     private DevExpress.XtraEditors.PanelControl pnlCari;
     private DevExpress.XtraEditors.ProgressBarControl pbCari;
     private DevExpress.XtraEditors.SimpleButton BtnCariKaydet;
-    private DevExpress.XtraEditors.SimpleButton BtnCariAktar;
+    private DevExpress.XtraEditors.SimpleButton BtnCariGetir;
     private DevExpress.XtraTab.XtraTabPage tpSekme3;
     private DevExpress.XtraGrid.GridControl gcSekme3;
     private DevExpress.XtraGrid.Views.Grid.GridView gvSekme3;

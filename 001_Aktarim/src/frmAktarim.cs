@@ -43,7 +43,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void SqlServerConString()
     {
-        CFCon = gCFirmaTuru.EditValue.ToString().Length > 999 ? @"Server=" + gCFirmaTuru.EditValue.ToString() : @"Server=" + gCFirmaTuru.EditValue.ToString();
+        CFCon = @"Server=" + gCFirma.EditValue.ToString();
         // The year value is left-padded with zeros to four characters after the backslash. For
         // example, "5" becomes "\0005", "12" becomes "\0012", "123" becomes "\0123", and "2024"
         // stays "\2024".
@@ -63,7 +63,7 @@ public partial class frmAktarim : XtraForm
     /// This opens the connection dialog and takes both connection strings from it once it closes,
     /// then reloads the company lists for each side.
     /// </summary>
-    private void BtnCostumerService_Click(object sender, EventArgs e)
+    private void BtnBaglanti_Click(object sender, EventArgs e)
     {
         using (frmBaglanti frm = new frmBaglanti())
         {
@@ -74,22 +74,21 @@ public partial class frmAktarim : XtraForm
         // The shared client writes into the same target as the entered connection.
         BrineriaRepo.Context = new SqlBaglantilari().Varsayilan(OCon);
         CFirmaDoldur();
-        CServisDoldur();
+        OFirmaDoldur();
     }
     #endregion
 
-    #region Dolduralar
+    #region Doldurmalar
     /// <summary>
     /// This fills the target company list only when a target connection string is present.
     /// </summary>
-    private void CServisDoldur()
+    private void OFirmaDoldur()
     {
         if (!string.IsNullOrEmpty(OCon))
         {
             using SqlSugarClient db = new SqlBaglantilari().Varsayilan(OCon);
             gOFirma.Properties.DataSource = null;
-            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.CFirmalar).ToList();
-            gOFirma.Properties.DataSource = Firmalar;
+            gOFirma.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.OFirmalar);
         }
     }
 
@@ -101,9 +100,8 @@ public partial class frmAktarim : XtraForm
         if (!string.IsNullOrEmpty(KCon))
         {
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
-            gCFirmaTuru.Properties.DataSource = null;
-            var Firmalar = db.Ado.SqlQuery<dynamic>(Sorgular.o_CFirmalar).ToList();
-            gCFirmaTuru.Properties.DataSource = Firmalar;
+            gCFirma.Properties.DataSource = null;
+            gCFirma.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.CFirmalar);
         }
     }
     #endregion
@@ -122,7 +120,7 @@ public partial class frmAktarim : XtraForm
             Kontrol = true;
         }
 
-        if (Convert.ToString(gCFirmaTuru.EditValue).Length < 1 || Convert.ToString(gCVersiyonYear.EditValue).Length < 1)
+        if (Convert.ToString(gCFirma.EditValue).Length < 1 || Convert.ToString(gCVersiyonYear.EditValue).Length < 1)
         {
             Kontrol = true;
         }
@@ -191,7 +189,7 @@ public partial class frmAktarim : XtraForm
                 // the transfer ends.
                 pbProgress.Properties.Maximum = StokList.Count;
                 pbProgress.Position = 0;
-                using (var Schema = new SqlBaglantilari().Varsayilan(OCon))
+                using (var db = new SqlBaglantilari().Varsayilan(OCon))
                 {
                     // This must run before the definitions are reloaded, so that definitions
                     // inserted here are in the FiyatTanimlari list that S_FiyatEkle searches.
@@ -199,8 +197,8 @@ public partial class frmAktarim : XtraForm
                     FiyatTanimlari = BrineriaRepo.FiyatTanim.ToList();
                     // The KDV section is matched by the purchase VAT rate. When no section has
                     // that rate, KDVKisimID is 0.
-                    List<KdvDepartman> KdvDepartmanlari = Schema.Queryable<KdvDepartman>().ToList();
-                    List<SayimDetaylari> SayimHareketEkle = new List<SayimDetaylari>();
+                    List<KdvDepartman> KdvDepartmanlari = db.Queryable<KdvDepartman>().ToList();
+                    List<SayimDetaylari> SayimHareketleri = new List<SayimDetaylari>();
                     int i = 0;
                     foreach (var item in StokList)
                     {
@@ -240,12 +238,12 @@ public partial class frmAktarim : XtraForm
                             // fields set here.
                             if (item.TBLBIRIMLER.Count == 3)
                             {
-                                var BirimSon = item.TBLBIRIMLER[0];
-                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BirimSon.BIRIMADI.ToLower());
-                                StokKartlari.Barkod = BirimSon.BARCODE;
-                                StokKartlari.SatisFiyati = BirimSon.SATISFIYATI1;
-                                StokKartlari.KDV = BirimSon.KDV;
-                                StokKartlari.KDVDahil = BirimSon.KDVDAHIL;
+                                var Birim1 = item.TBLBIRIMLER[0];
+                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim1.BIRIMADI.ToLower());
+                                StokKartlari.Barkod = Birim1.BARCODE;
+                                StokKartlari.SatisFiyati = Birim1.SATISFIYATI1;
+                                StokKartlari.KDV = Birim1.KDV;
+                                StokKartlari.KDVDahil = Birim1.KDVDAHIL;
                                 var Birim2 = item.TBLBIRIMLER[1];
                                 StokKartlari.Birim2 = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim2.BIRIMADI.ToLower());
                                 StokKartlari.Birim2Carpan = Birim2.CARPAN;
@@ -259,12 +257,12 @@ public partial class frmAktarim : XtraForm
                             }
                             else if (item.TBLBIRIMLER.Count == 2)
                             {
-                                var BirimSon = item.TBLBIRIMLER[0];
-                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BirimSon.BIRIMADI.ToLower());
-                                StokKartlari.Barkod = BirimSon.BARCODE;
-                                StokKartlari.SatisFiyati = BirimSon.SATISFIYATI1;
-                                StokKartlari.KDV = BirimSon.KDV;
-                                StokKartlari.KDVDahil = BirimSon.KDVDAHIL;
+                                var Birim1 = item.TBLBIRIMLER[0];
+                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim1.BIRIMADI.ToLower());
+                                StokKartlari.Barkod = Birim1.BARCODE;
+                                StokKartlari.SatisFiyati = Birim1.SATISFIYATI1;
+                                StokKartlari.KDV = Birim1.KDV;
+                                StokKartlari.KDVDahil = Birim1.KDVDAHIL;
                                 var Birim2 = item.TBLBIRIMLER[1];
                                 StokKartlari.Birim2 = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim2.BIRIMADI.ToLower());
                                 StokKartlari.Birim2Carpan = Birim2.CARPAN;
@@ -273,23 +271,23 @@ public partial class frmAktarim : XtraForm
                             }
                             else if (item.TBLBIRIMLER.Count == 1)
                             {
-                                var BirimSon = item.TBLBIRIMLER[0];
-                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(BirimSon.BIRIMADI.ToLower());
-                                StokKartlari.Barkod = BirimSon.BARCODE;
-                                StokKartlari.SatisFiyati = BirimSon.SATISFIYATI1;
-                                StokKartlari.KDV = BirimSon.KDV;
-                                StokKartlari.KDVDahil = BirimSon.KDVDAHIL;
+                                var Birim1 = item.TBLBIRIMLER[0];
+                                StokKartlari.Birim = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Birim1.BIRIMADI.ToLower());
+                                StokKartlari.Barkod = Birim1.BARCODE;
+                                StokKartlari.SatisFiyati = Birim1.SATISFIYATI1;
+                                StokKartlari.KDV = Birim1.KDV;
+                                StokKartlari.KDVDahil = Birim1.KDVDAHIL;
                             }
 
                             // Existence is checked only by StokKodu. A card whose code is already
                             // in the target is skipped entirely, so it gets no barcodes, prices or
                             // count line on a rerun.
-                            if (Schema.Queryable<StokKartlari>().Where(s => s.StokKodu == StokKartlari.StokKodu).ToList().FirstOrDefault() == null)
+                            if (db.Queryable<StokKartlari>().Where(s => s.StokKodu == StokKartlari.StokKodu).ToList().FirstOrDefault() == null)
                             {
                                 // The returned identity is stored on the card before the barcode,
                                 // price and count steps, because all of them key their rows by
                                 // StokKartlari.ID.
-                                StokKartlari.ID = Schema.Insertable(StokKartlari).ExecuteReturnIdentity();
+                                StokKartlari.ID = db.Insertable(StokKartlari).ExecuteReturnIdentity();
 
                                 #region Barkod Ekle
                                 if (!string.IsNullOrEmpty(StokKartlari.Barkod))
@@ -310,16 +308,16 @@ public partial class frmAktarim : XtraForm
                                     // guarded by. Birim2 and Birim3 are only set when the list has
                                     // that many entries, so index 1 and index 2 are only read when
                                     // they exist.
-                                    var BirimFiyatlar = item.TBLBIRIMLER[0];
+                                    var Birim1Fiyatlar = item.TBLBIRIMLER[0];
                                     // Price levels 1, 2 and 3 are passed as FiyatTanimID.
                                     // S_FiyatEkle finds the definition of each level by its name,
                                     // which FiyatTanimEkle has made sure of, whatever its ID.
-                                    if (BirimFiyatlar.SATISFIYATI1 > 0)
-                                        S_FiyatEkle(StokKartlari, 1, BirimFiyatlar.SATISFIYATI1, StokKartlari.Birim);
-                                    if (BirimFiyatlar.SATISFIYATI2 > 0)
-                                        S_FiyatEkle(StokKartlari, 2, BirimFiyatlar.SATISFIYATI2, StokKartlari.Birim);
-                                    if (BirimFiyatlar.SATISFIYATI3 > 0)
-                                        S_FiyatEkle(StokKartlari, 3, BirimFiyatlar.SATISFIYATI3, StokKartlari.Birim);
+                                    if (Birim1Fiyatlar.SATISFIYATI1 > 0)
+                                        S_FiyatEkle(StokKartlari, 1, Birim1Fiyatlar.SATISFIYATI1, StokKartlari.Birim);
+                                    if (Birim1Fiyatlar.SATISFIYATI2 > 0)
+                                        S_FiyatEkle(StokKartlari, 2, Birim1Fiyatlar.SATISFIYATI2, StokKartlari.Birim);
+                                    if (Birim1Fiyatlar.SATISFIYATI3 > 0)
+                                        S_FiyatEkle(StokKartlari, 3, Birim1Fiyatlar.SATISFIYATI3, StokKartlari.Birim);
                                 }
                                 #endregion
                                 #region Birim 2
@@ -353,13 +351,13 @@ public partial class frmAktarim : XtraForm
                                 // 0, so the counted amount becomes the full starting stock.
                                 if (StokKartlari.Envanter != 0)
                                 {
-                                    SayimHareketEkle.Add(new SayimDetaylari
+                                    SayimHareketleri.Add(new SayimDetaylari
                                     {
                                         StokKodu = StokKartlari.StokKodu,
                                         AlisFiyati = StokKartlari.AlisFiyati,
                                         Barkod = StokKartlari.Barkod,
                                         DepoID = 1,
-                                        Durum = 1,
+                                        Durum = (int)EntityDurum.AKTIF,
                                         SatisFiyati = StokKartlari.SatisFiyati,
                                         SayimAdet = StokKartlari.Envanter,
                                         SayimOncesiStok = 0,
@@ -384,9 +382,9 @@ public partial class frmAktarim : XtraForm
                     }
                     // All collected lines go into one count document created after the loop. When
                     // no transferred card has inventory, no count is created.
-                    if (SayimHareketEkle.Count > 0)
+                    if (SayimHareketleri.Count > 0)
                     {
-                        SayimDoldur(SayimHareketEkle);
+                        SayimDoldur(SayimHareketleri);
                         MessageBox.Show("Bütün kayıtlar aktarıldı. Envanter için devam edebilirsiniz.");
                     }
                     else
@@ -414,13 +412,13 @@ public partial class frmAktarim : XtraForm
             {
                 return;
             }
-            using var Schema = new SqlBaglantilari().Varsayilan(OCon);
-            Schema.Insertable(new Barkodlar
+            using var db = new SqlBaglantilari().Varsayilan(OCon);
+            db.Insertable(new Barkodlar
             {
                 StokID = StokID,
                 Barkod = Barkod,
                 Birim = Birim,
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             }).ExecuteCommand();
         }
         catch { }
@@ -436,18 +434,18 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void S_FiyatEkle(StokKartlari StokKart, int FiyatTanimID, decimal Fiyat, string Birim)
     {
-        using var Schema = new SqlBaglantilari().Varsayilan(OCon);
-        var FiyatGuncelle = BrineriaRepo.StokFiyat.FirstOrDefault(s => s.FiyatTanim == string.Format("{0}", FiyatTanimID) && s.Birim == Birim && s.StokID == StokKart.ID);
+        using var db = new SqlBaglantilari().Varsayilan(OCon);
+        var VarolanFiyat = BrineriaRepo.StokFiyat.FirstOrDefault(s => s.FiyatTanim == string.Format("{0}", FiyatTanimID) && s.Birim == Birim && s.StokID == StokKart.ID);
         // When a row exists, only its sale price is overwritten; the other columns keep their
         // values.
-        if (FiyatGuncelle != null)
+        if (VarolanFiyat != null)
         {
-            FiyatGuncelle.SatisFiyati = Fiyat;
-            BrineriaRepo.StokFiyat.Update(FiyatGuncelle, s => s.ID == FiyatGuncelle.ID);
+            VarolanFiyat.SatisFiyati = Fiyat;
+            BrineriaRepo.StokFiyat.Update(VarolanFiyat, s => s.ID == VarolanFiyat.ID);
         }
         else
         {
-            Schema.Insertable(new StokFiyatlari
+            db.Insertable(new StokFiyatlari
             {
                 StokID = StokKart.ID,
                 FirmaID = StokKart.FirmaID,
@@ -476,19 +474,19 @@ public partial class frmAktarim : XtraForm
             {
                 FiyatTanim = "Satış Fiyatı",
                 Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             });
             BrineriaRepo.FiyatTanim.Insert(new FiyatTanimlari
             {
                 FiyatTanim = "Toptan Satış Fiyatı",
                 Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             });
             BrineriaRepo.FiyatTanim.Insert(new FiyatTanimlari
             {
                 FiyatTanim = "Perakende Fiyatı",
                 Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                Durum = 1
+                Durum = (int)EntityDurum.AKTIF
             });
         }
         else
@@ -499,7 +497,7 @@ public partial class frmAktarim : XtraForm
                 {
                     FiyatTanim = "Satış Fiyatı",
                     Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                    Durum = 1
+                    Durum = (int)EntityDurum.AKTIF
                 });
             }
             if (!Tanimlar.Any(s => s.FiyatTanim == "Toptan Satış Fiyatı"))
@@ -508,7 +506,7 @@ public partial class frmAktarim : XtraForm
                 {
                     FiyatTanim = "Toptan Satış Fiyatı",
                     Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                    Durum = 1
+                    Durum = (int)EntityDurum.AKTIF
                 });
             }
             if (!Tanimlar.Any(s => s.FiyatTanim == "Perakende Fiyatı"))
@@ -517,7 +515,7 @@ public partial class frmAktarim : XtraForm
                 {
                     FiyatTanim = "Perakende Fiyatı",
                     Aciklama = "Program tarafından otomatik olarak eklenmiştir.",
-                    Durum = 1
+                    Durum = (int)EntityDurum.AKTIF
                 });
             }
         }
@@ -539,7 +537,7 @@ public partial class frmAktarim : XtraForm
                 FirmaID = Convert.ToInt32(gOFirma.EditValue),
                 Tarih = DateTime.Now.Date,
                 Saat = DateTime.Now.ToString("HH:mm:ss"),
-                Durum = 1,
+                Durum = (int)EntityDurum.AKTIF,
                 KullaniciID = 1,
                 BitisSaat = DateTime.Now.ToString("HH:mm:ss"),
                 BitisTarih = DateTime.Now.Date,
@@ -572,10 +570,10 @@ public partial class frmAktarim : XtraForm
     {
         if (Kontrol() == false)
         {
-            using (var o_Schema = new SqlBaglantilari().BaglantiSqlServer(KCon))
+            using (var db = new SqlBaglantilari().BaglantiSqlServer(KCon))
             {
-                StokList = o_Schema.Ado.SqlQuery<TBLSTOKLAR>(Sorgular.Stoklar().Replace("{CVCon}", CVCon));
-                var Birimler = o_Schema.Ado.SqlQuery<TBLBIRIMLER>(Sorgular.Birimler().Replace("{CVCon}", CVCon));
+                StokList = db.Ado.SqlQuery<TBLSTOKLAR>(Sorgular.Stoklar().Replace("{CVCon}", CVCon));
+                var Birimler = db.Ado.SqlQuery<TBLBIRIMLER>(Sorgular.Birimler().Replace("{CVCon}", CVCon));
                 StokList.ForEach(s => s.TBLBIRIMLER = Birimler.Where(b => b.STOKKODU == s.STOKKODU).ToList());
                 gcStoklar.DataSource = StokList;
             }
@@ -584,17 +582,16 @@ public partial class frmAktarim : XtraForm
     #endregion
 
     #region Cari Aktar
-    private void BtnCariAktar_Click(object sender, EventArgs e)
+    private void BtnCariGetir_Click(object sender, EventArgs e)
     {
         if (Kontrol() == false)
         {
             // The source database names are spliced into the query by plain text replacement of
             // {CVCon} and {CFCon}. Both must already have been built by SqlServerConString.
-            var Cari = Sorgular.CariHesaplar().Replace("{CVCon}", CVCon).Replace("{CFCon}", CFCon);
-            using (var o_Schema = new SqlBaglantilari().BaglantiSqlServer(KCon))
+            var Sorgu = Sorgular.CariHesaplar().Replace("{CVCon}", CVCon).Replace("{CFCon}", CFCon);
+            using (var db = new SqlBaglantilari().BaglantiSqlServer(KCon))
             {
-                List<CariHesaplar> CariListe = o_Schema.Ado.SqlQuery<CariHesaplar>(Cari).ToList();
-                gcCariHesaplar.DataSource = CariListe;
+                gcCariHesaplar.DataSource = db.Ado.SqlQuery<CariHesaplar>(Sorgu);
             }
         }
     }
@@ -617,21 +614,21 @@ public partial class frmAktarim : XtraForm
                     for (int i = 0; i < gvCariHesaplar.RowCount; i++)
                     {
                         Application.DoEvents();
-                        var OrtakCariEkle = gvCariHesaplar.GetRow(i) as CariHesaplar;
-                        if (OrtakCariEkle != null)
+                        var Cari = gvCariHesaplar.GetRow(i) as CariHesaplar;
+                        if (Cari != null)
                         {
                             // Existing accounts are detected by CariKodu only, and they are
                             // counted rather than updated. Their balance is not posted again.
-                            if (db.Queryable<CariHesaplar>().Where(s => s.CariKodu == OrtakCariEkle.CariKodu).Count() == 0)
+                            if (db.Queryable<CariHesaplar>().Where(s => s.CariKodu == Cari.CariKodu).Count() == 0)
                             {
-                                OrtakCariEkle.FirmaID = Convert.ToInt32(gOFirma.EditValue);
-                                OrtakCariEkle.FirmaOrtakCari = 1;
+                                Cari.FirmaID = Convert.ToInt32(gOFirma.EditValue);
+                                Cari.FirmaOrtakCari = 1;
                                 // The new ID must be set before S_BorcAlacakEkle, which uses it as
                                 // CariID on every movement row.
-                                OrtakCariEkle.ID = db.Insertable(OrtakCariEkle).ExecuteReturnIdentity();
+                                Cari.ID = db.Insertable(Cari).ExecuteReturnIdentity();
 
                                 #region Borc/Alacak Ekle
-                                S_BorcAlacakEkle(OrtakCariEkle);
+                                S_BorcAlacakEkle(Cari);
                                 #endregion
                             }
                             else
@@ -678,7 +675,7 @@ public partial class frmAktarim : XtraForm
                     // A debit balance is posted as ODEME and a credit balance as TAHSILAT.
                     var islem = Borc > 0 ? IslemTurleri.ODEME : IslemTurleri.TAHSILAT;
 
-                    var Odeme = BrineriaRepo.Odeme.Insert(new Odeme
+                    var OdemeID = BrineriaRepo.Odeme.Insert(new Odeme
                     {
                         Sube = "Merkez",
                         Kasa = "Merkez",
@@ -689,7 +686,7 @@ public partial class frmAktarim : XtraForm
                         Tarih = DateTime.Now.Date,
                         Saat = DateTime.Now.ToString("HH:mm:ss"),
                         Islem = islem.Ad,
-                        Durum = 1,
+                        Durum = (int)EntityDurum.AKTIF,
                         FirmaID = Cari.FirmaID,
                         KullaniciID = 1,
                         SubeID = 1,
@@ -700,7 +697,7 @@ public partial class frmAktarim : XtraForm
 
                     // OdemeID links this movement to the document just inserted. The account
                     // movement below uses both IDs as BelgeID and HareketID.
-                    var OdemeHareket = BrineriaRepo.OdemeHareket.Insert(new OdemeHareket
+                    var OdemeHareketID = BrineriaRepo.OdemeHareket.Insert(new OdemeHareket
                     {
                         BankaID = 0,
                         Giren = Borc,
@@ -708,14 +705,14 @@ public partial class frmAktarim : XtraForm
                         BankaAdi = string.Empty,
                         Vade = DateTime.Now.Date,
                         Aciklama = "Ext-Devir",
-                        Durum = 1,
+                        Durum = (int)EntityDurum.AKTIF,
                         BelgeTuru = TanimTurleri.FINANSDEVIR.Ad,
                         FirmaID = Cari.FirmaID,
                         KullaniciID = 1,
                         SubeID = 1,
                         Islem = islem.Ad,
                         CariID = Cari.ID,
-                        OdemeID = Odeme,
+                        OdemeID = OdemeID,
                         FaturaNumarasi = DateTime.Now.ToString("dd.MM.yy HH:mm:ss"),
                         OdemeTuru = OdemeTurleri.NAKIT.Ad,
                         Tarih = DateTime.Now.Date,
@@ -727,8 +724,8 @@ public partial class frmAktarim : XtraForm
                         SubeID = 1,
                         FirmaID = Cari.FirmaID,
                         CariID = Cari.ID,
-                        BelgeID = Odeme,
-                        HareketID = OdemeHareket,
+                        BelgeID = OdemeID,
+                        HareketID = OdemeHareketID,
                         BelgeTuru = TanimTurleri.FINANSDEVIR.Ad,
                         IslemTuru = islem.Ad,
                         Tarih = DateTime.Now.Date,
@@ -737,7 +734,7 @@ public partial class frmAktarim : XtraForm
                         Alacak = Alacak,
                         Aciklama = "Ext-Devir",
                         FaturaNumarasi = DateTime.Now.ToString("dd.MM.yy HH:mm:ss"),
-                        Durum = 1,
+                        Durum = (int)EntityDurum.AKTIF,
                         Kasa = "Ana Kasa",
                         KullaniciID = 1,
                         Sube = "Ana Birim"
@@ -773,8 +770,7 @@ public partial class frmAktarim : XtraForm
         {
             using SqlSugarClient db = new SqlBaglantilari().Varsayilan(OCon);
             gODonem.Properties.DataSource = null;
-            var Donemler = db.Ado.SqlQuery<dynamic>(Sorgular.ODonemler, new { OFirma = gOFirma.EditValue }).ToList();
-            gODonem.Properties.DataSource = Donemler;
+            gODonem.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.ODonemler, new { OFirma = gOFirma.EditValue });
         }
     }
 
@@ -782,15 +778,14 @@ public partial class frmAktarim : XtraForm
     /// Changing the source company reloads its year list in the same way, and clears the chosen
     /// year so that the source strings are built again for the new company.
     /// </summary>
-    private void GCFirmaTuru_EditValueChanged(object sender, EventArgs e)
+    private void GCFirma_EditValueChanged(object sender, EventArgs e)
     {
-        if (gCFirmaTuru.EditValue != null)
+        if (gCFirma.EditValue != null)
         {
             using SqlSugarClient db = new SqlBaglantilari().BaglantiSqlServer(KCon);
             gCVersiyonYear.Properties.DataSource = null;
             gCVersiyonYear.EditValue = null;
-            var Versiyonlar = db.Ado.SqlQuery<dynamic>(Sorgular.CVersiyonYear, new { CFirma = gCFirmaTuru.EditValue }).ToList();
-            gCVersiyonYear.Properties.DataSource = Versiyonlar;
+            gCVersiyonYear.Properties.DataSource = db.Ado.SqlQuery<dynamic>(Sorgular.CVersiyonYear, new { CFirma = gCFirma.EditValue });
         }
     }
 
@@ -800,7 +795,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void GCVersiyonYear_EditValueChanged(object sender, EventArgs e)
     {
-        if (gCFirmaTuru.EditValue != null && gCVersiyonYear.EditValue != null)
+        if (gCFirma.EditValue != null && gCVersiyonYear.EditValue != null)
             SqlServerConString();
     }
 
@@ -810,7 +805,7 @@ public partial class frmAktarim : XtraForm
     /// </summary>
     private void FrmAktarim_Shown(object sender, EventArgs e)
     {
-        BtnCostumerService.PerformClick();
+        BtnBaglanti.PerformClick();
     }
     #endregion
 }
