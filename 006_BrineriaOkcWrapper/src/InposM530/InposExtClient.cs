@@ -169,7 +169,7 @@ namespace Brineria.OkcWrapper.InposM530
         /// <summary>
         /// Tahsilatı başlatır: ürünsüz bir fatura açılır, FaturaSonlandir ile kapanır.
         /// </summary>
-        public OkcSonucDto SendCommand() => FaturaBaslat();
+        public OkcSonucDto TahsilatBaslat() => FaturaBaslat();
         public OkcSonucDto ZRapor() => Gonder("ZRapor", null);
         public OkcSonucDto XRapor() => Gonder("XRapor", null);
         /// <summary>

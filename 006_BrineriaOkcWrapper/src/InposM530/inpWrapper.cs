@@ -111,7 +111,7 @@ namespace Brineria.OkcWrapper.InposM530
         public OkcSonucDto TahsilatBaslat()
         {
             BeklemeForm.MesajDegistir("Tahsilat Başlatılıyor.");
-            var sonuc = _client.SendCommand();
+            var sonuc = _client.TahsilatBaslat();
             if (sonuc.Durum)
             {
                 BeklemeForm.MesajDegistir("Tahsilat Alınıyor...");
