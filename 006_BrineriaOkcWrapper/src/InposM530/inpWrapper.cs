@@ -224,9 +224,9 @@ namespace Brineria.OkcWrapper.InposM530
 
         private bool Odeme(OdemeDto OdemeDto)
         {
-            // i is the attempt limit of 3 and _ counts attempts from 1, so the dialog can appear
+            // hak is the attempt limit of 3 and deneme counts attempts from 1, so the dialog can appear
             // after the first and second failures, and the third failure ends the loop.
-            for (int i = 3, _ = 1; _ <= i; _++)
+            for (int hak = 3, deneme = 1; deneme <= hak; deneme++)
             {
                 if (OdemeEt(OdemeDto)) //Seçilen ödeme yolu
                 {
@@ -237,24 +237,23 @@ namespace Brineria.OkcWrapper.InposM530
                 {
                     // On the last failed attempt the dialog is skipped, the warning is shown and
                     // the form is closed.
-                    if (_ >= i) //Başarılı döndürülemediği takdirde çıkan hata iletileri
+                    if (deneme >= hak) //Başarılı döndürülemediği takdirde çıkan hata iletileri
                     {
-                        MessageBox.Show($"Ödeme {i} Kez Yapılamadı. İşlemi Sonlandırmayı Deneyin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show($"Ödeme {hak} Kez Yapılamadı. İşlemi Sonlandırmayı Deneyin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Son();
                         return false;
                     }
 
                     #region Task Dialog
-                    var ss = Hata(_, i);
-                    string eee = ss;
+                    var secim = Hata(deneme, hak);
                     // Branching compares against the dialog button texts, so renaming a button in
                     // Hata changes which branch runs; the third button falls through to close the
                     // form and fail.
-                    if (eee == "Tekrar Dene")
+                    if (secim == "Tekrar Dene")
                     {
                         continue;
                     }
-                    else if (eee == "Farkli Odeme Turu Kullan.")
+                    else if (secim == "Farkli Odeme Turu Kullan.")
                     {
                         // The fallback always posts the same amount as cash.
                         if (!OdemeYap(OdemeDto))
@@ -318,10 +317,10 @@ namespace Brineria.OkcWrapper.InposM530
         /// ÖDEME ALINAMAZSA DEVAM ETMESİ VEYA ALTERNATİF YÖNTEMİ İÇİN AÇILAN PENCERE
         /// </summary>
         /// <returns></returns>
-        private string Hata(int _, int i)
+        private string Hata(int deneme, int hak)
         {
             TaskDialogPage page = new TaskDialogPage();
-            page.Text = $"Ödeme Alınamadı. {_} Kez Denendi. {i - _} Kez Daha Denenilebilir. Tekrar Denemek Ister misiniz?";
+            page.Text = $"Ödeme Alınamadı. {deneme} Kez Denendi. {hak - deneme} Kez Daha Denenilebilir. Tekrar Denemek Ister misiniz?";
             page.Heading = "Bilgi Pencersi";
             page.Caption = "WARNING!";
             page.Buttons.Add(new TaskDialogButton("Tekrar Dene", true, true));
@@ -332,9 +331,9 @@ namespace Brineria.OkcWrapper.InposM530
             // so it does not cover the dialog.
             Son();
 
-            var shh = TaskDialog.ShowDialog(page, TaskDialogStartupLocation.CenterOwner);
+            var secilen = TaskDialog.ShowDialog(page, TaskDialogStartupLocation.CenterOwner);
             BeklemeForm.Goster();
-            return shh.Text;
+            return secilen.Text;
         }
 
         /// <summary>
