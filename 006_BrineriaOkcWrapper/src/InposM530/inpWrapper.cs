@@ -219,18 +219,18 @@ namespace Brineria.OkcWrapper.InposM530
         /// Ödemeyi iki seçenek halinde
         /// karta odeme veya diğer ödeme yöntemleri ile ödeme
         /// </summary>
-        /// <param name="OdemeDto"></param>
+        /// <param name="odeme"></param>
         /// <returns></returns>
 
-        private bool Odeme(OdemeDto OdemeDto)
+        private bool Odeme(OdemeDto odeme)
         {
             // hak is the attempt limit of 3 and deneme counts attempts from 1, so the dialog can appear
             // after the first and second failures, and the third failure ends the loop.
             for (int hak = 3, deneme = 1; deneme <= hak; deneme++)
             {
-                if (OdemeEt(OdemeDto)) //Seçilen ödeme yolu
+                if (KartlaOde(odeme)) //Seçilen ödeme yolu
                 {
-                    OdemeDto.GerceklesenOdemeTipi = (int)inpOdemeTip.KrediKarti; //* ÖKÇ Uyumlu TİP
+                    odeme.GerceklesenOdemeTipi = (int)inpOdemeTip.KrediKarti; //* ÖKÇ Uyumlu TİP
                     return true;
                 }
                 else
@@ -256,9 +256,9 @@ namespace Brineria.OkcWrapper.InposM530
                     else if (secim == "Farkli Odeme Turu Kullan.")
                     {
                         // The fallback always posts the same amount as cash.
-                        if (!OdemeYap(OdemeDto))
+                        if (!NakitleOde(odeme))
                             return false;
-                        OdemeDto.GerceklesenOdemeTipi = (int)inpOdemeTip.Nakit;
+                        odeme.GerceklesenOdemeTipi = (int)inpOdemeTip.Nakit;
                         return true;
                     }
                     else
@@ -275,17 +275,17 @@ namespace Brineria.OkcWrapper.InposM530
         /// <summary>
         /// ödemeyi kredi kartı ödeme tipi ile ekler
         /// </summary>
-        /// <param name="OdemeDto"></param>
+        /// <param name="odeme"></param>
         /// <returns></returns>
-        private bool OdemeEt(OdemeDto OdemeDto)
+        private bool KartlaOde(OdemeDto odeme)
         {
             List<OdemeDto> odemes = new List<OdemeDto>
             {
                 new OdemeDto
                 {
                     OdemeTipi = (int)inpOdemeTip.KrediKarti,
-                    Tutar = OdemeDto.Tutar,
-                    Taksit = OdemeDto.Taksit,
+                    Tutar = odeme.Tutar,
+                    Taksit = odeme.Taksit,
                 }
             };
 
@@ -294,14 +294,14 @@ namespace Brineria.OkcWrapper.InposM530
             return sonuc.Durum;
         }
 
-        private bool OdemeYap(OdemeDto OdemeDto)
+        private bool NakitleOde(OdemeDto odeme)
         {
             List<OdemeDto> odemes = new List<OdemeDto>
                 {
                     new OdemeDto
                     {
                         OdemeTipi = (int)inpOdemeTip.Nakit,
-                        Tutar = OdemeDto.Tutar,
+                        Tutar = odeme.Tutar,
                     }
                 };
 
