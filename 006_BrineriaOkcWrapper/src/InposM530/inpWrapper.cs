@@ -187,7 +187,7 @@ namespace Brineria.OkcWrapper.InposM530
             {
                 // Payment type 0 is KrediKarti; card payments go through the retry dialog, while
                 // every other type is sent once, one payment per request.
-                if (item.OdemeTipi == 0)
+                if (item.OdemeTipi == (int)inpOdemeTip.KrediKarti)
                 {
                     if (Odeme(item))
                         continue;
@@ -204,8 +204,8 @@ namespace Brineria.OkcWrapper.InposM530
                             Tutar = item.Tutar,
                         }
                     };
-                    var soncc = _client.OdemeEkle(odemes);
-                    if (!soncc.Durum)
+                    var sonuc = _client.OdemeEkle(odemes);
+                    if (!sonuc.Durum)
                         return new OkcSonucDto { Durum = false };
                 }
             }
