@@ -22,8 +22,8 @@ public class InposTestleri
         new UrunDto { Aciklama = ad + "-2", DepartmanNo = 2, Fiyat = 5, Miktar = 1.5, Birim = "KİLOGRAM" }
     };
 
-    private static OdemeDto Nakit(decimal tutar) => new() { OdemeTipi = 1, GerceklesenOdemeTipi = 1, Tutar = tutar };
-    private static OdemeDto Kart(decimal tutar) => new() { OdemeTipi = 0, Tutar = tutar, Taksit = 3 };
+    private static OdemeDto Nakit(decimal tutar) => new() { OdemeTipi = (int)inpOdemeTip.Nakit, GerceklesenOdemeTipi = (int)inpOdemeTip.Nakit, Tutar = tutar };
+    private static OdemeDto Kart(decimal tutar) => new() { OdemeTipi = (int)inpOdemeTip.KrediKarti, Tutar = tutar, Taksit = 3 };
 
     [Fact]
     public async Task SatisYap_kart_ve_nakitle_odenen_fisi_kapatir()
