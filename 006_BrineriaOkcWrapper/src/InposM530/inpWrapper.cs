@@ -240,7 +240,7 @@ namespace Brineria.OkcWrapper.InposM530
                     if (deneme >= hak) //Başarılı döndürülemediği takdirde çıkan hata iletileri
                     {
                         MessageBox.Show($"Ödeme {hak} Kez Yapılamadı. İşlemi Sonlandırmayı Deneyin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Son();
+                        BeklemeFormunuKapat();
                         return false;
                     }
 
@@ -263,7 +263,7 @@ namespace Brineria.OkcWrapper.InposM530
                     }
                     else
                     {
-                        Son();
+                        BeklemeFormunuKapat();
                         return false;
                     }
                     #endregion
@@ -308,7 +308,7 @@ namespace Brineria.OkcWrapper.InposM530
             return _client.OdemeEkle(odemes).Durum;
         }
 
-        private void Son()
+        private void BeklemeFormunuKapat()
         {
             BeklemeForm.Kapat();
         }
@@ -329,7 +329,7 @@ namespace Brineria.OkcWrapper.InposM530
             page.Icon = TaskDialogIcon.Warning;
             // The waiting form is closed before the modal dialog opens and shown again afterwards,
             // so it does not cover the dialog.
-            Son();
+            BeklemeFormunuKapat();
 
             var secilen = TaskDialog.ShowDialog(page, TaskDialogStartupLocation.CenterOwner);
             BeklemeForm.Goster();
