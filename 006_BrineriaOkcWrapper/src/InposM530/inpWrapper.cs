@@ -289,9 +289,7 @@ namespace Brineria.OkcWrapper.InposM530
                 }
             };
 
-            var sonuc = _client.OdemeEkle(odemes);
-
-            return sonuc.Durum;
+            return _client.OdemeEkle(odemes).Durum;
         }
 
         private bool NakitleOde(OdemeDto odeme)
@@ -410,8 +408,7 @@ namespace Brineria.OkcWrapper.InposM530
             // DoEvents lets the waiting form paint before the blocking connect call on the UI
             // thread.
             Application.DoEvents();
-            var okcSonuc = Baglanti();
-            return okcSonuc;
+            return Baglanti();
         }
         #region LOG PROCESS
 
