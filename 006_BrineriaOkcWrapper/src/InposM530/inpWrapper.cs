@@ -111,7 +111,7 @@ namespace Brineria.OkcWrapper.InposM530
         public OkcSonucDto TahsilatBaslat()
         {
             BeklemeForm.MesajDegistir("Tahsilat Başlatılıyor.");
-            var sonuc = _client.SendCommand();
+            var sonuc = _client.TahsilatBaslat();
             if (sonuc.Durum)
             {
                 BeklemeForm.MesajDegistir("Tahsilat Alınıyor...");
@@ -187,7 +187,7 @@ namespace Brineria.OkcWrapper.InposM530
             {
                 // Payment type 0 is KrediKarti; card payments go through the retry dialog, while
                 // every other type is sent once, one payment per request.
-                if (item.OdemeTipi == 0)
+                if (item.OdemeTipi == (int)inpOdemeTip.KrediKarti)
                 {
                     if (Odeme(item))
                         continue;
@@ -204,8 +204,8 @@ namespace Brineria.OkcWrapper.InposM530
                             Tutar = item.Tutar,
                         }
                     };
-                    var soncc = _client.OdemeEkle(odemes);
-                    if (!soncc.Durum)
+                    var sonuc = _client.OdemeEkle(odemes);
+                    if (!sonuc.Durum)
                         return new OkcSonucDto { Durum = false };
                 }
             }
@@ -219,52 +219,51 @@ namespace Brineria.OkcWrapper.InposM530
         /// Ödemeyi iki seçenek halinde
         /// karta odeme veya diğer ödeme yöntemleri ile ödeme
         /// </summary>
-        /// <param name="OdemeDto"></param>
+        /// <param name="odeme"></param>
         /// <returns></returns>
 
-        private bool Odeme(OdemeDto OdemeDto)
+        private bool Odeme(OdemeDto odeme)
         {
-            // i is the attempt limit of 3 and _ counts attempts from 1, so the dialog can appear
+            // hak is the attempt limit of 3 and deneme counts attempts from 1, so the dialog can appear
             // after the first and second failures, and the third failure ends the loop.
-            for (int i = 3, _ = 1; _ <= i; _++)
+            for (int hak = 3, deneme = 1; deneme <= hak; deneme++)
             {
-                if (OdemeEt(OdemeDto)) //Seçilen ödeme yolu
+                if (KartlaOde(odeme)) //Seçilen ödeme yolu
                 {
-                    OdemeDto.GerceklesenOdemeTipi = (int)inpOdemeTip.KrediKarti; //* ÖKÇ Uyumlu TİP
+                    odeme.GerceklesenOdemeTipi = (int)inpOdemeTip.KrediKarti; //* ÖKÇ Uyumlu TİP
                     return true;
                 }
                 else
                 {
                     // On the last failed attempt the dialog is skipped, the warning is shown and
                     // the form is closed.
-                    if (_ >= i) //Başarılı döndürülemediği takdirde çıkan hata iletileri
+                    if (deneme >= hak) //Başarılı döndürülemediği takdirde çıkan hata iletileri
                     {
-                        MessageBox.Show($"Ödeme {i} Kez Yapılamadı. İşlemi Sonlandırmayı Deneyin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Son();
+                        MessageBox.Show($"Ödeme {hak} Kez Yapılamadı. İşlemi Sonlandırmayı Deneyin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        BeklemeFormunuKapat();
                         return false;
                     }
 
                     #region Task Dialog
-                    var ss = Hata(_, i);
-                    string eee = ss;
+                    var secim = Hata(deneme, hak);
                     // Branching compares against the dialog button texts, so renaming a button in
                     // Hata changes which branch runs; the third button falls through to close the
                     // form and fail.
-                    if (eee == "Tekrar Dene")
+                    if (secim == "Tekrar Dene")
                     {
                         continue;
                     }
-                    else if (eee == "Farkli Odeme Turu Kullan.")
+                    else if (secim == "Farkli Odeme Turu Kullan.")
                     {
                         // The fallback always posts the same amount as cash.
-                        if (!OdemeYap(OdemeDto))
+                        if (!NakitleOde(odeme))
                             return false;
-                        OdemeDto.GerceklesenOdemeTipi = (int)inpOdemeTip.Nakit;
+                        odeme.GerceklesenOdemeTipi = (int)inpOdemeTip.Nakit;
                         return true;
                     }
                     else
                     {
-                        Son();
+                        BeklemeFormunuKapat();
                         return false;
                     }
                     #endregion
@@ -276,40 +275,38 @@ namespace Brineria.OkcWrapper.InposM530
         /// <summary>
         /// ödemeyi kredi kartı ödeme tipi ile ekler
         /// </summary>
-        /// <param name="OdemeDto"></param>
+        /// <param name="odeme"></param>
         /// <returns></returns>
-        private bool OdemeEt(OdemeDto OdemeDto)
+        private bool KartlaOde(OdemeDto odeme)
         {
             List<OdemeDto> odemes = new List<OdemeDto>
             {
                 new OdemeDto
                 {
                     OdemeTipi = (int)inpOdemeTip.KrediKarti,
-                    Tutar = OdemeDto.Tutar,
-                    Taksit = OdemeDto.Taksit,
+                    Tutar = odeme.Tutar,
+                    Taksit = odeme.Taksit,
                 }
             };
 
-            var sonuc = _client.OdemeEkle(odemes);
-
-            return sonuc.Durum;
+            return _client.OdemeEkle(odemes).Durum;
         }
 
-        private bool OdemeYap(OdemeDto OdemeDto)
+        private bool NakitleOde(OdemeDto odeme)
         {
             List<OdemeDto> odemes = new List<OdemeDto>
                 {
                     new OdemeDto
                     {
                         OdemeTipi = (int)inpOdemeTip.Nakit,
-                        Tutar = OdemeDto.Tutar,
+                        Tutar = odeme.Tutar,
                     }
                 };
 
             return _client.OdemeEkle(odemes).Durum;
         }
 
-        private void Son()
+        private void BeklemeFormunuKapat()
         {
             BeklemeForm.Kapat();
         }
@@ -318,10 +315,10 @@ namespace Brineria.OkcWrapper.InposM530
         /// ÖDEME ALINAMAZSA DEVAM ETMESİ VEYA ALTERNATİF YÖNTEMİ İÇİN AÇILAN PENCERE
         /// </summary>
         /// <returns></returns>
-        private string Hata(int _, int i)
+        private string Hata(int deneme, int hak)
         {
             TaskDialogPage page = new TaskDialogPage();
-            page.Text = $"Ödeme Alınamadı. {_} Kez Denendi. {i - _} Kez Daha Denenilebilir. Tekrar Denemek Ister misiniz?";
+            page.Text = $"Ödeme Alınamadı. {deneme} Kez Denendi. {hak - deneme} Kez Daha Denenilebilir. Tekrar Denemek Ister misiniz?";
             page.Heading = "Bilgi Pencersi";
             page.Caption = "WARNING!";
             page.Buttons.Add(new TaskDialogButton("Tekrar Dene", true, true));
@@ -330,11 +327,11 @@ namespace Brineria.OkcWrapper.InposM530
             page.Icon = TaskDialogIcon.Warning;
             // The waiting form is closed before the modal dialog opens and shown again afterwards,
             // so it does not cover the dialog.
-            Son();
+            BeklemeFormunuKapat();
 
-            var shh = TaskDialog.ShowDialog(page, TaskDialogStartupLocation.CenterOwner);
+            var secilen = TaskDialog.ShowDialog(page, TaskDialogStartupLocation.CenterOwner);
             BeklemeForm.Goster();
-            return shh.Text;
+            return secilen.Text;
         }
 
         /// <summary>
@@ -411,8 +408,7 @@ namespace Brineria.OkcWrapper.InposM530
             // DoEvents lets the waiting form paint before the blocking connect call on the UI
             // thread.
             Application.DoEvents();
-            var okcSonuc = Baglanti();
-            return okcSonuc;
+            return Baglanti();
         }
         #region LOG PROCESS
 
