@@ -40,21 +40,21 @@ namespace Brineria.Servis.Controllers
             };
 
             o.odemeHareket = new BindingList<OdemeHareket>();
-            foreach (var odd in gfinans.Detay)
+            foreach (var detay in gfinans.Detay)
             {
                 OdemeHareket oh = new OdemeHareket()
                 {
                     BelgeTuru = gfinans.BelgeTuru!,
                     Islem = gfinans.IslemTuru!,
-                    OdemeTuru = odd.OdemeTuru!,
+                    OdemeTuru = detay.OdemeTuru!,
                     CariAdi = o.cariHesap.CariAdi!,
                     CariID = o.cariHesap.ID,
                     FaturaNumarasi = gfinans.FaturaNumarasi!,
-                    Cikan = gfinans.IslemTuru == IslemTurleri.ODEME.Ad ? odd.Tutar : decimal.Zero,
-                    Giren = gfinans.IslemTuru == IslemTurleri.TAHSILAT.Ad ? odd.Tutar : decimal.Zero,
-                    _IslemTutar = odd.Tutar,
+                    Cikan = gfinans.IslemTuru == IslemTurleri.ODEME.Ad ? detay.Tutar : decimal.Zero,
+                    Giren = gfinans.IslemTuru == IslemTurleri.TAHSILAT.Ad ? detay.Tutar : decimal.Zero,
+                    _IslemTutar = detay.Tutar,
                     Tarih = gfinans.Tarih,
-                    Vade = odd.Vade,
+                    Vade = detay.Vade,
                     Saat = gfinans.Saat,
                 };
                 o.odemeHareket.Add(oh);
