@@ -13,18 +13,15 @@ namespace Brineria.Servis.Controllers
         [HttpGet]
         public IActionResult BankaListe() {
             // ToList runs the query here; no matches returns an empty JSON array.
-            var kosullar = BrineriaRepo.Banka.Where(a => a.Durum == 1).ToList();
-            return Ok(kosullar);
+            return Ok(BrineriaRepo.Banka.Where(a => a.Durum == 1).ToList());
         }
         [HttpGet]
         public IActionResult PosListe() {
-            var kosullar = BrineriaRepo.BankaPos.Where(a => a.Durum == 1).ToList();
-            return Ok(kosullar);
+            return Ok(BrineriaRepo.BankaPos.Where(a => a.Durum == 1).ToList());
         }
         [HttpGet]
         public IActionResult KartListe() {
-            var kosullar = BrineriaRepo.BankaKart.Where(a => a.Durum == 1).ToList();
-            return Ok(kosullar);
+            return Ok(BrineriaRepo.BankaKart.Where(a => a.Durum == 1).ToList());
         }
     }
 }
