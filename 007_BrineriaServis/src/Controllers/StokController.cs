@@ -158,11 +158,9 @@ public class StokController : ControllerBase
 
     private StokKartlari FetchStok(string stokKodu)
     {
-        var stok = BrineriaRepo.Stok.Queryable
+        return BrineriaRepo.Stok.Queryable
             .With(SqlWith.NoLock)
             .Where(x => (x.FirmaID == 1 || x.FirmalarOrtakStok == 1) && x.Durum == 1 && x.StokKodu == stokKodu).OrderBy(x => x.FirmaID).First();
-
-        return stok;
     }
 
     private string SayNoGetir()
@@ -170,9 +168,7 @@ public class StokController : ControllerBase
         var genelBilgi = new GenelBilgi();
         genelBilgi.Firma = new FirmaTanimlari { ID = 1 };
 
-        var kodlayici = BelgeNoUretici.Uret(genelBilgi, TanimTurleri.SAYIM, "SAYIM_EKI", "HareketTuruDTO");
-
-        return kodlayici.Numara;
+        return BelgeNoUretici.Uret(genelBilgi, TanimTurleri.SAYIM, "SAYIM_EKI", "HareketTuruDTO").Numara;
     }
     #endregion
 }
