@@ -14,8 +14,7 @@ namespace Brineria.Servis.Controllers
         public IActionResult Liste()
         {
 
-            List<DepoTanimlari> r = BrineriaRepo.Depo.Where(p => p.Durum == (int)EntityDurum.AKTIF).ToList();
-            return Ok(r);
+            return Ok(BrineriaRepo.Depo.Where(p => p.Durum == (int)EntityDurum.AKTIF).ToList());
         }
 
     }

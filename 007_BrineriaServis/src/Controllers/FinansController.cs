@@ -68,15 +68,13 @@ namespace Brineria.Servis.Controllers
         [HttpGet]
         public IActionResult OdemeTurler()
         {
-            List<OdemeTurleriInfo> r = OdemeTurleri.TumOdemeTurleri;
-            return Ok(r);
+            return Ok(OdemeTurleri.TumOdemeTurleri);
         }
 
         [HttpGet]
         public IActionResult IslemTurler()
         {
-            List<IslemTurleriInfo> r = IslemTurleri.TumIslemTurleri;
-            return Ok(r);
+            return Ok(IslemTurleri.TumIslemTurleri);
         }
 
     }
