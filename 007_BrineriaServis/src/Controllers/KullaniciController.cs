@@ -26,13 +26,13 @@ namespace Brineria.Servis.Controllers
         {
             Sifre=GuvenliSifreleme.Sifrele(Sifre);
             Kullanici=GuvenliSifreleme.Sifrele(Kullanici);
-            var Yetki = BrineriaRepo.Kullanici.FirstOrDefault(m=>m.KullaniciAdi==Kullanici && m.Sifre==Sifre);
-            if(Yetki != null && Yetki.ID>0)
+            var kullaniciKaydi = BrineriaRepo.Kullanici.FirstOrDefault(m=>m.KullaniciAdi==Kullanici && m.Sifre==Sifre);
+            if(kullaniciKaydi != null && kullaniciKaydi.ID>0)
             {
                 return Ok(new
                 {
-                    KullaniciAdi = GuvenliSifreleme.SifreCoz(Yetki.KullaniciAdi),
-                    Rol = Yetki.YetkiGrupID
+                    KullaniciAdi = GuvenliSifreleme.SifreCoz(kullaniciKaydi.KullaniciAdi),
+                    Rol = kullaniciKaydi.YetkiGrupID
                 });
             }
             return BadRequest();
