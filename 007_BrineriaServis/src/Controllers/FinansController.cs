@@ -18,7 +18,7 @@ namespace Brineria.Servis.Controllers
         public IActionResult Ekle(FinansDTO gfinans)
         {
             OdemeBilgi o = new OdemeBilgi();
-            o.cariHesap = BrineriaRepo.Cari.FirstOrDefault(p => p.ID == gfinans.CariID)!;
+            o.cariHesap = BrineriaRepo.Cari.FirstOrDefault(p => p.ID == gfinans.CariID);
             if (o.cariHesap == null) return BadRequest(new { islem = false, mesaj = "Cari bulunamadı" });
             o.odeme = new Odeme()
             {

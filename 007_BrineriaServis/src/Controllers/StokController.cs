@@ -107,7 +107,7 @@ public class StokController : ControllerBase
             {
                 FirmaID = 1,
                 DepoID = veri.DepoID,
-                DepoAdi = depo!.DepoTanimi,
+                DepoAdi = depo.DepoTanimi,
                 Tanim = veri.Adi,
                 Tarih = veri.Tarih.Date,
                 Durum = 1,
