@@ -112,7 +112,7 @@ public class StokController : ControllerBase
                 Tarih = veri.Tarih.Date,
                 Durum = 1,
                 Saat = veri.Tarih.ToString("HH:mm"),
-                SayimNumarasi = SayNoGetir(),
+                SayimNumarasi = SayimNumarasiGetir(),
                 KullaniciID = 1,
                 BitisTarih = DateTime.Now.Date,
                 BitisSaat = DateTime.Now.ToString("HH:mm"),
@@ -163,7 +163,7 @@ public class StokController : ControllerBase
             .Where(x => (x.FirmaID == 1 || x.FirmalarOrtakStok == 1) && x.Durum == 1 && x.StokKodu == stokKodu).OrderBy(x => x.FirmaID).First();
     }
 
-    private string SayNoGetir()
+    private string SayimNumarasiGetir()
     {
         var genelBilgi = new GenelBilgi();
         genelBilgi.Firma = new FirmaTanimlari { ID = 1 };
