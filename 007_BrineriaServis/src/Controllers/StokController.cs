@@ -73,14 +73,14 @@ public class StokController : ControllerBase
     public IActionResult Etiket(SayimDTO sayim)
     {
 
-        if (sayim.detay.Count > 0 && sayim.detay.All(d => FetchStok(d.StokKodu) != null))
+        if (sayim.detay.Count > 0 && sayim.detay.All(d => StokGetir(d.StokKodu) != null))
         {
             DataSet ds = new DataSet();
 
             List<StokKartlari> stoklar = new List<StokKartlari>();
             foreach (var det in sayim.detay)
             {
-                var stk = FetchStok(det.StokKodu);
+                var stk = StokGetir(det.StokKodu);
                 for (int i = 0; i < det.Miktar; i++)
                 {
                     stoklar.Add(stk);
@@ -99,7 +99,7 @@ public class StokController : ControllerBase
     [HttpPost]
     public IActionResult Sayim(SayimDTO veri)
     {
-        if (veri.detay.Count > 0 && veri.detay.All(d => FetchStok(d.StokKodu) != null))
+        if (veri.detay.Count > 0 && veri.detay.All(d => StokGetir(d.StokKodu) != null))
         {
             var depo = BrineriaRepo.Depo.FirstOrDefault(x => x.ID == veri.DepoID);
             if (depo == null) return BadRequest(new KaydetCevap { Durum = false, Mesaj = "Hatalı depo.!" });
@@ -122,7 +122,7 @@ public class StokController : ControllerBase
 
             foreach (var det in veri.detay)
             {
-                var stk = FetchStok(det.StokKodu);
+                var stk = StokGetir(det.StokKodu);
                 var sayimDet = new Brineria.Data.SayimDetaylari()
                 {
                
@@ -156,7 +156,7 @@ public class StokController : ControllerBase
 
     #region Methods
 
-    private StokKartlari FetchStok(string stokKodu)
+    private StokKartlari StokGetir(string stokKodu)
     {
         return BrineriaRepo.Stok.Queryable
             .With(SqlWith.NoLock)
