@@ -73,14 +73,14 @@ public class StokController : ControllerBase
     public IActionResult Etiket(SayimDTO sayim)
     {
 
-        if (sayim.detay.Count > 0 && sayim.detay.All(d => FetchStok(d.StokKodu) != null))
+        if (sayim.detay.Count > 0 && sayim.detay.All(d => StokGetir(d.StokKodu) != null))
         {
             DataSet ds = new DataSet();
 
             List<StokKartlari> stoklar = new List<StokKartlari>();
             foreach (var det in sayim.detay)
             {
-                var stk = FetchStok(det.StokKodu);
+                var stk = StokGetir(det.StokKodu);
                 for (int i = 0; i < det.Miktar; i++)
                 {
                     stoklar.Add(stk);
@@ -99,7 +99,7 @@ public class StokController : ControllerBase
     [HttpPost]
     public IActionResult Sayim(SayimDTO veri)
     {
-        if (veri.detay.Count > 0 && veri.detay.All(d => FetchStok(d.StokKodu) != null))
+        if (veri.detay.Count > 0 && veri.detay.All(d => StokGetir(d.StokKodu) != null))
         {
             var depo = BrineriaRepo.Depo.FirstOrDefault(x => x.ID == veri.DepoID);
             if (depo == null) return BadRequest(new KaydetCevap { Durum = false, Mesaj = "Hatalı depo.!" });
@@ -107,12 +107,12 @@ public class StokController : ControllerBase
             {
                 FirmaID = 1,
                 DepoID = veri.DepoID,
-                DepoAdi = depo!.DepoTanimi,
+                DepoAdi = depo.DepoTanimi,
                 Tanim = veri.Adi,
                 Tarih = veri.Tarih.Date,
                 Durum = 1,
                 Saat = veri.Tarih.ToString("HH:mm"),
-                SayimNumarasi = SayNoGetir(),
+                SayimNumarasi = SayimNumarasiGetir(),
                 KullaniciID = 1,
                 BitisTarih = DateTime.Now.Date,
                 BitisSaat = DateTime.Now.ToString("HH:mm"),
@@ -122,7 +122,7 @@ public class StokController : ControllerBase
 
             foreach (var det in veri.detay)
             {
-                var stk = FetchStok(det.StokKodu);
+                var stk = StokGetir(det.StokKodu);
                 var sayimDet = new Brineria.Data.SayimDetaylari()
                 {
                
@@ -156,23 +156,19 @@ public class StokController : ControllerBase
 
     #region Methods
 
-    private StokKartlari FetchStok(string stokKodu)
+    private StokKartlari StokGetir(string stokKodu)
     {
-        var stok = BrineriaRepo.Stok.Queryable
+        return BrineriaRepo.Stok.Queryable
             .With(SqlWith.NoLock)
             .Where(x => (x.FirmaID == 1 || x.FirmalarOrtakStok == 1) && x.Durum == 1 && x.StokKodu == stokKodu).OrderBy(x => x.FirmaID).First();
-
-        return stok;
     }
 
-    private string SayNoGetir()
+    private string SayimNumarasiGetir()
     {
         var genelBilgi = new GenelBilgi();
         genelBilgi.Firma = new FirmaTanimlari { ID = 1 };
 
-        var kodlayici = BelgeNoUretici.Uret(genelBilgi, TanimTurleri.SAYIM, "SAYIM_EKI", "HareketTuruDTO");
-
-        return kodlayici.Numara;
+        return BelgeNoUretici.Uret(genelBilgi, TanimTurleri.SAYIM, "SAYIM_EKI", "HareketTuruDTO").Numara;
     }
     #endregion
 }
