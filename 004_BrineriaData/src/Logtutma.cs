@@ -18,7 +18,7 @@ namespace Brineria.Data
         {
             var config = new LoggingConfiguration();
 
-            // Buffer target - asenkron yazma i√ßin
+            // Buffer target - asenkron yazma için
             var asyncBufferTarget = new AsyncTargetWrapper
             {
                 Name = o.dw(-994013026),
@@ -26,7 +26,7 @@ namespace Brineria.Data
                 OverflowAction = AsyncTargetWrapperOverflowAction.Block
             };
 
-            // Loglarƒ± d√ºz dosyaya yaz
+            // Logları düz dosyaya yaz
             var fileTarget = new FileTarget
             {
                 Name = o.dw(-994013042),
@@ -48,13 +48,13 @@ namespace Brineria.Data
             _logger = LogManager.GetCurrentClassLogger();
         }
 
-        // üß© Basit string log mesajƒ±
+        // Basit string log mesajı
         public static void Log(string message)
         {
             _logger.Info(message);
         }
 
-        // üß© Environment + Stack Trace bilgisi
+        // Environment + Stack Trace bilgisi
         public static void Log(Exception ex, string kaynak = "")
         {
             // Machine and user names go with every error entry so logs from different stations can
@@ -63,7 +63,7 @@ namespace Brineria.Data
             _logger.Error(ex, o.dw(-994012718) + kaynak + o.dw(-994013129) + envInfo);
         }
 
-        // üß© Uygulama kapanmadan √∂nce log yazƒ±cƒ±yƒ± kapat
+        // Uygulama kapanmadan önce log yazıcıyı kapat
         public static void Stop()
         {
             // Call this before exit so queued async messages are flushed to the file; without it,

@@ -3,7 +3,6 @@ using SqlSugar;
 namespace Brineria.Data.Brineria;
 
 public class LogTanim: IBaseModel
-#pragma warning restore CS8618
 {
     [SugarColumn(Length = 30, IsNullable = true)]
     public string TabloAdi { get; set; }
