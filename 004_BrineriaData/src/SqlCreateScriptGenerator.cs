@@ -28,13 +28,13 @@ public static class SqlCreateScriptGenerator
     /// <summary>
     /// Verilen model tipine göre tabloyu oluşturur veya eksikse update eder.
     /// </summary>
-    public static void CreateOrUpdateTable(SqlSugarClient db, Type type, string? TabloName = null)
+    public static void CreateOrUpdateTable(SqlSugarClient db, Type type, string? explicitTableName = null)
     {
         // The model is registered with SqlSugar before its table is checked.
         db.InitMappingInfo(type);
         var tableAttr = type.GetCustomAttribute<SugarTable>();
         // An explicit name wins over the SugarTable name, which wins over the class name.
-        var tableName = TabloName ?? tableAttr?.TableName ?? type.Name;
+        var tableName = explicitTableName ?? tableAttr?.TableName ?? type.Name;
 
         if (!db.DbMaintenance.IsAnyTable(tableName, false))
         {
@@ -44,7 +44,7 @@ public static class SqlCreateScriptGenerator
             return;
         }
 
-        var existingCols = type.GetProperties()
+        var modelCols = type.GetProperties()
             .Where(p => p.GetCustomAttribute<SugarColumn>()?.IsIgnore != true)
             .ToDictionary(p => p.GetCustomAttribute<SugarColumn>()?.ColumnName ?? p.Name, p => p, StringComparer.OrdinalIgnoreCase);
 
@@ -82,14 +82,14 @@ public static class SqlCreateScriptGenerator
         // Model dışında artan kolonları (DB’de var ama modelde yok) sil ve bilgi olarak yaz
         foreach (var dbCol in dbCols)
         {
-            var tabloAdi = dbCol.DbColumnName;
+            var dbColName = dbCol.DbColumnName;
             // A database column is kept only if a non-ignored property maps to the same name (its
             // ColumnName, else its own name), case ignored; every other column is dropped along
             // with its data.
-            if (!existingCols.TryGetValue(tabloAdi.ToLower(), out _))
+            if (!modelCols.TryGetValue(dbColName.ToLower(), out _))
             {
-                db.Ado.ExecuteCommand($"ALTER TABLE \"{tableName}\" DROP COLUMN \"{tabloAdi}\"");
-                Console.WriteLine($"INFO: Kolonlar {tableName} Drop Edildi {tabloAdi}\"");
+                db.Ado.ExecuteCommand($"ALTER TABLE \"{tableName}\" DROP COLUMN \"{dbColName}\"");
+                Console.WriteLine($"INFO: Kolonlar {tableName} Drop Edildi {dbColName}\"");
             }
         }
     }
@@ -152,10 +152,10 @@ public static class SqlCreateScriptGenerator
     {
         if (attr != null)
         {
-            var TenantAttribute = attr.ToString().Split('=');
-            if (TenantAttribute[0] == key)
+            var parts = attr.ToString().Split('=');
+            if (parts[0] == key)
             {
-                return TenantAttribute[1];
+                return parts[1];
             }
         }
         return null;
