@@ -22,12 +22,12 @@ namespace Brineria.Data.Araclar
     public static class TabloOlusturGuncelle
     {
         /// <summary>
-        /// The MSSQL work runs first, then the local SQLite settings store. The two use separate
+        /// The PostgreSQL work runs first, then the local SQLite settings store. The two use separate
         /// connections and share no transaction.
         /// </summary>
         public static void OlusturGuncelle()
         {
-            // 1. Varsayılan MSSQL Bağlantısı için
+            // 1. Varsayılan PostgreSQL Bağlantısı için
             using (var db = new SqlBaglantilari().Varsayilan())
             {
                 // Schema sync has to come before seeding, because the inserts below need the
@@ -35,7 +35,7 @@ namespace Brineria.Data.Araclar
                 SqlCreateScriptGenerator.SyncAllModels(db); // Hem tabloyu yarat, hem de eksik sütun var mı kontrol et.
                 VarsayilanDegerleriAta(db);
                 // This runs after seeding, on BrineriaRepo rather than the db connection opened above.
-                _PendingSqlRunner();
+                BekleyenSqlCalistir();
             }
 
             // 2. SQLite Bağlantısı ve Eksik Sütun Kontrolü (PosAyarlar için)
@@ -85,7 +85,7 @@ namespace Brineria.Data.Araclar
         /// Runs PendingMigration.sql, if it exists, then deletes it. A script that fails is kept, so
         /// it runs again at the next start.
         /// </summary>
-        private static void _PendingSqlRunner()
+        private static void BekleyenSqlCalistir()
         {
             string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ayarlar", "PendingMigration.sql");
 
@@ -256,32 +256,32 @@ namespace Brineria.Data.Araclar
                     int bankaNakit = db.Insertable(new BankaTanimlari { BankaAdi = "Nakit Kasa", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
                     db.Insertable(new Dokumanlar { DocID = bankaNakit, Adi = "Nakit Kasa", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\NakitKasa.png") }).ExecuteCommand();
 
-                    int bankaVISA = db.Insertable(new BankaTanimlari { BankaAdi = "WORLDCard", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = bankaVISA, Adi = "WORLDCard", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\worldCard.png") }).ExecuteCommand();
+                    int bankaWorldCard = db.Insertable(new BankaTanimlari { BankaAdi = "WORLDCard", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaWorldCard, Adi = "WORLDCard", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\worldCard.png") }).ExecuteCommand();
 
-                    int bankaMaster = db.Insertable(new BankaTanimlari { BankaAdi = "HALKKART", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = bankaMaster, Adi = "HALKKART", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\HalkKart.png") }).ExecuteCommand();
+                    int bankaHalkKart = db.Insertable(new BankaTanimlari { BankaAdi = "HALKKART", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaHalkKart, Adi = "HALKKART", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\HalkKart.png") }).ExecuteCommand();
 
-                    int yapikrediV = db.Insertable(new BankaTanimlari { BankaAdi = "ŞEKERCard", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = yapikrediV, Adi = "ŞEKERCard", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\sekerCard.png") }).ExecuteCommand();
+                    int bankaSekerCard = db.Insertable(new BankaTanimlari { BankaAdi = "ŞEKERCard", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaSekerCard, Adi = "ŞEKERCard", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\sekerCard.png") }).ExecuteCommand();
 
-                    int akbankM = db.Insertable(new BankaTanimlari { BankaAdi = "TÜRKİYE EMEK BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = akbankM, Adi = "TÜRKİYE EMEK BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\TÜRKİYEEMEKBANKASI.png") }).ExecuteCommand();
+                    int bankaEmek = db.Insertable(new BankaTanimlari { BankaAdi = "TÜRKİYE EMEK BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaEmek, Adi = "TÜRKİYE EMEK BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\TÜRKİYEEMEKBANKASI.png") }).ExecuteCommand();
 
-                    int garantibAMERIC = db.Insertable(new BankaTanimlari { BankaAdi = "ZİRAAT BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = garantibAMERIC, Adi = "ZİRAAT BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\ZIRAATBANKASI.png") }).ExecuteCommand();
+                    int bankaZiraat = db.Insertable(new BankaTanimlari { BankaAdi = "ZİRAAT BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaZiraat, Adi = "ZİRAAT BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\ZIRAATBANKASI.png") }).ExecuteCommand();
 
-                    int isbank = db.Insertable(new BankaTanimlari { BankaAdi = "İŞ BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = isbank, Adi = "İŞ BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\ISBANKASI.png") }).ExecuteCommand();
+                    int bankaIs = db.Insertable(new BankaTanimlari { BankaAdi = "İŞ BANKASI", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaIs, Adi = "İŞ BANKASI", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\ISBANKASI.png") }).ExecuteCommand();
 
-                    int HALKVISA = db.Insertable(new BankaTanimlari { BankaAdi = "HALKBANK", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = HALKVISA, Adi = "HALKBANK", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\HALKBANK.png") }).ExecuteCommand();
+                    int bankaHalkbank = db.Insertable(new BankaTanimlari { BankaAdi = "HALKBANK", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaHalkbank, Adi = "HALKBANK", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\HALKBANK.png") }).ExecuteCommand();
 
-                    int VAKIFBANK = db.Insertable(new BankaTanimlari { BankaAdi = "VAKIFBANK", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = VAKIFBANK, Adi = "VAKIFBANK", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\VAKIFBANK.png") }).ExecuteCommand();
+                    int bankaVakif = db.Insertable(new BankaTanimlari { BankaAdi = "VAKIFBANK", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaVakif, Adi = "VAKIFBANK", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\VAKIFBANK.png") }).ExecuteCommand();
 
-                    int BKM = db.Insertable(new BankaTanimlari { BankaAdi = "BKM", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = BKM, Adi = "BKM", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\BKM.png") }).ExecuteCommand();
+                    int bankaBkm = db.Insertable(new BankaTanimlari { BankaAdi = "BKM", SubeAdi = "Merkez Şube", Durum = 1, FirmaID = firma.ID }).ExecuteReturnIdentity();
+                    db.Insertable(new Dokumanlar { DocID = bankaBkm, Adi = "BKM", Aciklama = "Nakit Kasa", Dokuman = ResmiYukle(@"\BKM.png") }).ExecuteCommand();
                 }
                 else
                 {
@@ -300,30 +300,30 @@ namespace Brineria.Data.Araclar
                 // has to run before them.
                 if (db.Queryable<BankaPosTanimlari>().Where(t => t.FirmaID == firma.ID).Count() == 0)
                 {
-                    var bankam = db.Queryable<BankaTanimlari>().Where(t => t.BankaAdi == "Nakit Kasa" && t.Durum == 1 && t.FirmaID == firma.ID).First();
+                    var nakitKasa = db.Queryable<BankaTanimlari>().Where(t => t.BankaAdi == "Nakit Kasa" && t.Durum == 1 && t.FirmaID == firma.ID).First();
                     // The POS definition reuses the cash bank's name and ID, so it stays tied to
                     // that bank row.
-                    int BankaMasterPosA = db.Insertable(new BankaPosTanimlari
+                    int nakitPos = db.Insertable(new BankaPosTanimlari
                     {
-                        BankaAdi = bankam.BankaAdi,
-                        BankaID = bankam.ID,
+                        BankaAdi = nakitKasa.BankaAdi,
+                        BankaID = nakitKasa.ID,
                         PosTanim = "Nakit Ödemeleri",
                         SubeAdi = "Merkez Şube",
                         Durum = 1,
                         FirmaID = firma.ID
                     }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = BankaMasterPosA, Adi = "Nakit Ödemeleri", Aciklama = "Nakit Ödemeleri", Dokuman = ResmiYukle(@"\posicon.png") }).ExecuteCommand();
+                    db.Insertable(new Dokumanlar { DocID = nakitPos, Adi = "Nakit Ödemeleri", Aciklama = "Nakit Ödemeleri", Dokuman = ResmiYukle(@"\posicon.png") }).ExecuteCommand();
                 }
 
                 if (db.Queryable<BankaKartTanimlari>().Where(t => t.FirmaID == firma.ID).Count() == 0)
                 {
-                    var bankaS = db.Queryable<BankaTanimlari>().Where(t => t.BankaAdi == "Nakit Kasa" && t.Durum == 1 && t.FirmaID == firma.ID).First();
+                    var nakitKasa = db.Queryable<BankaTanimlari>().Where(t => t.BankaAdi == "Nakit Kasa" && t.Durum == 1 && t.FirmaID == firma.ID).First();
                     // HesapKesimGunu and SonOdemeGunu are stored as text day numbers, not
                     // integers.
-                    int BankaMasterKartA = db.Insertable(new BankaKartTanimlari
+                    int halkKart = db.Insertable(new BankaKartTanimlari
                     {
-                        BankaAdi = bankaS.BankaAdi,
-                        BankaID = bankaS.ID,
+                        BankaAdi = nakitKasa.BankaAdi,
+                        BankaID = nakitKasa.ID,
                         KartTanimi = "HALKKART",
                         KartSahibi = "Deneme Ticaret Ltd.",
                         HesapKesimGunu = "0",
@@ -331,7 +331,7 @@ namespace Brineria.Data.Araclar
                         Durum = 1,
                         FirmaID = firma.ID
                     }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = BankaMasterKartA, Adi = "HALKKART", Aciklama = "HALKKART", Dokuman = ResmiYukle(@"\kk.png") }).ExecuteCommand();
+                    db.Insertable(new Dokumanlar { DocID = halkKart, Adi = "HALKKART", Aciklama = "HALKKART", Dokuman = ResmiYukle(@"\kk.png") }).ExecuteCommand();
                 }
                 // Meal cards are inserted with Durum = 0, unlike every other seeded row, which
                 // uses 1.
