@@ -20,7 +20,7 @@ namespace Brineria.Data
         {
             // The logging flag is read once per instance, so a later settings change does not
             // affect clients from an existing instance.
-            LogTut = GirisKaydet();
+            LogTut = LogTutmaOku();
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace Brineria.Data
         /// </summary>
         public SqlSugarClient BaglantiPostgrePublic(string con = null)
         {
-            // Uses the same stored row as BaglantiPostgreSQL, but passes "public" as p, which
-            // takes the place of the stored password.
+            // Uses the same stored row as BaglantiPostgreSQL, but passes "public" as verilenSifre,
+            // which takes the place of the stored password.
             SqlSugarClient db = new SqlSugarClient(new ConnectionConfig
             {
                 ConnectionString = String.IsNullOrEmpty(con) ? GetSifreliSqlBaglantiAdresi("BrineriaUygulama", "public") : con,
@@ -139,7 +139,7 @@ namespace Brineria.Data
         /// <summary>
         /// Şifreli Connection String verir.
         /// </summary>
-        private string GetSifreliSqlBaglantiAdresi(string baglantiAdi, string p = null)
+        private string GetSifreliSqlBaglantiAdresi(string baglantiAdi, string verilenSifre = null)
         {
             // Any failure, including a missing file, no matching row or a decryption error, is
             // thrown with the connection's name, rather than building a client with an empty string.
@@ -149,30 +149,30 @@ namespace Brineria.Data
                 {
                     // Only the first row is used. With no rows, Rows[0] throws and the catch
                     // reports it.
-                    var dr = db.Ado.GetDataTable("SELECT *FROM GirisBilgileri WHERE Baglanti=@Baglanti", new SugarParameter("@Baglanti", baglantiAdi));
-                    if (dr != null)
+                    var dt = db.Ado.GetDataTable("SELECT *FROM GirisBilgileri WHERE Baglanti=@Baglanti", new SugarParameter("@Baglanti", baglantiAdi));
+                    if (dt != null)
                     {
                         // Only "BrineriaUygulama" gets the Server/Database/Username format. Every
                         // other name gets SQL Server's format: Data Source=server,port and Database.
                         if (baglantiAdi == "BrineriaUygulama")
                         {
-                            // Each stored field is decrypted on its own. A given p is used as the
-                            // password as it stands, without decryption.
-                            var sifre = String.IsNullOrEmpty(p) ?
-                                GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sifre"].ToString()) : p;
-                            return "Server=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) +
-                                ";Database=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["VeritabaniAdi"].ToString()) +
-                                ";Username=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) +
-                                ";Port=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString()) +
+                            // Each stored field is decrypted on its own. A given verilenSifre is used
+                            // as the password as it stands, without decryption.
+                            var sifre = String.IsNullOrEmpty(verilenSifre) ?
+                                GuvenliSifreleme.SifreCoz(dt.Rows[0]["Sifre"].ToString()) : verilenSifre;
+                            return "Server=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["Sunucu"].ToString()) +
+                                ";Database=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["VeritabaniAdi"].ToString()) +
+                                ";Username=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["KullaniciAdi"].ToString()) +
+                                ";Port=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["Port"].ToString()) +
                                 ";Password=" + sifre + ";";
                         }
                         else
                         {
-                            var port = GuvenliSifreleme.SifreCoz(dr.Rows[0]["Port"].ToString());
-                            return "Data Source=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sunucu"].ToString()) + (port == "" ? "" : "," + port) +
-                                ";Database=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["VeritabaniAdi"].ToString()) +
-                                ";PASSWORD=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["Sifre"].ToString()) +
-                                ";USER ID=" + GuvenliSifreleme.SifreCoz(dr.Rows[0]["KullaniciAdi"].ToString()) + ";";
+                            var port = GuvenliSifreleme.SifreCoz(dt.Rows[0]["Port"].ToString());
+                            return "Data Source=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["Sunucu"].ToString()) + (port == "" ? "" : "," + port) +
+                                ";Database=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["VeritabaniAdi"].ToString()) +
+                                ";PASSWORD=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["Sifre"].ToString()) +
+                                ";USER ID=" + GuvenliSifreleme.SifreCoz(dt.Rows[0]["KullaniciAdi"].ToString()) + ";";
                         }
                     }
                     else
@@ -185,7 +185,7 @@ namespace Brineria.Data
         /// <summary>
         /// The logging flag comes from GirisBilgileri.Yukle().
         /// </summary>
-        private bool GirisKaydet()
+        private bool LogTutmaOku()
         {
             var deger = GirisBilgileri.Yukle();
             return deger.LogTutma;
