@@ -29,7 +29,7 @@ namespace Brineria.Data.Ekstre
                     else
                         islemTuru = IslemTurleri.POSODEME;
 
-                    Odeme odBilgi = new Odeme()
+                    Odeme odeme = new Odeme()
                     {
                         Aciklama = belge.fatura.Aciklama,
                         BelgeTuru = belge.fatura.BelgeTuru,
@@ -59,24 +59,24 @@ namespace Brineria.Data.Ekstre
 
                     // The returned id is written into every payment line as OdemeID, so the header
                     // must be inserted first.
-                    var id = BrineriaRepo.Odeme.Insert(odBilgi);
+                    var id = BrineriaRepo.Odeme.Insert(odeme);
 
                     // Outgoing amounts post as customer credit (Alacak) and incoming amounts as debit
                     // (Borc). For example, lines with Giren 100 and Cikan 30 give Borc 100 and Alacak
                     // 30. Non-positive amounts are left out of both sums.
-                    var hakdis = belge.odemeHareket.Where(n => n.Cikan > 0)
+                    var alacakToplam = belge.odemeHareket.Where(n => n.Cikan > 0)
                                         .Sum(n => n.Cikan);
-                    var borcdis = belge.odemeHareket.Where(n => n.Giren > 0)
+                    var borcToplam = belge.odemeHareket.Where(n => n.Giren > 0)
                                         .Sum(n => n.Giren);
                     // A customer ledger row is written only when some line has a positive amount, and
                     // at most one row per document.
-                    if (hakdis + borcdis > 0)
+                    if (alacakToplam + borcToplam > 0)
                     {
                         var cariHareket = new CariHareketler
                         {
                             Aciklama = belge.fatura.Aciklama,
-                            Alacak = hakdis,
-                            Borc = borcdis,
+                            Alacak = alacakToplam,
+                            Borc = borcToplam,
                             BelgeTuru = belge.fatura.BelgeTuru,
                             CariID = belge.cariHesap.ID,
                             BelgeID = belge.fatura.ID,
