@@ -33,7 +33,7 @@ namespace Brineria.Data.Ekstre
                     // On a new document, only lines with BelgeID 0 are inserted.
                     foreach (var item in belge.siparisHareket.Where(n => n.BelgeID == 0))
                     {
-                        var hareket = YeniOlustur(item, belge.siparis);
+                        var hareket = SiparistenDoldur(item, belge.siparis);
                         item.ID = BrineriaRepo.SiparisTeklifHareket.Insert(hareket);
                     }
                 }
@@ -49,7 +49,7 @@ namespace Brineria.Data.Ekstre
                     // Submitted lines with ID 0, new ones with BelgeID 0 among them, are inserted.
                     foreach (var item in belge.siparisHareket)
                     {
-                        var hareket = YeniOlustur(item, belge.siparis);
+                        var hareket = SiparistenDoldur(item, belge.siparis);
                         if (item.ID == 0)
                             item.ID = BrineriaRepo.SiparisTeklifHareket.Insert(hareket);
                         else
@@ -72,26 +72,26 @@ namespace Brineria.Data.Ekstre
             }
         }
 
-        private SiparisTeklifHareketleri YeniOlustur(SiparisTeklifHareketleri s, SiparisTeklif f)
+        private SiparisTeklifHareketleri SiparistenDoldur(SiparisTeklifHareketleri hareket, SiparisTeklif siparis)
         {
-            var belgeTuru = TanimTurleri.GetByAd(f.BelgeTuru);
+            var belgeTuru = TanimTurleri.GetByAd(siparis.BelgeTuru);
             // A line keeps an amount on one side only: HIZMET documents zero Giren, and all others
             // zero Cikan.
             if (belgeTuru.Kategori == SatisTurleri.HIZMET)
-                s.Giren = 0.00M;
+                hareket.Giren = 0.00M;
             else
-                s.Cikan = 0.00M;
+                hareket.Cikan = 0.00M;
 
-            s.BelgeTuru = f.BelgeTuru;
-            s.Tarih = f.Tarih;
-            s.Saat = f.Saat;
-            s.SatisSekli = belgeTuru.Kategori;
-            s.VadeTarihi = f.VadeTarih;
+            hareket.BelgeTuru = siparis.BelgeTuru;
+            hareket.Tarih = siparis.Tarih;
+            hareket.Saat = siparis.Saat;
+            hareket.SatisSekli = belgeTuru.Kategori;
+            hareket.VadeTarihi = siparis.VadeTarih;
             // This changes the passed line itself, and the same object is what gets inserted or
             // updated.
-            s.BelgeID = f.ID;
+            hareket.BelgeID = siparis.ID;
 
-            return s;
+            return hareket;
         }
     }
 }
