@@ -7,17 +7,17 @@ public static class StokMaliyetHesaplama
 {
     // One lot queue per item and firm, as the replay below reads one firm's movements.
     private static readonly ConcurrentDictionary<(int, int), CacheEntry> _Cache = new();
-    public static decimal Hesapla(int stokId, DateTime tarih, decimal cikanMiktar, int FirmaID)
+    public static decimal Hesapla(int stokId, DateTime tarih, decimal cikanMiktar, int firmaId)
     {
         // A zero or negative quantity returns 0 and leaves the cache unchanged.
         if (cikanMiktar <= 0) return 0;
 
         var stok = BrineriaRepo.Stok
              .FirstOrDefault(x => x.ID == stokId);
-        decimal alisFiyati = (decimal)stok.AlisFiyati;
+        decimal alisFiyati = stok.AlisFiyati;
 
 
-        var cache = _Cache.GetOrAdd((stokId, FirmaID), _ => new CacheEntry());
+        var cache = _Cache.GetOrAdd((stokId, firmaId), _ => new CacheEntry());
 
         // Locking the item's cache entry serialises the replay and the consumption, so two calls
         // for the same item never dequeue the same lot.
@@ -28,7 +28,7 @@ public static class StokMaliyetHesaplama
             if (cache.TarihSayac < tarih)
             {
                 var hareketler = BrineriaRepo.StokHareket
-        .Where(x => x.FirmaID == FirmaID && x.StokID == stokId
+        .Where(x => x.FirmaID == firmaId && x.StokID == stokId
             && x.Tarih > cache.TarihSayac
             && x.Tarih <= tarih)
             .OrderBy(x => x.Tarih)
@@ -43,8 +43,8 @@ public static class StokMaliyetHesaplama
                         // Each entry becomes a lot whose NetTutar is treated as a unit cost.
                         cache.ListeKuyruk.Enqueue(new Batch
                         {
-                            Miktar = (decimal)h.Giren,
-                            NetTutar = (decimal)h.NetFiyat
+                            Miktar = h.Giren,
+                            NetTutar = h.NetFiyat
                         });
                     }
 
