@@ -524,14 +524,14 @@ namespace Brineria.Data
         /// Turns a VAT percentage into a gross multiplier, e.g. 18 gives 1.18. Zero or negative
         /// rates give 1, so prices pass through unchanged.
         /// </summary>
-        private decimal KDVHesapla(decimal _KDV)
+        private decimal KDVHesapla(decimal kdv)
         {
-            decimal _KDVT = 1;
-            if (_KDV > 0)
+            decimal carpan = 1;
+            if (kdv > 0)
             {
-                _KDVT = 1 + (_KDV / 100);
+                carpan = 1 + (kdv / 100);
             }
-            return _KDVT;
+            return carpan;
         }
         /// <summary>
         /// Central recalculation run by every editing setter. It rebuilds the totals first, because
@@ -539,45 +539,45 @@ namespace Brineria.Data
         /// </summary>
         private void BelgeHesaplaUygula()
         {
-            HesaplaBirimFiyat(); //Temel Hesap
+            HesaplaToplamlar(); //Temel Hesap
             // Discounts apply only to a positive net total. A zero or negative total leaves
             // _IskToplam at 0.
             if (ToplamHaric > 0)
             {//Toplu İşlem 
-                var _IskTut = ToplamHaric;
+                var iskontoluTutar = ToplamHaric;
                 // The discounts compound rather than add. For 100 with Isk1 10 and Isk2 5, the
                 // result is 100 * 0.90 * 0.95 = 85.5, not 85.
                 if (Isk1 > 0) //ISK1
                 {
-                    _IskTut = _IskTut * Iskonto(Isk1);
+                    iskontoluTutar = iskontoluTutar * Iskonto(Isk1);
                 }
                 if (Isk2 > 0) //ISK2
                 {
-                    _IskTut = _IskTut * Iskonto(Isk2);
+                    iskontoluTutar = iskontoluTutar * Iskonto(Isk2);
                 }
                 if (Isk3 > 0) //ISK3
                 {
-                    _IskTut = _IskTut * Iskonto(Isk3);
+                    iskontoluTutar = iskontoluTutar * Iskonto(Isk3);
                 }
                 if (Isk4 > 0) //ISK4
                 {
-                    _IskTut = _IskTut * Iskonto(Isk4);
+                    iskontoluTutar = iskontoluTutar * Iskonto(Isk4);
                 }
                 if (Isk5 > 0) //ISK5
                 {
-                    _IskTut = _IskTut * Iskonto(Isk5);
+                    iskontoluTutar = iskontoluTutar * Iskonto(Isk5);
                 }
                 if (Isk6 > 0) //ISK6
                 {
-                    _IskTut = _IskTut * Iskonto(Isk6);
+                    iskontoluTutar = iskontoluTutar * Iskonto(Isk6);
                 }
                 // AltIsk is applied last, to the already discounted amount. Its own share is kept
                 // in AltIskTutar, e.g. 5 on 85.5 gives 4.28.
                 if (AltIsk > 0) //ALTISK
                 {
-                    var _T = _IskTut * Iskonto(AltIsk);
-                    AltIskTutar = Math.Round((_IskTut - _T), 2, MidpointRounding.AwayFromZero);
-                    _IskTut = _T;
+                    var altIskontolu = iskontoluTutar * Iskonto(AltIsk);
+                    AltIskTutar = Math.Round((iskontoluTutar - altIskontolu), 2, MidpointRounding.AwayFromZero);
+                    iskontoluTutar = altIskontolu;
                 }
                 else
                 {
@@ -585,9 +585,9 @@ namespace Brineria.Data
                 }
                 // _IskToplam is the total discount in currency, rounded to 2 places. In the
                 // example above it is 100 - 85.5 = 14.5.
-                if ((ToplamHaric != _IskTut))
+                if ((ToplamHaric != iskontoluTutar))
                 {
-                    _IskToplam = Math.Round((ToplamHaric - _IskTut), 2, MidpointRounding.AwayFromZero);
+                    _IskToplam = Math.Round((ToplamHaric - iskontoluTutar), 2, MidpointRounding.AwayFromZero);
                 }
                 else
                 {
@@ -601,9 +601,8 @@ namespace Brineria.Data
             // VAT is taken on the discounted net, not on ToplamHaric. For example, (100 - 14.5) at
             // 18 gives 15.39.
             KDVTutari = ((ToplamHaric - _IskToplam) * KDVHesapla(KDV)) - (ToplamHaric - _IskToplam);
-            // Both margin routines run on every change. The one with an argument updates
-            // NetFiyatDahil, and the one without updates SatisKar.
-            HesaplaSatisKar(_KDV);
+            // Both run on every change: the net price after discounts with VAT, then the margin.
+            HesaplaNetFiyatDahil(_KDV);
             HesaplaSatisKar();
         }
         /// <summary>
@@ -615,24 +614,24 @@ namespace Brineria.Data
             //SatışKar
             if (SatisSekli != null && SatisSekli != string.Empty)
             {
-                decimal _T = 1;
-                decimal _SatisFiyat = 1;
+                decimal tabanFiyat = 1;
+                decimal satisFiyat = 1;
                 // For "Peşin", the base is the discounted net per unit and the sale price is
                 // Fiyat. For 8 against 10, this gives 25.
                 if (SatisSekli == "Peşin")
                 {
                     // Zero quantity is treated as 1 and non-positive bases are forced to 1, so the
                     // division below never divides by zero.
-                    decimal _K = Cikan == 0 ? 1 : Cikan;
-                    _T = ((ToplamHaric - _IskToplam) / _K) > 0 ? ((ToplamHaric - _IskToplam) / _K) : 1;
-                    _SatisFiyat = Fiyat > 0 ? Fiyat : 1;
+                    decimal miktar = Cikan == 0 ? 1 : Cikan;
+                    tabanFiyat = ((ToplamHaric - _IskToplam) / miktar) > 0 ? ((ToplamHaric - _IskToplam) / miktar) : 1;
+                    satisFiyat = Fiyat > 0 ? Fiyat : 1;
                 }
                 else
                 {
-                    _T = Fiyat > 0 ? Fiyat : 1;
-                    _SatisFiyat = BirimFiyat > 0 ? BirimFiyat : 1;
+                    tabanFiyat = Fiyat > 0 ? Fiyat : 1;
+                    satisFiyat = BirimFiyat > 0 ? BirimFiyat : 1;
                 }
-                SatisKar = Math.Round((((_SatisFiyat - _T) / _T) * 100), 2, MidpointRounding.AwayFromZero);
+                SatisKar = Math.Round((((satisFiyat - tabanFiyat) / tabanFiyat) * 100), 2, MidpointRounding.AwayFromZero);
             }
         }
 
@@ -640,21 +639,21 @@ namespace Brineria.Data
         /// Turns a discount percentage into a keep-factor, e.g. 10 gives 0.90. Zero or negative
         /// discounts give 1, so they have no effect.
         /// </summary>
-        private decimal Iskonto(decimal _V)
+        private decimal Iskonto(decimal oran)
         {
-            decimal _K = 1;
-            if (_V > 0)
+            decimal carpan = 1;
+            if (oran > 0)
             {
-                _K = (100 - _V) / 100;
+                carpan = (100 - oran) / 100;
             }
-            return _K;
+            return carpan;
         }
 
         /// <summary>
         /// Totals are rounded to 2 places. If the price or the quantity is not positive, both
         /// totals are set to 0.
         /// </summary>
-        private void HesaplaBirimFiyat()
+        private void HesaplaToplamlar()
         {
             if (BirimFiyat > 0 && _Miktar > 0)
             {
@@ -671,41 +670,41 @@ namespace Brineria.Data
         /// Applies the same discount chain per unit and then adds VAT. For 10 with 10% off at 18%
         /// VAT, this gives 9 * 1.18 = 10.62.
         /// </summary>
-        private void HesaplaSatisKar(decimal _KDV)
+        private void HesaplaNetFiyatDahil(decimal kdv)
         {
-            var _T = BirimFiyat;
+            var netFiyat = BirimFiyat;
             if (Isk1 > 0) //ISK1
             {
-                _T = _T * Iskonto(Isk1);
+                netFiyat = netFiyat * Iskonto(Isk1);
             }
             if (Isk2 > 0) //ISK2
             {
-                _T = _T * Iskonto(Isk2);
+                netFiyat = netFiyat * Iskonto(Isk2);
             }
             if (Isk3 > 0) //ISK3
             {
-                _T = _T * Iskonto(Isk3);
+                netFiyat = netFiyat * Iskonto(Isk3);
             }
             if (Isk4 > 0) //ISK4
             {
-                _T = _T * Iskonto(Isk4);
+                netFiyat = netFiyat * Iskonto(Isk4);
             }
             if (Isk5 > 0) //ISK5
             {
-                _T = _T * Iskonto(Isk5);
+                netFiyat = netFiyat * Iskonto(Isk5);
             }
             if (Isk6 > 0) //ISK6
             {
-                _T = _T * Iskonto(Isk6);
+                netFiyat = netFiyat * Iskonto(Isk6);
             }
             if (AltIsk > 0) //ALTISK
             {
-                _T = _T * Iskonto(AltIsk);
+                netFiyat = netFiyat * Iskonto(AltIsk);
             }
             // The net is rounded to 5 places before VAT and to 2 after, matching the column
             // precision.
-            _T = Math.Round(_T, 5, MidpointRounding.AwayFromZero);
-            NetFiyatDahil = Math.Round((_T * KDVHesapla(_KDV)), 2, MidpointRounding.AwayFromZero);
+            netFiyat = Math.Round(netFiyat, 5, MidpointRounding.AwayFromZero);
+            NetFiyatDahil = Math.Round((netFiyat * KDVHesapla(kdv)), 2, MidpointRounding.AwayFromZero);
         }
 
 
