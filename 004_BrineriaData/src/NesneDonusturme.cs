@@ -163,15 +163,15 @@ namespace Brineria.Data
 
             FaturaHareketleri fatHar = new FaturaHareketleri();
 
-            decimal f1, f1h, f2h;
-            f2h = decimal.Zero;
-            decimal fh = decimal.Zero;
+            decimal alisHaric, alisDahil, satisDahil;
+            satisDahil = decimal.Zero;
+            decimal satisHaric = decimal.Zero;
 
-            f1 = gveri.AlisFiyati;
+            alisHaric = gveri.AlisFiyati;
             // The VAT-inclusive purchase price always adds VAT. For example, 100 at 18 gives 118,
             // whatever KDVDahil says about the sale price.
-            f1h = gveri.AlisFiyati * (decimal.One + (decimal)gveri.KDV / 100m);
-            FiyatHesapla(gveri, gveri.SatisFiyati, out fh, out f2h);
+            alisDahil = gveri.AlisFiyati * (decimal.One + (decimal)gveri.KDV / 100m);
+            FiyatHesapla(gveri, gveri.SatisFiyati, out satisHaric, out satisDahil);
 
             fatHar.StokID = gveri.ID;
             fatHar.FaturaNumarasi = belge.fatura.FaturaNumarasi;
@@ -208,19 +208,19 @@ namespace Brineria.Data
                 if (gveri._ArananBirim.Birim == gveri.Birim)
                 {
                     fatHar.BirimAdet = 1;
-                    FiyatHesapla(gveri, gveri.SatisFiyati, out fh, out f2h);
+                    FiyatHesapla(gveri, gveri.SatisFiyati, out satisHaric, out satisDahil);
                 }
 
                 if (gveri._ArananBirim.Birim == gveri.Birim2)
                 {
                     fatHar.BirimAdet = gveri.Birim2Carpan;
-                    FiyatHesapla(gveri, gveri.Birim2Fiyat, out fh, out f2h);
+                    FiyatHesapla(gveri, gveri.Birim2Fiyat, out satisHaric, out satisDahil);
                 }
 
                 if (gveri._ArananBirim.Birim == gveri.Birim3)
                 {
                     fatHar.BirimAdet = gveri.Birim3Carpan;
-                    FiyatHesapla(gveri, gveri.Birim3Fiyat, out fh, out f2h);
+                    FiyatHesapla(gveri, gveri.Birim3Fiyat, out satisHaric, out satisDahil);
                 }
             }
 
@@ -229,17 +229,17 @@ namespace Brineria.Data
             // does the opposite.
             if (bt.Iade)
             {
-                fatHar._BirimFiyat = bt.Kategori == "SATIS" ? f1 : fh;
-                fatHar._BirimFiyatDahil = bt.Kategori == "SATIS" ? f1h : f2h;
-                fatHar.Fiyat = bt.Kategori == "SATIS" ? fh : f1;
-                fatHar.FiyatDahil = bt.Kategori == "SATIS" ? f2h : f1h;
+                fatHar._BirimFiyat = bt.Kategori == "SATIS" ? alisHaric : satisHaric;
+                fatHar._BirimFiyatDahil = bt.Kategori == "SATIS" ? alisDahil : satisDahil;
+                fatHar.Fiyat = bt.Kategori == "SATIS" ? satisHaric : alisHaric;
+                fatHar.FiyatDahil = bt.Kategori == "SATIS" ? satisDahil : alisDahil;
             }
             else
             {
-                fatHar._BirimFiyat = bt.Kategori == "SATIS" ? fh : f1;
-                fatHar._BirimFiyatDahil = bt.Kategori == "SATIS" ? f2h : f1h;
-                fatHar.Fiyat = bt.Kategori == "SATIS" ? f1 : fh;
-                fatHar.FiyatDahil = bt.Kategori == "SATIS" ? f1h : f2h;
+                fatHar._BirimFiyat = bt.Kategori == "SATIS" ? satisHaric : alisHaric;
+                fatHar._BirimFiyatDahil = bt.Kategori == "SATIS" ? satisDahil : alisDahil;
+                fatHar.Fiyat = bt.Kategori == "SATIS" ? alisHaric : satisHaric;
+                fatHar.FiyatDahil = bt.Kategori == "SATIS" ? alisDahil : satisDahil;
             }
 
             fatHar.BelgeTuru = belge.fatura.BelgeTuru;
@@ -247,26 +247,25 @@ namespace Brineria.Data
 
 
 
-            decimal karBir = decimal.One;
-            decimal karDort = decimal.One;
+            decimal maliyetFiyati = decimal.One;
+            decimal satisFiyati = decimal.One;
 
-            // For purchases, and for sales returns, the roles of BirimFiyat and Fiyat swap, so karBir
-            // is always the cost side and karDort is always the sale side.
+            // For purchases, and for sales returns, the roles of BirimFiyat and Fiyat swap.
             if ((fatHar.SatisSekli == "ALIS") != bt.Iade)
             {
-                karBir = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
-                karDort = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
+                maliyetFiyati = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
+                satisFiyati = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
             }
             else
             {
-                karBir = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
-                karDort = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
+                maliyetFiyati = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
+                satisFiyati = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
             }
-            // Margin is a percentage of karBir, rounded to 2 places with midpoints away from zero.
+            // Margin is a percentage of the cost, rounded to 2 places with midpoints away from zero.
             // For example, cost 80 and sale 100 give (100-80)/80*100 = 25.00. A zero or negative
             // price is replaced by 1 so the division cannot fail, which means the margin comes out
             // against 1 in that case.
-            fatHar.SatisKar = Math.Round((karDort - karBir) / karBir * 100m, 2, MidpointRounding.AwayFromZero);
+            fatHar.SatisKar = Math.Round((satisFiyati - maliyetFiyati) / maliyetFiyati * 100m, 2, MidpointRounding.AwayFromZero);
             return fatHar;
 
         }
@@ -280,10 +279,10 @@ namespace Brineria.Data
 
             DepoTransferHareketleri depTransHar = new DepoTransferHareketleri();
 
-            decimal fh = decimal.Zero;
-            decimal f2h = decimal.Zero;
+            decimal satisHaric = decimal.Zero;
+            decimal satisDahil = decimal.Zero;
 
-            FiyatHesapla(gveri, gveri.SatisFiyati, out fh, out f2h);
+            FiyatHesapla(gveri, gveri.SatisFiyati, out satisHaric, out satisDahil);
 
 
             depTransHar.StokID = gveri.ID;
@@ -310,24 +309,24 @@ namespace Brineria.Data
                 if (gveri._ArananBirim.Birim == gveri.Birim)
                 {
                     depTransHar.BirimAdet = 1;
-                    FiyatHesapla(gveri, gveri.SatisFiyati, out fh, out f2h);
+                    FiyatHesapla(gveri, gveri.SatisFiyati, out satisHaric, out satisDahil);
                 }
 
                 if (gveri._ArananBirim.Birim == gveri.Birim2)
                 {
                     depTransHar.BirimAdet = gveri.Birim2Carpan;
-                    FiyatHesapla(gveri, gveri.Birim2Fiyat, out fh, out f2h);
+                    FiyatHesapla(gveri, gveri.Birim2Fiyat, out satisHaric, out satisDahil);
                 }
 
                 if (gveri._ArananBirim.Birim == gveri.Birim3)
                 {
                     depTransHar.BirimAdet = gveri.Birim3Carpan;
-                    FiyatHesapla(gveri, gveri.Birim3Fiyat, out fh, out f2h);
+                    FiyatHesapla(gveri, gveri.Birim3Fiyat, out satisHaric, out satisDahil);
                 }
             }
 
-            depTransHar._Fiyat = fh;
-            depTransHar._FiyatDahil = f2h;
+            depTransHar._Fiyat = satisHaric;
+            depTransHar._FiyatDahil = satisDahil;
             depTransHar.BelgeTuru = belge.depoTransfer.BelgeTuru;
 
             return depTransHar;
@@ -370,25 +369,25 @@ namespace Brineria.Data
 
             Brineria.SiparisTeklifHareketleri fatHar = new Brineria.SiparisTeklifHareketleri();
 
-            decimal f1, f1h, f2h;
-            f2h = decimal.Zero;
-            decimal fh = decimal.Zero;
+            decimal alisHaric, alisDahil, satisDahil;
+            satisDahil = decimal.Zero;
+            decimal satisHaric = decimal.Zero;
 
-            f1 = gveri.AlisFiyati;
-            f1h = gveri.AlisFiyati * (decimal.One + (decimal)gveri.KDV / 100m);
+            alisHaric = gveri.AlisFiyati;
+            alisDahil = gveri.AlisFiyati * (decimal.One + (decimal)gveri.KDV / 100m);
 
             // This is the same split as FiyatHesapla, but a KDVDahil value other than 0 or 1
             // leaves both prices at zero.
             if (gveri.KDVDahil == 1)
             {
-                fh = gveri.SatisFiyati / (decimal.One + (decimal)gveri.KDV / 100m);
-                f2h = gveri.SatisFiyati;
+                satisHaric = gveri.SatisFiyati / (decimal.One + (decimal)gveri.KDV / 100m);
+                satisDahil = gveri.SatisFiyati;
             }
 
             if (gveri.KDVDahil == 0)
             {
-                fh = gveri.SatisFiyati;
-                f2h = gveri.SatisFiyati * (decimal.One + (decimal)gveri.KDV / 100m);
+                satisHaric = gveri.SatisFiyati;
+                satisDahil = gveri.SatisFiyati * (decimal.One + (decimal)gveri.KDV / 100m);
             }
 
 
@@ -418,10 +417,10 @@ namespace Brineria.Data
 
             // A return is handled like a sale here, so its prices follow the sale layout instead
             // of being swapped as on invoices.
-            fatHar._BirimFiyat = bt.Kategori == "SATIS" || bt.Iade  ? fh : f1;
-            fatHar._BirimFiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? f2h : f1h;
-            fatHar.Fiyat = bt.Kategori == "SATIS" || bt.Iade  ? f1 : fh;
-            fatHar.FiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? f1h : f2h;
+            fatHar._BirimFiyat = bt.Kategori == "SATIS" || bt.Iade  ? satisHaric : alisHaric;
+            fatHar._BirimFiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? satisDahil : alisDahil;
+            fatHar.Fiyat = bt.Kategori == "SATIS" || bt.Iade  ? alisHaric : satisHaric;
+            fatHar.FiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? alisDahil : satisDahil;
          
 
 
@@ -431,21 +430,21 @@ namespace Brineria.Data
 
 
 
-            decimal karBir = decimal.One;
-            decimal karDort = decimal.One;
+            decimal maliyetFiyati = decimal.One;
+            decimal satisFiyati = decimal.One;
 
             // A return's prices follow the sale layout, so its margin does too.
             if (fatHar.SatisSekli == "ALIS" && !bt.Iade)
             {
-                karBir = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
-                karDort = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
+                maliyetFiyati = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
+                satisFiyati = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
             }
             else
             {
-                karBir = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
-                karDort = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
+                maliyetFiyati = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
+                satisFiyati = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
             }
-            fatHar.SatisKar = Math.Round((karDort - karBir) / karBir * 100m, 2, MidpointRounding.AwayFromZero);
+            fatHar.SatisKar = Math.Round((satisFiyati - maliyetFiyati) / maliyetFiyati * 100m, 2, MidpointRounding.AwayFromZero);
             return fatHar;
 
         }
