@@ -901,7 +901,7 @@ namespace Brineria.Data
     /// The root and element names must match the XML file for deserialization.
     /// </summary>
     [XmlRoot("ArrayOfGibAccount")]
-    public class GibMuklelefListesi
+    public class GibMukellefListesi
     {
         private List<EDonusumMukellefler> _mukellefler;
         [XmlElement("GibAccount")]
