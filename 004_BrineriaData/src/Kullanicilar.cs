@@ -18,8 +18,8 @@ namespace Brineria.Data
         private string? adisoyadi;
         [SugarColumn(Length = 100, IsNullable = true)]
         public string? AdiSoyadi { get => adisoyadi; set => adisoyadi = value; }
-        private string? carikod;
-        public string? CariID { get => carikod; set => carikod = value; }
+        private string? cariid;
+        public string? CariID { get => cariid; set => cariid = value; }
         private int yetkigrupid;
         public int YetkiGrupID { get => yetkigrupid; set => yetkigrupid = value; }
     }

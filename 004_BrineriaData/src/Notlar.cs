@@ -9,7 +9,7 @@ namespace Brineria.Data
     public class Notlar : BaseModel, IBaseModel
     {
         private string alinannot;
-        private int kimsisid;
+        private int kullaniciid;
         private int firmaid;
         public Notlar()
         { }
@@ -20,7 +20,7 @@ namespace Brineria.Data
         [SugarColumn(Length = 255, IsNullable = true)]
         public string AlinanNot { get => alinannot; set => alinannot = value; }
 
-        public int KullaniciID { get => kimsisid; set => kimsisid = value; }
+        public int KullaniciID { get => kullaniciid; set => kullaniciid = value; }
         public int FirmaID { get => firmaid; set => firmaid = value; }
 
   

@@ -35,7 +35,7 @@ namespace Brineria.Data
         private string odemekod1;
         private string odemekod2;
         private string odemekod3;
-        private string ProjeKod;
+        private string projekodu;
 
         public Odeme()
         { }
@@ -114,7 +114,7 @@ namespace Brineria.Data
         public string OdemeKod3 { get => odemekod3; set => odemekod3 = value; }
 
         [SugarColumn(Length = 30, IsNullable = true)]
-        public string ProjeKodu { get => ProjeKod; set => ProjeKod = value; }
+        public string ProjeKodu { get => projekodu; set => projekodu = value; }
 
 
     }
