@@ -367,7 +367,7 @@ namespace Brineria.Data
         public static Brineria.SiparisTeklifHareketleri StokKartSipTekHareket(StokKartlari gveri, SiparisTeklifBilgi belge, GenelBilgi genel, TanimTuruInfo bt, decimal Miktar)
         {
 
-            Brineria.SiparisTeklifHareketleri fatHar = new Brineria.SiparisTeklifHareketleri();
+            Brineria.SiparisTeklifHareketleri sipHar = new Brineria.SiparisTeklifHareketleri();
 
             decimal alisHaric, alisDahil, satisDahil;
             satisDahil = decimal.Zero;
@@ -391,42 +391,42 @@ namespace Brineria.Data
             }
 
 
-            fatHar.StokID = gveri.ID;
-            fatHar.FaturaNumarasi = belge.siparis.FaturaNumarasi;
-            fatHar.FirmaID = genel.Sube.FirmaID;
-            fatHar.SubeID = genel.Sube.ID;
-            fatHar.CariID = belge.cariHesap.ID;
-            fatHar.KullaniciID = genel.Kullanici.ID;
-            fatHar.Tarih = belge.siparis.Tarih;
-            fatHar.Saat = belge.siparis.Saat;
-            fatHar.StokKodu = gveri.StokKodu;
-            fatHar.StokAdi = gveri.StokAdi;
-            fatHar._Miktar = Miktar;
-            fatHar._KDV = Convert.ToDecimal(gveri.KDV);
-            fatHar.SatisSekli = bt.Kategori;
-            fatHar.Birim = gveri.Birim;
-            fatHar.Barkod = gveri.Barkod;
-            fatHar.DepoID = belge.depoTanim.ID;
-            fatHar.ParaBirimi = "TL";
-            fatHar.DovizKuru = decimal.One;
-            fatHar.CariKodu = belge.cariHesap.CariKodu;
-            fatHar.CariAdi = belge.cariHesap.CariAdi;
-            fatHar.Durum = 1;
+            sipHar.StokID = gveri.ID;
+            sipHar.FaturaNumarasi = belge.siparis.FaturaNumarasi;
+            sipHar.FirmaID = genel.Sube.FirmaID;
+            sipHar.SubeID = genel.Sube.ID;
+            sipHar.CariID = belge.cariHesap.ID;
+            sipHar.KullaniciID = genel.Kullanici.ID;
+            sipHar.Tarih = belge.siparis.Tarih;
+            sipHar.Saat = belge.siparis.Saat;
+            sipHar.StokKodu = gveri.StokKodu;
+            sipHar.StokAdi = gveri.StokAdi;
+            sipHar._Miktar = Miktar;
+            sipHar._KDV = Convert.ToDecimal(gveri.KDV);
+            sipHar.SatisSekli = bt.Kategori;
+            sipHar.Birim = gveri.Birim;
+            sipHar.Barkod = gveri.Barkod;
+            sipHar.DepoID = belge.depoTanim.ID;
+            sipHar.ParaBirimi = "TL";
+            sipHar.DovizKuru = decimal.One;
+            sipHar.CariKodu = belge.cariHesap.CariKodu;
+            sipHar.CariAdi = belge.cariHesap.CariAdi;
+            sipHar.Durum = 1;
 
 
 
             // A return is handled like a sale here, so its prices follow the sale layout instead
             // of being swapped as on invoices.
-            fatHar._BirimFiyat = bt.Kategori == "SATIS" || bt.Iade  ? satisHaric : alisHaric;
-            fatHar._BirimFiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? satisDahil : alisDahil;
-            fatHar.Fiyat = bt.Kategori == "SATIS" || bt.Iade  ? alisHaric : satisHaric;
-            fatHar.FiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? alisDahil : satisDahil;
+            sipHar._BirimFiyat = bt.Kategori == "SATIS" || bt.Iade  ? satisHaric : alisHaric;
+            sipHar._BirimFiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? satisDahil : alisDahil;
+            sipHar.Fiyat = bt.Kategori == "SATIS" || bt.Iade  ? alisHaric : satisHaric;
+            sipHar.FiyatDahil = bt.Kategori == "SATIS" || bt.Iade ? alisDahil : satisDahil;
          
 
 
 
-            fatHar.BelgeTuru = belge.siparis.BelgeTuru;
-            fatHar._StokKdvID = gveri.KDVKisimID;
+            sipHar.BelgeTuru = belge.siparis.BelgeTuru;
+            sipHar._StokKdvID = gveri.KDVKisimID;
 
 
 
@@ -434,18 +434,18 @@ namespace Brineria.Data
             decimal satisFiyati = decimal.One;
 
             // A return's prices follow the sale layout, so its margin does too.
-            if (fatHar.SatisSekli == "ALIS" && !bt.Iade)
+            if (sipHar.SatisSekli == "ALIS" && !bt.Iade)
             {
-                maliyetFiyati = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
-                satisFiyati = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
+                maliyetFiyati = sipHar.BirimFiyat > decimal.Zero ? sipHar.BirimFiyat : decimal.One;
+                satisFiyati = sipHar.Fiyat > decimal.Zero ? sipHar.Fiyat : decimal.One;
             }
             else
             {
-                maliyetFiyati = fatHar.Fiyat > decimal.Zero ? fatHar.Fiyat : decimal.One;
-                satisFiyati = fatHar.BirimFiyat > decimal.Zero ? fatHar.BirimFiyat : decimal.One;
+                maliyetFiyati = sipHar.Fiyat > decimal.Zero ? sipHar.Fiyat : decimal.One;
+                satisFiyati = sipHar.BirimFiyat > decimal.Zero ? sipHar.BirimFiyat : decimal.One;
             }
-            fatHar.SatisKar = Math.Round((satisFiyati - maliyetFiyati) / maliyetFiyati * 100m, 2, MidpointRounding.AwayFromZero);
-            return fatHar;
+            sipHar.SatisKar = Math.Round((satisFiyati - maliyetFiyati) / maliyetFiyati * 100m, 2, MidpointRounding.AwayFromZero);
+            return sipHar;
 
         }
 
