@@ -125,7 +125,7 @@ namespace Brineria.Data.Araclar
             {
                 // The firm's identity is used by every row below, and the branch's identity is
                 // used by the cash box and warehouse, so this insert order must be kept.
-                int FirmaID = db.Insertable(new FirmaTanimlari
+                int firmaID = db.Insertable(new FirmaTanimlari
                 {
                     FirmaAdi = "Genel",
                     Adres = "",
@@ -138,9 +138,9 @@ namespace Brineria.Data.Araclar
                     YetkiliAdi = ""
                 }).ExecuteReturnIdentity();
 
-                int SubeID = db.Insertable(new SubeTanimlari
+                int subeID = db.Insertable(new SubeTanimlari
                 {
-                    FirmaID = FirmaID,
+                    FirmaID = firmaID,
                     Durum = 1,
                     SubeAdi = "Merkez Şube",
                     SubeAdres = "",
@@ -149,19 +149,19 @@ namespace Brineria.Data.Araclar
 
                 db.Insertable(new KasaTanimlari
                 {
-                    FirmaID = FirmaID,
+                    FirmaID = firmaID,
                     Durum = 1,
                     KasaTanimi = "Merkez Şube",
-                    SubeID = SubeID,
+                    SubeID = subeID,
                     SubeTanimi = "Merkez Şube"
                 }).ExecuteCommand();
 
                 db.Insertable(new DepoTanimlari
                 {
-                    FirmaID = FirmaID,
+                    FirmaID = firmaID,
                     Durum = 1,
                     DepoTanimi = "Merkez Şube",
-                    SubeID = SubeID,
+                    SubeID = subeID,
                     SubeTanimi = "Merkez Şube"
                 }).ExecuteCommand();
 
@@ -171,7 +171,7 @@ namespace Brineria.Data.Araclar
                 {
                     DonemAdi = DateTime.Now.Year.ToString(),
                     Durum = 1,
-                    FirmaID = FirmaID,
+                    FirmaID = firmaID,
                     DonemBaslangic = new DateTime(DateTime.Now.Year, 1, 1),
                     DonemBitis = new DateTime(DateTime.Now.Year, 12, 31)
                 }).ExecuteCommand();
@@ -337,45 +337,45 @@ namespace Brineria.Data.Araclar
                 // uses 1.
                 if (db.Queryable<YemekKartTanimlari>().Where(t => t.FirmaID == firma.ID).Count() == 0)
                 {
-                    int yemek = db.Insertable(new YemekKartTanimlari
+                    int yemekSodexo = db.Insertable(new YemekKartTanimlari
                     {
                         KartTanimi = "SODEXO YEMEK KART",
                         Durum = 0,
                         FirmaID = firma.ID
                     }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = yemek, Adi = "SODEXO YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\belgenetyemek.png") }).ExecuteCommand();
+                    db.Insertable(new Dokumanlar { DocID = yemekSodexo, Adi = "SODEXO YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\belgenetyemek.png") }).ExecuteCommand();
 
-                    int yemek1 = db.Insertable(new YemekKartTanimlari
+                    int yemekSetcard = db.Insertable(new YemekKartTanimlari
                     {
                         KartTanimi = "SETCARD YEMEK KART",
                         Durum = 0,
                         FirmaID = firma.ID
                     }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = yemek1, Adi = "SETCARD YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\mealcard.png") }).ExecuteCommand();
+                    db.Insertable(new Dokumanlar { DocID = yemekSetcard, Adi = "SETCARD YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\mealcard.png") }).ExecuteCommand();
 
-                    int yemek2 = db.Insertable(new YemekKartTanimlari
+                    int yemekMultinet = db.Insertable(new YemekKartTanimlari
                     {
                         KartTanimi = "MULTINET YEMEK KART",
                         Durum = 0,
                         FirmaID = firma.ID
                     }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = yemek2, Adi = "MULTINET YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\multinet.png") }).ExecuteCommand();
+                    db.Insertable(new Dokumanlar { DocID = yemekMultinet, Adi = "MULTINET YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\multinet.png") }).ExecuteCommand();
 
-                    int yemek3 = db.Insertable(new YemekKartTanimlari
+                    int yemekEdenred = db.Insertable(new YemekKartTanimlari
                     {
                         KartTanimi = "EDENRED YEMEK KART",
                         Durum = 0,
                         FirmaID = firma.ID
                     }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = yemek3, Adi = "EDENRED YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\edenred.png") }).ExecuteCommand();
+                    db.Insertable(new Dokumanlar { DocID = yemekEdenred, Adi = "EDENRED YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\edenred.png") }).ExecuteCommand();
 
-                    int yemek4 = db.Insertable(new YemekKartTanimlari
+                    int yemekTicket = db.Insertable(new YemekKartTanimlari
                     {
                         KartTanimi = "TICKET YEMEK KART",
                         Durum = 0,
                         FirmaID = firma.ID
                     }).ExecuteReturnIdentity();
-                    db.Insertable(new Dokumanlar { DocID = yemek4, Adi = "TICKET YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\ticket.png") }).ExecuteCommand();
+                    db.Insertable(new Dokumanlar { DocID = yemekTicket, Adi = "TICKET YEMEK KART", Aciklama = "yemeks", Dokuman = ResmiYukle(@"\ticket.png") }).ExecuteCommand();
                 }
             }
 
