@@ -218,13 +218,13 @@ namespace Brineria.Data
 
         void HesaplaToplam()
         {
-            HesaplaMiktar();
+            HesaplaTutarlar();
         }
 
         /// <summary>
         /// Totals are rounded to 2 places with midpoint away from zero, e.g. 10.005 becomes 10.01.
         /// </summary>
-        private void HesaplaMiktar()
+        private void HesaplaTutarlar()
         {
             // Any zero or negative price or quantity forces both totals to 0, so returns or
             // negative lines never carry totals.
