@@ -25,11 +25,11 @@ public static class StokMaliyetHesaplama
         {
             // Only movements after the last replayed date, up to the requested date, are read. An
             // earlier date reuses the queue as it already stands.
-            if (cache.TarihSayac < tarih)
+            if (cache.SonTarih < tarih)
             {
                 var hareketler = BrineriaRepo.StokHareket
         .Where(x => x.FirmaID == firmaId && x.StokID == stokId
-            && x.Tarih > cache.TarihSayac
+            && x.Tarih > cache.SonTarih
             && x.Tarih <= tarih)
             .OrderBy(x => x.Tarih)
             .OrderBy(x => x.Saat)
@@ -41,7 +41,7 @@ public static class StokMaliyetHesaplama
                     if (h.Giren > 0)
                     {
                         // Each entry becomes a lot whose NetTutar is treated as a unit cost.
-                        cache.ListeKuyruk.Enqueue(new Batch
+                        cache.Partiler.Enqueue(new Batch
                         {
                             Miktar = h.Giren,
                             NetTutar = h.NetFiyat
@@ -51,16 +51,16 @@ public static class StokMaliyetHesaplama
                     // --- ÇIKTI ---
                     if (h.Cikan > 0)
                     {
-                        UygulaCikis(cache.ListeKuyruk, h.Cikan);
+                        UygulaCikis(cache.Partiler, h.Cikan);
                     }
                 }
 
-                cache.TarihSayac = tarih;
+                cache.SonTarih = tarih;
             }
 
             // ŞİMDİ HESAPLA
             return UygulaCikis(
-                cache.ListeKuyruk,
+                cache.Partiler,
                 cikanMiktar,
                 alisFiyati
             );
@@ -129,8 +129,8 @@ public static class StokMaliyetHesaplama
 
     private sealed class CacheEntry
     {
-        public Queue<Batch> ListeKuyruk = new();
-        public DateTime TarihSayac = DateTime.MinValue;
+        public Queue<Batch> Partiler = new();
+        public DateTime SonTarih = DateTime.MinValue;
     }
 
     private sealed class Batch
