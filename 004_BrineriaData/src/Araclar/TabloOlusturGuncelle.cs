@@ -415,13 +415,13 @@ namespace Brineria.Data.Araclar
             {
                 // The embedded JSON has to match the iLler shape. A field name that doesn't match
                 // deserializes to its default value, not an error.
-                var iller = JsonConvert.DeserializeObject<List<iLler>>(GomuluVeriler.IllerJson().ToString());
+                var iller = JsonConvert.DeserializeObject<List<iLler>>(GomuluVeriler.IllerJson());
                 db.Insertable(iller).ExecuteCommand();
             }
 
             if (db.Queryable<iLceler>().Count() == 0)
             {
-                var ilce = JsonConvert.DeserializeObject<List<iLceler>>(GomuluVeriler.IlcelerJson().ToString());
+                var ilce = JsonConvert.DeserializeObject<List<iLceler>>(GomuluVeriler.IlcelerJson());
                 db.Insertable(ilce).ExecuteCommand();
             }
 
