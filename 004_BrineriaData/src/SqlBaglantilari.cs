@@ -187,8 +187,7 @@ namespace Brineria.Data
         /// </summary>
         private bool LogTutmaOku()
         {
-            var deger = GirisBilgileri.Yukle();
-            return deger.LogTutma;
+            return GirisBilgileri.Yukle().LogTutma;
         } 
     }
 }
