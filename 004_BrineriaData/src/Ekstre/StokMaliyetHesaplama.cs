@@ -7,17 +7,17 @@ public static class StokMaliyetHesaplama
 {
     // One lot queue per item and firm, as the replay below reads one firm's movements.
     private static readonly ConcurrentDictionary<(int, int), CacheEntry> _Cache = new();
-    public static decimal Hesapla(int stokId, DateTime tarih, decimal cikanMiktar, int FirmaID)
+    public static decimal Hesapla(int stokId, DateTime tarih, decimal cikanMiktar, int firmaId)
     {
         // A zero or negative quantity returns 0 and leaves the cache unchanged.
         if (cikanMiktar <= 0) return 0;
 
         var stok = BrineriaRepo.Stok
              .FirstOrDefault(x => x.ID == stokId);
-        decimal alisFiyati = (decimal)stok.AlisFiyati;
+        decimal alisFiyati = stok.AlisFiyati;
 
 
-        var cache = _Cache.GetOrAdd((stokId, FirmaID), _ => new CacheEntry());
+        var cache = _Cache.GetOrAdd((stokId, firmaId), _ => new CacheEntry());
 
         // Locking the item's cache entry serialises the replay and the consumption, so two calls
         // for the same item never dequeue the same lot.
@@ -25,11 +25,11 @@ public static class StokMaliyetHesaplama
         {
             // Only movements after the last replayed date, up to the requested date, are read. An
             // earlier date reuses the queue as it already stands.
-            if (cache.TarihSayac < tarih)
+            if (cache.SonTarih < tarih)
             {
                 var hareketler = BrineriaRepo.StokHareket
-        .Where(x => x.FirmaID == FirmaID && x.StokID == stokId
-            && x.Tarih > cache.TarihSayac
+        .Where(x => x.FirmaID == firmaId && x.StokID == stokId
+            && x.Tarih > cache.SonTarih
             && x.Tarih <= tarih)
             .OrderBy(x => x.Tarih)
             .OrderBy(x => x.Saat)
@@ -41,26 +41,26 @@ public static class StokMaliyetHesaplama
                     if (h.Giren > 0)
                     {
                         // Each entry becomes a lot whose NetTutar is treated as a unit cost.
-                        cache.ListeKuyruk.Enqueue(new Batch
+                        cache.Partiler.Enqueue(new Batch
                         {
-                            Miktar = (decimal)h.Giren,
-                            NetTutar = (decimal)h.NetFiyat
+                            Miktar = h.Giren,
+                            NetTutar = h.NetFiyat
                         });
                     }
 
                     // --- ÇIKTI ---
                     if (h.Cikan > 0)
                     {
-                        UygulaCikis(cache.ListeKuyruk, h.Cikan);
+                        UygulaCikis(cache.Partiler, h.Cikan);
                     }
                 }
 
-                cache.TarihSayac = tarih;
+                cache.SonTarih = tarih;
             }
 
             // ŞİMDİ HESAPLA
             return UygulaCikis(
-                cache.ListeKuyruk,
+                cache.Partiler,
                 cikanMiktar,
                 alisFiyati
             );
@@ -129,8 +129,8 @@ public static class StokMaliyetHesaplama
 
     private sealed class CacheEntry
     {
-        public Queue<Batch> ListeKuyruk = new();
-        public DateTime TarihSayac = DateTime.MinValue;
+        public Queue<Batch> Partiler = new();
+        public DateTime SonTarih = DateTime.MinValue;
     }
 
     private sealed class Batch
