@@ -210,30 +210,30 @@ namespace Brineria.Component
             if (this.MainView is GridView gridView)
             {
                 int rowCount = gridView.RowCount;
-                var columnView = gridView.Columns["Amount"];
+                var columnAmount = gridView.Columns["Amount"];
 
-                if (columnView != null)
+                if (columnAmount != null)
                 {
                     // The footer shows the last row's own value, not an aggregate. The format
                     // string has no {0} placeholder, so the text appears literally: a last value
                     // of 1234.5 shows "1,234.50" under a comma-grouping culture. A DBNull value
                     // shows as 0, as a null one does.
-                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnView);
-                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
-                    columnView.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-                    columnView.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
-                    gridView.UpdateSummary();
-                }
-                // Every summary menu action ends in this method, so Amount and Bakiye are always
-                // set back to this Custom last-row text after any summary change.
-                var columnAmount = gridView.Columns["Bakiye"];
-
-                if (columnAmount != null)
-                {
                     object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnAmount);
                     string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
                     columnAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
                     columnAmount.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
+                    gridView.UpdateSummary();
+                }
+                // Every summary menu action ends in this method, so Amount and Bakiye are always
+                // set back to this Custom last-row text after any summary change.
+                var columnBakiye = gridView.Columns["Bakiye"];
+
+                if (columnBakiye != null)
+                {
+                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnBakiye);
+                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
+                    columnBakiye.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+                    columnBakiye.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
                     gridView.UpdateSummary();
                 }
 
