@@ -239,7 +239,7 @@ namespace Brineria.Component
 
             }
         }
-        void View_SummarySummary_ClearAll()
+        void View_ToggleFooter()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null)
@@ -250,7 +250,7 @@ namespace Brineria.Component
             }
         }
 
-        void View_SummarySummary_ShowAll()
+        void View_SumNumericColumns()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null)
@@ -271,7 +271,7 @@ namespace Brineria.Component
             View_ShowFooter();
         }
 
-        void View_SummarySummary(DevExpress.Data.SummaryItemType summaryType)
+        void View_SetFocusedSummary(DevExpress.Data.SummaryItemType summaryType)
         {
             GridView gridView = this.MainView as GridView;
             // This acts only on the focused column, and does nothing if no column has focus.
@@ -285,7 +285,7 @@ namespace Brineria.Component
             View_ShowFooter();
         }
 
-        void View_SummarySummary_Custom()
+        void View_ClearFocusedSummary()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null && gridView.FocusedColumn != null)
@@ -358,7 +358,7 @@ namespace Brineria.Component
                 }
             }
         }
-        void View_OzelleştirSecildi()
+        void View_SetFonts()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null)
@@ -579,35 +579,35 @@ namespace Brineria.Component
 
         void OnToplamSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Sum); // Toplam
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Sum); // Toplam
         }
         void OnOrtalamaSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Average); // Ortalama
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Average); // Ortalama
         }
         void OnAdetSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Count); // Adet
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Count); // Adet
         }
         void OnMinimumSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Min); // Minimum
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Min); // Minimum
         }
         void OnMaksimumSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Max); // Maksimum
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Max); // Maksimum
         }
         void OnYokSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary_Custom(); // Yok
+            View_ClearFocusedSummary(); // Yok
         }
         void OnOzellestirSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary_ShowAll(); // Özelleştir
+            View_SumNumericColumns(); // Özelleştir
         }
         void OnAltToplamSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary_ClearAll();
+            View_ToggleFooter();
         }
 
         private void OnMenuGorunumKaydet_Click(object sender, EventArgs e)
@@ -635,7 +635,7 @@ namespace Brineria.Component
             }
             // Row colours and fonts are applied once, on Load, after the handlers are attached.
             View_EvenOdd();
-            View_OzelleştirSecildi();
+            View_SetFonts();
         }
     }
 
