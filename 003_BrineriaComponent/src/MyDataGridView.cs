@@ -38,7 +38,7 @@ namespace Brineria.Component
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
                 return;
 
-            InitializeDateToContextMenu();
+            InitializeGridEvents();
             this.ViewRegistered += new ViewOperationEventHandler(MyDataGridView_ViewRegistered);
         }
 
@@ -127,7 +127,7 @@ namespace Brineria.Component
             contextMenu.Items.Add(toolStripFormatMenu);
         }
 
-        void InitializeDateToContextMenu()
+        void InitializeGridEvents()
         {
             this.Load += new EventHandler(MyDataGridView_Load);
             this.DataSourceChanged += new EventHandler(MyDataGridView_DataSourceChanged);
@@ -181,15 +181,15 @@ namespace Brineria.Component
 
         void View_DoubleClick(object sender, EventArgs e)
         {
-            BelgeAcamaIslemi();
+            BelgeAcmaIslemi();
         }
-        void View_PreviewKeyDown(object sender, KeyEventArgs e)
+        void View_KeyDown(object sender, KeyEventArgs e)
         {
             // Space and Enter both open the focused record. The handler is attached to the
             // control's KeyDown, so it fires for keys pressed anywhere in the grid control.
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Space)
             {
-                BelgeAcamaIslemi();
+                BelgeAcmaIslemi();
             }
         }
 
@@ -202,7 +202,7 @@ namespace Brineria.Component
             // Formats are applied before the layout snapshot is taken, so the default layout
             // includes them.
             FormatDecimalColumns();
-            ForceUpdateGridLayout();
+            SaveDefaultLayout();
             View_ShowFooter();
         }
         void View_ShowFooter()
@@ -320,7 +320,7 @@ namespace Brineria.Component
             return type == typeof(decimal) || type == typeof(int) || type == typeof(double) || type == typeof(float);
         }
 
-        void BelgeAcamaIslemi()
+        void BelgeAcmaIslemi()
         {
             // Opening is off until BelgeAcmaOtomatik is set. When it is set, an empty grid still
             // never calls the callback.
@@ -336,7 +336,7 @@ namespace Brineria.Component
                 BelgeAciciMetot?.Invoke(selectedRow);   
             }
         }
-        void ForceUpdateGridLayout()
+        void SaveDefaultLayout()
         {
             // The layout is captured only on the first data source change, after the formats are
             // applied. Later rebinds keep this first snapshot for "Varsayılan Görünüm".
@@ -630,7 +630,7 @@ namespace Brineria.Component
                 gridView.DoubleClick += View_DoubleClick;
                 // The handler is hooked on the GridControl, not the view, so key presses reach it
                 // while the grid has focus.
-                gridView.GridControl.KeyDown += View_PreviewKeyDown;
+                gridView.GridControl.KeyDown += View_KeyDown;
                 gridView.RowCellStyle += view_RowCellStyle;
             }
             // Row colours and fonts are applied once, on Load, after the handlers are attached.
