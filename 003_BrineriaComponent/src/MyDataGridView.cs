@@ -123,7 +123,7 @@ namespace Brineria.Component
             toolStripFormatMenu.DropDownItems.Add(new ToolStripMenuItem("Sütunları Genişlet", null, OnSutunlariGenislet_Click));
             toolStripFormatMenu.DropDownItems.Add(new ToolStripMenuItem("Varsayılan Görünüm", null, OnVarsayilanGorunum_Click));
 
-            contextMenu.Items.Add(new ToolStripMenuItem("Dışa Aktar", null, OnExportOnExcle_Xlsx_Click));
+            contextMenu.Items.Add(new ToolStripMenuItem("Dışa Aktar", null, OnDisaAktar_Click));
             contextMenu.Items.Add(toolStripFormatMenu);
         }
 
@@ -538,7 +538,7 @@ namespace Brineria.Component
             }
         }
 
-        public void OnExportOnExcle_Xlsx_Click(object sender, EventArgs e)
+        public void OnDisaAktar_Click(object sender, EventArgs e)
         {
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {

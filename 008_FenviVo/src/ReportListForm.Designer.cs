@@ -60,7 +60,7 @@ public sealed partial class ReportListForm
         this.CloseButton.Click += new EventHandler((s, e) => this.Close());
         this.RefreshButton.Click += Yenile;
         this.PrintButton.Click += Yazdir;
-        this.ExportButton.Click += this.grid.OnExportOnExcle_Xlsx_Click;
+        this.ExportButton.Click += this.grid.OnDisaAktar_Click;
         this.infoPanel.Controls.Add(this.infoLabel);
         this.footerPanel.Controls.Add(this.infoPanel);
         this.footerPanel.Controls.Add(this.buttonPanel);
