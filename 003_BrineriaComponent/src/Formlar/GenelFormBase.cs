@@ -11,7 +11,7 @@ namespace Brineria.Component.Formlar
     /// </summary>
     public class GenelFormBase : XtraForm, IYenilenebilirForm
     {
-        static GenelBilgi dt;
+        static GenelBilgi genel;
         public bool OnayliCikis;
         public GenelFormBase()
         {
@@ -21,7 +21,7 @@ namespace Brineria.Component.Formlar
         /// <summary>
         /// Static, so all forms share one value, which stays null until assigned.
         /// </summary>
-        public static GenelBilgi Genel { get => dt; set => dt = value; }
+        public static GenelBilgi Genel { get => genel; set => genel = value; }
         /// <summary>
         /// Override to return false to block Ctrl+F4 closing; the key is still swallowed.
         /// </summary>
