@@ -28,7 +28,7 @@ namespace Brineria.Component.Formlar
         public virtual bool Kapanabilir => true;
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((int)keyData == (int)(Keys.Control | Keys.F4))
+            if (keyData == (Keys.Control | Keys.F4))
             {
                 if (Kapanabilir)
                 {
