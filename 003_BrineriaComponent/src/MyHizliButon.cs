@@ -27,7 +27,7 @@ public class MyHizliButon : UserControl
 
 	public MyHizliButon()
 	{
-		panel_Elements();
+		InitializeComponent();
 		// These three styles together turn on double-buffered painting for the control.
 		SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, value: true);
 		BorderStyle = BorderStyle.FixedSingle;
@@ -37,10 +37,10 @@ public class MyHizliButon : UserControl
 		// these same instances, so their handlers stay attached.
 		foreach (Control control in base.Controls)
 		{
-			control.Click += panel_Elements;
+			control.Click += AltKontrol_Click;
 			foreach (Control control2 in control.Controls)
 			{
-				control2.Click += panel_Elements;
+				control2.Click += AltKontrol_Click;
 			}
 		}
 	}
@@ -49,7 +49,7 @@ public class MyHizliButon : UserControl
 	/// OnClick raises Click with this control as sender, so handlers never see which inner control
 	/// was hit.
 	/// </summary>
-	private void panel_Elements(object? sender, EventArgs? e)
+	private void AltKontrol_Click(object? sender, EventArgs? e)
 	{
 		OnClick(e);
 	}
@@ -166,7 +166,7 @@ public class MyHizliButon : UserControl
 	/// Builds the child controls. The constructor must call it before wiring click forwarding, and
 	/// before any property is touched.
 	/// </summary>
-	private void panel_Elements()
+	private void InitializeComponent()
 	{
 		labelControlBaslik = new DevExpress.XtraEditors.LabelControl();
 		pictureEdit1 = new DevExpress.XtraEditors.PictureEdit();

@@ -21,22 +21,22 @@ public class MyHizliButonGrup : UserControl
 
 	public MyHizliButonGrup()
 	{
-		panel_Elements();
+		InitializeComponent();
 		SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, value: true);
 		BorderStyle = BorderStyle.FixedSingle;
 		// Only the direct children and their own children get the forwarder. Controls added later
 		// are not wired.
 		foreach (Control control in base.Controls)
 		{
-			control.Click += panel_Elements;
+			control.Click += AltKontrol_Click;
 			foreach (Control control2 in control.Controls)
 			{
-				control2.Click += panel_Elements;
+				control2.Click += AltKontrol_Click;
 			}
 		}
 	}
 
-	private void panel_Elements(object? sender, EventArgs? e)
+	private void AltKontrol_Click(object? sender, EventArgs? e)
 	{
 		OnClick(e);
 	}
@@ -105,7 +105,7 @@ public class MyHizliButonGrup : UserControl
 		}
 	}
 
-	private void panel_Elements()
+	private void InitializeComponent()
 	{
 		lblButonAdi = new DevExpress.XtraEditors.LabelControl();
 		pictureEdit1 = new DevExpress.XtraEditors.PictureEdit();
