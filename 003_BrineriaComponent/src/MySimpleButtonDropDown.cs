@@ -36,12 +36,12 @@ public class MySimpleButtonDropDown : SimpleButton
 		Screen screen = Screen.FromControl(this);
 		// Menu height is estimated at 24 px per item link, so 5 items give 120 px. If that would
 		// pass the bottom of the working area, the popup opens above the button.
-		int num = MyMenu.ItemLinks.Count * 24;
+		int menuHeight = MyMenu.ItemLinks.Count * 24;
 		Point point = PointToScreen(new Point(0, Height));
 		Point location;
-		if (point.Y + num > screen.WorkingArea.Bottom)
+		if (point.Y + menuHeight > screen.WorkingArea.Bottom)
 		{
-			location = PointToScreen(new Point(0, -num));
+			location = PointToScreen(new Point(0, -menuHeight));
 		}
 		else
 		{
