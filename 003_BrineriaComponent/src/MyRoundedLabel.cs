@@ -41,13 +41,13 @@ public class MyRoundedLabel : LabelControl
 		base.OnPaint(e);
 		using GraphicsPath graphicsPath = new GraphicsPath();
 		Rectangle clientRectangle = base.ClientRectangle;
-		// num is the arc's width and height, so it is a diameter, capped at half the shorter side.
+		// The arcs are diameter wide and high, and diameter is capped at half the shorter side.
 		// At 100×30, Radius 10 gives 10 and Radius 40 gives 15.
-		int num = Math.Min(Radius, Math.Min(clientRectangle.Width, clientRectangle.Height) / 2);
-		graphicsPath.AddArc(clientRectangle.X, clientRectangle.Y, num, num, 180f, 90f);
-		graphicsPath.AddArc(clientRectangle.Right - num, clientRectangle.Y, num, num, 270f, 90f);
-		graphicsPath.AddArc(clientRectangle.Right - num, clientRectangle.Bottom - num, num, num, 0f, 90f);
-		graphicsPath.AddArc(clientRectangle.X, clientRectangle.Bottom - num, num, num, 90f, 90f);
+		int diameter = Math.Min(Radius, Math.Min(clientRectangle.Width, clientRectangle.Height) / 2);
+		graphicsPath.AddArc(clientRectangle.X, clientRectangle.Y, diameter, diameter, 180f, 90f);
+		graphicsPath.AddArc(clientRectangle.Right - diameter, clientRectangle.Y, diameter, diameter, 270f, 90f);
+		graphicsPath.AddArc(clientRectangle.Right - diameter, clientRectangle.Bottom - diameter, diameter, diameter, 0f, 90f);
+		graphicsPath.AddArc(clientRectangle.X, clientRectangle.Bottom - diameter, diameter, diameter, 90f, 90f);
 		graphicsPath.CloseAllFigures();
 		// Every paint replaces Region with a new one, which clips the control's window to the
 		// rounded path.
