@@ -32,20 +32,20 @@ public class MyLookUpEdit : LookUpEdit
 				Properties.Columns.Clear();
 				Properties.Columns.Add(new LookUpColumnInfo(Properties.DisplayMember));
 			}
-			int num = 0;
+			int itemCount = 0;
 			if (Properties.DataSource is System.Collections.IList list)
 			{
-				num = list.Count;
+				itemCount = list.Count;
 			}
 			else if (Properties.DataSource is System.Collections.IEnumerable enumerable)
 			{
 				// A source that is not a list has to be enumerated fully just to count it.
 				foreach (object item in enumerable)
 				{
-					num++;
+					itemCount++;
 				}
 			}
-			Properties.DropDownRows = Math.Min(Math.Max(num, 1), 7);
+			Properties.DropDownRows = Math.Min(Math.Max(itemCount, 1), 7);
 		}
 		catch
 		{
