@@ -20,7 +20,7 @@ namespace Brineria.Component
         public static Dokumanlar ResimGetir(PictureEdit resim, int id, DokumanEnum tur)
         {
             string aciklama = tur.ToString();
-            var dokuman = BrineriaRepo.Dokuman.FirstOrDefault(x => x.DocID == id && x.Aciklama == aciklama && x.Durum == 1);
+            var dokuman = BrineriaRepo.Dokuman.FirstOrDefault(x => x.DocID == id && x.Aciklama == aciklama && x.Durum == (int)EntityDurum.AKTIF);
             resim.EditValue = dokuman?.Dokuman;
             return dokuman;
         }
@@ -35,7 +35,7 @@ namespace Brineria.Component
                 return dokuman;
             using var akis = new MemoryStream();
             resim.Image.Save(akis, ImageFormat.Png);
-            dokuman ??= new Dokumanlar { Durum = 1 };
+            dokuman ??= new Dokumanlar { Durum = (int)EntityDurum.AKTIF };
             dokuman.DocID = id;
             dokuman.Adi = dokuman.Aciklama = tur.ToString();
             dokuman.Dokuman = akis.ToArray();

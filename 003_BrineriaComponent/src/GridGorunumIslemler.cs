@@ -18,7 +18,7 @@ namespace Brineria.Component
         public static GridGorunumler GorunumGetir(GridView gridView, int kullaniciId, string formAdi, object ek)
         {
             var kayit = BrineriaRepo.Gorunum.FirstOrDefault(x => x.KullaniciID == kullaniciId && x.FormAdi == formAdi)
-                ?? new GridGorunumler { KullaniciID = kullaniciId, FormAdi = formAdi, Durum = 1 };
+                ?? new GridGorunumler { KullaniciID = kullaniciId, FormAdi = formAdi, Durum = (int)EntityDurum.AKTIF };
             if (!string.IsNullOrEmpty(kayit.Gorunum))
             {
                 using (var ms = new MemoryStream(Encoding.UTF8.GetBytes(kayit.Gorunum)))
