@@ -219,9 +219,9 @@ namespace Brineria.Component
                     // of 1234.5 shows "1,234.50" under a comma-grouping culture. A DBNull value
                     // shows as 0, as a null one does.
                     object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnAmount);
-                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
+                    string sonDegerMetni = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
                     columnAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-                    columnAmount.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
+                    columnAmount.SummaryItem.DisplayFormat = sonDegerMetni ?? string.Empty;
                     gridView.UpdateSummary();
                 }
                 // Every summary menu action ends in this method, so Amount and Bakiye are always
@@ -231,9 +231,9 @@ namespace Brineria.Component
                 if (columnBakiye != null)
                 {
                     object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnBakiye);
-                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
+                    string sonDegerMetni = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
                     columnBakiye.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-                    columnBakiye.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
+                    columnBakiye.SummaryItem.DisplayFormat = sonDegerMetni ?? string.Empty;
                     gridView.UpdateSummary();
                 }
 
