@@ -38,7 +38,7 @@ namespace Brineria.Component
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
                 return;
 
-            InitializeDateToContextMenu();
+            InitializeGridEvents();
             this.ViewRegistered += new ViewOperationEventHandler(MyDataGridView_ViewRegistered);
         }
 
@@ -123,11 +123,11 @@ namespace Brineria.Component
             toolStripFormatMenu.DropDownItems.Add(new ToolStripMenuItem("Sütunları Genişlet", null, OnSutunlariGenislet_Click));
             toolStripFormatMenu.DropDownItems.Add(new ToolStripMenuItem("Varsayılan Görünüm", null, OnVarsayilanGorunum_Click));
 
-            contextMenu.Items.Add(new ToolStripMenuItem("Dışa Aktar", null, OnExportOnExcle_Xlsx_Click));
+            contextMenu.Items.Add(new ToolStripMenuItem("Dışa Aktar", null, OnDisaAktar_Click));
             contextMenu.Items.Add(toolStripFormatMenu);
         }
 
-        void InitializeDateToContextMenu()
+        void InitializeGridEvents()
         {
             this.Load += new EventHandler(MyDataGridView_Load);
             this.DataSourceChanged += new EventHandler(MyDataGridView_DataSourceChanged);
@@ -181,15 +181,15 @@ namespace Brineria.Component
 
         void View_DoubleClick(object sender, EventArgs e)
         {
-            BelgeAcamaIslemi();
+            BelgeAcmaIslemi();
         }
-        void View_PreviewKeyDown(object sender, KeyEventArgs e)
+        void View_KeyDown(object sender, KeyEventArgs e)
         {
             // Space and Enter both open the focused record. The handler is attached to the
             // control's KeyDown, so it fires for keys pressed anywhere in the grid control.
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Space)
             {
-                BelgeAcamaIslemi();
+                BelgeAcmaIslemi();
             }
         }
 
@@ -202,7 +202,7 @@ namespace Brineria.Component
             // Formats are applied before the layout snapshot is taken, so the default layout
             // includes them.
             FormatDecimalColumns();
-            ForceUpdateGridLayout();
+            SaveDefaultLayout();
             View_ShowFooter();
         }
         void View_ShowFooter()
@@ -210,36 +210,36 @@ namespace Brineria.Component
             if (this.MainView is GridView gridView)
             {
                 int rowCount = gridView.RowCount;
-                var columnView = gridView.Columns["Amount"];
+                var columnAmount = gridView.Columns["Amount"];
 
-                if (columnView != null)
+                if (columnAmount != null)
                 {
                     // The footer shows the last row's own value, not an aggregate. The format
                     // string has no {0} placeholder, so the text appears literally: a last value
                     // of 1234.5 shows "1,234.50" under a comma-grouping culture. A DBNull value
                     // shows as 0, as a null one does.
-                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnView);
-                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
-                    columnView.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-                    columnView.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
+                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnAmount);
+                    string sonDegerMetni = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
+                    columnAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+                    columnAmount.SummaryItem.DisplayFormat = sonDegerMetni ?? string.Empty;
                     gridView.UpdateSummary();
                 }
                 // Every summary menu action ends in this method, so Amount and Bakiye are always
                 // set back to this Custom last-row text after any summary change.
-                var columnAmount = gridView.Columns["Bakiye"];
+                var columnBakiye = gridView.Columns["Bakiye"];
 
-                if (columnAmount != null)
+                if (columnBakiye != null)
                 {
-                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnAmount);
-                    string netOdemeFormatted = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
-                    columnAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-                    columnAmount.SummaryItem.DisplayFormat = netOdemeFormatted ?? string.Empty;
+                    object sonDeger = gridView.GetRowCellValue(rowCount - 1, columnBakiye);
+                    string sonDegerMetni = Convert.ToDecimal(sonDeger == DBNull.Value ? null : sonDeger).ToString("#,0.00");
+                    columnBakiye.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+                    columnBakiye.SummaryItem.DisplayFormat = sonDegerMetni ?? string.Empty;
                     gridView.UpdateSummary();
                 }
 
             }
         }
-        void View_SummarySummary_ClearAll()
+        void View_ToggleFooter()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null)
@@ -250,7 +250,7 @@ namespace Brineria.Component
             }
         }
 
-        void View_SummarySummary_ShowAll()
+        void View_SumNumericColumns()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null)
@@ -271,7 +271,7 @@ namespace Brineria.Component
             View_ShowFooter();
         }
 
-        void View_SummarySummary(DevExpress.Data.SummaryItemType summaryType)
+        void View_SetFocusedSummary(DevExpress.Data.SummaryItemType summaryType)
         {
             GridView gridView = this.MainView as GridView;
             // This acts only on the focused column, and does nothing if no column has focus.
@@ -285,7 +285,7 @@ namespace Brineria.Component
             View_ShowFooter();
         }
 
-        void View_SummarySummary_Custom()
+        void View_ClearFocusedSummary()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null && gridView.FocusedColumn != null)
@@ -320,7 +320,7 @@ namespace Brineria.Component
             return type == typeof(decimal) || type == typeof(int) || type == typeof(double) || type == typeof(float);
         }
 
-        void BelgeAcamaIslemi()
+        void BelgeAcmaIslemi()
         {
             // Opening is off until BelgeAcmaOtomatik is set. When it is set, an empty grid still
             // never calls the callback.
@@ -336,7 +336,7 @@ namespace Brineria.Component
                 BelgeAciciMetot?.Invoke(selectedRow);   
             }
         }
-        void ForceUpdateGridLayout()
+        void SaveDefaultLayout()
         {
             // The layout is captured only on the first data source change, after the formats are
             // applied. Later rebinds keep this first snapshot for "Varsayılan Görünüm".
@@ -358,7 +358,7 @@ namespace Brineria.Component
                 }
             }
         }
-        void View_OzelleştirSecildi()
+        void View_SetFonts()
         {
             GridView gridView = this.MainView as GridView;
             if (gridView != null)
@@ -538,7 +538,7 @@ namespace Brineria.Component
             }
         }
 
-        public void OnExportOnExcle_Xlsx_Click(object sender, EventArgs e)
+        public void OnDisaAktar_Click(object sender, EventArgs e)
         {
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
@@ -579,35 +579,35 @@ namespace Brineria.Component
 
         void OnToplamSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Sum); // Toplam
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Sum); // Toplam
         }
         void OnOrtalamaSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Average); // Ortalama
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Average); // Ortalama
         }
         void OnAdetSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Count); // Adet
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Count); // Adet
         }
         void OnMinimumSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Min); // Minimum
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Min); // Minimum
         }
         void OnMaksimumSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary(DevExpress.Data.SummaryItemType.Max); // Maksimum
+            View_SetFocusedSummary(DevExpress.Data.SummaryItemType.Max); // Maksimum
         }
         void OnYokSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary_Custom(); // Yok
+            View_ClearFocusedSummary(); // Yok
         }
         void OnOzellestirSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary_ShowAll(); // Özelleştir
+            View_SumNumericColumns(); // Özelleştir
         }
         void OnAltToplamSecildi(object sender, EventArgs e)
         {
-            View_SummarySummary_ClearAll();
+            View_ToggleFooter();
         }
 
         private void OnMenuGorunumKaydet_Click(object sender, EventArgs e)
@@ -630,12 +630,12 @@ namespace Brineria.Component
                 gridView.DoubleClick += View_DoubleClick;
                 // The handler is hooked on the GridControl, not the view, so key presses reach it
                 // while the grid has focus.
-                gridView.GridControl.KeyDown += View_PreviewKeyDown;
+                gridView.GridControl.KeyDown += View_KeyDown;
                 gridView.RowCellStyle += view_RowCellStyle;
             }
             // Row colours and fonts are applied once, on Load, after the handlers are attached.
             View_EvenOdd();
-            View_OzelleştirSecildi();
+            View_SetFonts();
         }
     }
 

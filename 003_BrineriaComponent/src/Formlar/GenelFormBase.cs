@@ -11,7 +11,7 @@ namespace Brineria.Component.Formlar
     /// </summary>
     public class GenelFormBase : XtraForm, IYenilenebilirForm
     {
-        static GenelBilgi dt;
+        static GenelBilgi genel;
         public bool OnayliCikis;
         public GenelFormBase()
         {
@@ -21,14 +21,14 @@ namespace Brineria.Component.Formlar
         /// <summary>
         /// Static, so all forms share one value, which stays null until assigned.
         /// </summary>
-        public static GenelBilgi Genel { get => dt; set => dt = value; }
+        public static GenelBilgi Genel { get => genel; set => genel = value; }
         /// <summary>
         /// Override to return false to block Ctrl+F4 closing; the key is still swallowed.
         /// </summary>
         public virtual bool Kapanabilir => true;
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((int)keyData == (int)(Keys.Control | Keys.F4))
+            if (keyData == (Keys.Control | Keys.F4))
             {
                 if (Kapanabilir)
                 {
