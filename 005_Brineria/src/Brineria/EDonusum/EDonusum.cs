@@ -187,7 +187,7 @@ namespace Brineria.EDonusum
 
             try
             {
-                return !string.IsNullOrEmpty(_apiClient.bo());
+                return !string.IsNullOrEmpty(_apiClient.YeniAnahtarAl());
             }
             catch
             {

@@ -16,14 +16,14 @@ internal sealed partial class RestApiClient
                 return _session.AccessToken;
             }
         }
-        return bo();
+        return YeniAnahtarAl();
     }
 
     /// <summary>
     /// Kullanıcı adı ve şifreyle (OAuth password grant) yeni bir anahtar alır ve saklar. Giriş
     /// başarısızsa hata fırlatır.
     /// </summary>
-    public string bo()
+    public string YeniAnahtarAl()
     {
         var istek = new RestRequest("token", Method.Post);
         istek.AddParameter("grant_type", "password");
