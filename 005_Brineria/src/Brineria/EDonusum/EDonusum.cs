@@ -91,7 +91,7 @@ public static partial class EfaturaZipHelper
         using (ZipArchive archive = new ZipArchive(zipStream, ZipArchiveMode.Read))
         {
             string xml;
-            using (Stream entryStream = archive.Entries.First(DelegateCache.entrySelector ?? (DelegateCache.entrySelector = DelegateCache.instance.cs)).Open())
+            using (Stream entryStream = archive.Entries.First(DelegateCache.entrySelector ?? (DelegateCache.entrySelector = DelegateCache.instance.XmlGirdisiMi)).Open())
             using (StreamReader reader = new StreamReader(entryStream, Encoding.UTF8))
             {
                 xml = reader.ReadToEnd();

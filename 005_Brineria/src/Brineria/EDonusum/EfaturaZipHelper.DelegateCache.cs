@@ -7,7 +7,7 @@ public static partial class EfaturaZipHelper
         /// <summary>
         /// Faturanın zip'inde UBL belgesini tutan girdiyi seçer: ilk .xml dosyası.
         /// </summary>
-        internal bool cs(ZipArchiveEntry girdi)
+        internal bool XmlGirdisiMi(ZipArchiveEntry girdi)
         {
             return girdi.Name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase);
         }
