@@ -19,8 +19,8 @@ namespace Brineria.EDonusum
     {
         public bool OnayliCikis;
         public Invoice fatura;
-        GenelBilgi p;
-        TanimTuruInfo nx;
+        GenelBilgi genelBilgi;
+        TanimTuruInfo seriTuru;
 
         private System.ComponentModel.IContainer components = null;
         private TablePanel tablePanel1;
@@ -38,7 +38,7 @@ namespace Brineria.EDonusum
         {
             InitializeComponent();
             fatura = _fatura;
-            p = bilgi;
+            genelBilgi = bilgi;
         }
 
         /// <summary>
@@ -103,12 +103,12 @@ namespace Brineria.EDonusum
 
         /// <summary>
         /// Takes the prefix from the firm's active parameter for this kind if one exists, otherwise
-        /// the kind's default. The chosen kind is kept in nx for number generation.
+        /// the kind's default. The chosen kind is kept in seriTuru for number generation.
         /// </summary>
         public void SeriGetir(string Tur)
         {
             var Parametre = BrineriaRepo.Parametre.FirstOrDefault(
-                p => p.FirmaID == this.p.Firma.ID
+                p => p.FirmaID == genelBilgi.Firma.ID
                 && p.Durum == 1
                 && p.Tur.Contains(Tur)
                 );
@@ -118,18 +118,18 @@ namespace Brineria.EDonusum
                 cmbOnEk.Properties.Items.Add(Parametre.OnEk);
                 // A copy with this firm's prefix; the shared entry from TumTanimTurleri keeps the
                 // kind's default for other firms.
-                nx = new TanimTuruInfo { Ad = TurBilgi.Ad, Uzunluk = TurBilgi.Uzunluk, BelgeMi = TurBilgi.BelgeMi, DefaultOnEk = Parametre.OnEk, Kategori = TurBilgi.Kategori, Iade = TurBilgi.Iade };
+                seriTuru = new TanimTuruInfo { Ad = TurBilgi.Ad, Uzunluk = TurBilgi.Uzunluk, BelgeMi = TurBilgi.BelgeMi, DefaultOnEk = Parametre.OnEk, Kategori = TurBilgi.Kategori, Iade = TurBilgi.Iade };
             }
             else
             {
                 cmbOnEk.Properties.Items.Add(TurBilgi.DefaultOnEk);
-                nx = TurBilgi;
+                seriTuru = TurBilgi;
             }
             cmbOnEk.SelectedIndex = 0;
         }
-        string SeriUret(TanimTuruInfo OnEK)
+        string SeriUret(TanimTuruInfo tur)
         {
-            return BelgeNoUretici.Uret(p, OnEK, "EFatura", "Fatura").Numara;
+            return BelgeNoUretici.Uret(genelBilgi, tur, "EFatura", "Fatura").Numara;
         }
 
         private void btnOnay_Click(object sender, EventArgs e)
@@ -161,7 +161,7 @@ namespace Brineria.EDonusum
                 }
                 // The number is generated only on confirmation, so closing the dialog any other
                 // way uses no number.
-                fatura.ID = new PropertySchemeID { Value = SeriUret(nx) };
+                fatura.ID = new PropertySchemeID { Value = SeriUret(seriTuru) };
                 // Tells the caller that fatura now holds a profile and a number.
                 OnayliCikis = true;
                 Close();
