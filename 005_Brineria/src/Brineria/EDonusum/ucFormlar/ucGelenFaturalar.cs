@@ -48,7 +48,7 @@ namespace Brineria.EDonusum.ucFormlar
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn20;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn21;
 
-        public ucGelenFaturalar(EDonusumIstemci _ed)
+        public ucGelenFaturalar(EDonusumIstemci eDonusumIstemci)
         {
             // Designer setup must run first, because it creates the grid whose context menu is
             // extended below.
@@ -57,7 +57,7 @@ namespace Brineria.EDonusum.ucFormlar
             gridGelenFaturalar.contextMenu.Items.Add(new System.Windows.Forms.ToolStripSeparator());
             gridGelenFaturalar.contextMenu.Items.Add(new System.Windows.Forms.ToolStripMenuItem(StringTable.bc(-1095332791), null, YeniFaturalariOku));
             gridGelenFaturalar.contextMenu.Items.Add(new System.Windows.Forms.ToolStripMenuItem(StringTable.bc(-1095332774), null, SonFaturalariIndir));
-            istemci = _ed;
+            istemci = eDonusumIstemci;
             belgeBilgi = new Brineria.Data.BelgeBilgi();
         }
 

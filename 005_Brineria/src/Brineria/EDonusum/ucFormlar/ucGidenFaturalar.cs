@@ -25,9 +25,9 @@ namespace Brineria.EDonusum.ucFormlar
     public class ucGidenFaturalar : ucBase
     {
         Brineria.Data.BelgeBilgi _adFatura;
-        EDonusumIstemci _ed;
+        EDonusumIstemci istemci;
         
-        public ucGidenFaturalar(EDonusumIstemci _ed)
+        public ucGidenFaturalar(EDonusumIstemci eDonusumIstemci)
         {
             this.InitializeComponent();
             
@@ -36,7 +36,7 @@ namespace Brineria.EDonusum.ucFormlar
             this.uegelenfaturalar.contextMenu.Items.Add(new ToolStripSeparator());
             this.uegelenfaturalar.contextMenu.Items.Add(new ToolStripMenuItem("Fatura Durum Kontrol", null, new EventHandler(this.FaturaDurumKontrol)));
             
-            this._ed = _ed;
+            this.istemci = eDonusumIstemci;
         }
         private void FaturaDurumKontrol(object p, EventArgs e)
         {
@@ -47,7 +47,7 @@ namespace Brineria.EDonusum.ucFormlar
                 return;
             }
             Brineria.Data.Fatura seciliFatura = (Brineria.Data.Fatura)this.dgvgidenfaturalar.GetRow(this.dgvgidenfaturalar.FocusedRowHandle);
-            var sonuc = this._ed.Fatura.FaturaKontrolETTN(seciliFatura.ETTN);
+            var sonuc = this.istemci.Fatura.FaturaKontrolETTN(seciliFatura.ETTN);
             if (sonuc.succeed)
             {
                 if (sonuc.data.envelopeStatusCode > 0)
