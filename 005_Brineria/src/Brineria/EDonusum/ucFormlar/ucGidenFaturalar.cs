@@ -24,7 +24,7 @@ namespace Brineria.EDonusum.ucFormlar
 {
     public class ucGidenFaturalar : ucBase
     {
-        Brineria.Data.BelgeBilgi _adFatura;
+        Brineria.Data.BelgeBilgi belgeBilgi;
         EDonusumIstemci istemci;
         
         public ucGidenFaturalar(EDonusumIstemci eDonusumIstemci)
@@ -38,7 +38,7 @@ namespace Brineria.EDonusum.ucFormlar
             
             this.istemci = eDonusumIstemci;
         }
-        private void FaturaDurumKontrol(object p, EventArgs e)
+        private void FaturaDurumKontrol(object sender, EventArgs e)
         {
             // A negative handle means no data row is focused (none selected, or a group or filter
             // row), so there is nothing to check.
@@ -80,28 +80,28 @@ namespace Brineria.EDonusum.ucFormlar
         {
             // Only rows for the current company, with Durum equal to 1 and EDurum above 999, are
             // listed; a null EDurum fails the comparison and is left out.
-            List<Brineria.Data.Fatura> p = BrineriaRepo.Fatura.Where((Brineria.Data.Fatura f) => f.FirmaID == ucBase.Genel.Firma.ID && f.Durum == new int?(1) && f.EDurum > new int?(999)).ToList<Brineria.Data.Fatura>();
-            this.uegelenfaturalar.DataSource = p;
+            List<Brineria.Data.Fatura> liste = BrineriaRepo.Fatura.Where(f => f.FirmaID == ucBase.Genel.Firma.ID && f.Durum == 1 && f.EDurum > 999).ToList();
+            this.uegelenfaturalar.DataSource = liste;
             this.uegelenfaturalar.GorunumGetir(0, "Giden Fatura Durumları");
         }
-        private void Fatura_DoubleClick(object p, EventArgs e)
+        private void Fatura_DoubleClick(object sender, EventArgs e)
         {
             if (this.dgvgidenfaturalar.FocusedRowHandle > -1)
             {
-                Brineria.Data.Fatura btt = (Brineria.Data.Fatura)this.dgvgidenfaturalar.GetRow(this.dgvgidenfaturalar.FocusedRowHandle);
+                Brineria.Data.Fatura seciliFatura = (Brineria.Data.Fatura)this.dgvgidenfaturalar.GetRow(this.dgvgidenfaturalar.FocusedRowHandle);
                 // The filled document is kept in a field because the PDF step reads its invoice
                 // number from it rather than from the UBL model.
-                this._adFatura = BelgeAraclari.SeciliBelgeDoldur(btt);
-                Brineria.EDonusum.Modeller.Invoice e_fatura1 = BelgeToInvoice.Cevir(this._adFatura, ucBase.Genel);
-                this.fatura(e_fatura1);
+                this.belgeBilgi = BelgeAraclari.SeciliBelgeDoldur(seciliFatura);
+                Brineria.EDonusum.Modeller.Invoice eFatura = BelgeToInvoice.Cevir(this.belgeBilgi, ucBase.Genel);
+                this.FaturaGoruntule(eFatura);
             }
         }
-        private void fatura(Brineria.EDonusum.Modeller.Invoice p)
+        private void FaturaGoruntule(Brineria.EDonusum.Modeller.Invoice eFatura)
         {
             // The template path is resolved against the process working directory, not the
             // executable folder, so launching from another directory makes the preview report the
             // file as missing.
-            string xlst = global::System.IO.Path.Combine(new string[]
+            string xslt = Path.Combine(new string[]
             {
                 global::System.Environment.CurrentDirectory,
                 "EDonusum",
@@ -109,13 +109,12 @@ namespace Brineria.EDonusum.ucFormlar
                 "output",
                 "standard2.xslt"
             });
-            string text = string.Empty;
-            if (!global::System.IO.File.Exists(xlst))
+            if (!File.Exists(xslt))
             {
-                global::System.Windows.Forms.MessageBox.Show(xlst + " Dosyası Bulunamadı.");
+                MessageBox.Show(xslt + " Dosyası Bulunamadı.");
                 return;
             }
-            text = global::System.IO.File.ReadAllText(xlst, Encoding.UTF8);
+            string tasarim = File.ReadAllText(xslt, Encoding.UTF8);
             // The namespace prefixes below are the standard UBL ones; the XSLT template selects
             // elements by these namespaces, so changing a URI leaves its fields out of the output.
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(Brineria.EDonusum.Modeller.Invoice));
@@ -132,25 +131,25 @@ namespace Brineria.EDonusum.ucFormlar
                 Encoding = new UTF8Encoding(false),
                 OmitXmlDeclaration = false
             };
-            string @string;
+            string xml;
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 using (XmlWriter xmlWriter = XmlWriter.Create(memoryStream, settings))
                 {
-                    xmlSerializer.Serialize(xmlWriter, p, xmlSerializerNamespaces);
+                    xmlSerializer.Serialize(xmlWriter, eFatura, xmlSerializerNamespaces);
                     // The writer is flushed and disposed before the stream is read, otherwise
                     // buffered output would be missing from the array.
                     xmlWriter.Flush();
                 }
-                @string = Encoding.UTF8.GetString(memoryStream.ToArray());
+                xml = Encoding.UTF8.GetString(memoryStream.ToArray());
             }
             // Writes the serialized XML to a fixed relative file name in the working directory,
             // replacing it on every preview.
-            global::System.IO.File.WriteAllText("1122.xml", @string, Encoding.UTF8);
-            string pdf = XmltoPdf.ConvertXlstXmlToPdf(@string, text, this._adFatura.fatura.FaturaNumarasi);
+            File.WriteAllText("1122.xml", xml, Encoding.UTF8);
+            string pdf = XmltoPdf.ConvertXlstXmlToPdf(xml, tasarim, this.belgeBilgi.fatura.FaturaNumarasi);
             using (frmGoruntulePdf frmGoruntulePdf = new frmGoruntulePdf())
             {
-                frmGoruntulePdf.PdfGoster(pdf, p.ID.Value);
+                frmGoruntulePdf.PdfGoster(pdf, eFatura.ID.Value);
                 // The wait form is closed before the modal viewer opens so it does not sit over
                 // the dialog.
                 BeklemeForm.Kapat();
