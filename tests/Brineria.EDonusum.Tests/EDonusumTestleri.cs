@@ -237,7 +237,7 @@ namespace Brineria.EDonusum.Tests
             }
 
             var uc = Ac<ucGidenFaturalar>("Giden E-Faturalar");
-            Assert.Equal(new[] { "GDN1300" }, ((List<Fatura>)Alan<MyDataGridView>(uc, "uegelenfaturalar").DataSource).Select(f => f.FaturaNumarasi));
+            Assert.Equal(new[] { "GDN1300" }, ((List<Fatura>)Alan<MyDataGridView>(uc, "gridGidenFaturalar").DataSource).Select(f => f.FaturaNumarasi));
             Assert.Equal(new[] { "EFatura Önizleme GDN1300|1" }, Yanitla(() => CiftTikla(Alan<MyGridView>(uc, "dgvgidenfaturalar"))));
             var onizlenen = XDocument.Load("1122.xml").Root;
             Assert.Equal(new[] { "Defter", "Kitap" }, onizlenen.Elements(cac + "InvoiceLine").Select(s => s.Element(cac + "Item").Element(cbc + "Name").Value));

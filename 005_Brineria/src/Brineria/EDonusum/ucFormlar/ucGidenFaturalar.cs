@@ -33,8 +33,8 @@ namespace Brineria.EDonusum.ucFormlar
             
             // The status check is added to the grid's existing context menu after a separator,
             // acting on the focused row.
-            this.uegelenfaturalar.contextMenu.Items.Add(new ToolStripSeparator());
-            this.uegelenfaturalar.contextMenu.Items.Add(new ToolStripMenuItem("Fatura Durum Kontrol", null, new EventHandler(this.FaturaDurumKontrol)));
+            this.gridGidenFaturalar.contextMenu.Items.Add(new ToolStripSeparator());
+            this.gridGidenFaturalar.contextMenu.Items.Add(new ToolStripMenuItem("Fatura Durum Kontrol", null, new EventHandler(this.FaturaDurumKontrol)));
             
             this.istemci = eDonusumIstemci;
         }
@@ -81,8 +81,8 @@ namespace Brineria.EDonusum.ucFormlar
             // Only rows for the current company, with Durum equal to 1 and EDurum above 999, are
             // listed; a null EDurum fails the comparison and is left out.
             List<Brineria.Data.Fatura> liste = BrineriaRepo.Fatura.Where(f => f.FirmaID == ucBase.Genel.Firma.ID && f.Durum == 1 && f.EDurum > 999).ToList();
-            this.uegelenfaturalar.DataSource = liste;
-            this.uegelenfaturalar.GorunumGetir(0, "Giden Fatura Durumları");
+            this.gridGidenFaturalar.DataSource = liste;
+            this.gridGidenFaturalar.GorunumGetir(0, "Giden Fatura Durumları");
         }
         private void Fatura_DoubleClick(object sender, EventArgs e)
         {
@@ -183,7 +183,7 @@ namespace Brineria.EDonusum.ucFormlar
             this.cwurp_tax = new RepositoryItemTextEdit();
             this.cwurp_senderfirmname = new RepositoryItemTextEdit();
             this.cwurp_direction = new RepositoryItemTextEdit();
-            this.uegelenfaturalar = new Brineria.Component.MyDataGridView();
+            this.gridGidenFaturalar = new Brineria.Component.MyDataGridView();
             this.dgvgidenfaturalar = new Brineria.Component.MyGridView();
             this.ursaliindex = new GridColumn();
             this.urf_docno = new GridColumn();
@@ -239,7 +239,7 @@ namespace Brineria.EDonusum.ucFormlar
             ((ISupportInitialize)this.cwurp_tax).BeginInit();
             ((ISupportInitialize)this.cwurp_senderfirmname).BeginInit();
             ((ISupportInitialize)this.cwurp_direction).BeginInit();
-            ((ISupportInitialize)this.uegelenfaturalar).BeginInit();
+            ((ISupportInitialize)this.gridGidenFaturalar).BeginInit();
             ((ISupportInitialize)this.dgvgidenfaturalar).BeginInit();
             this.SuspendLayout();
             // 
@@ -363,17 +363,17 @@ namespace Brineria.EDonusum.ucFormlar
             this.cwurp_direction.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.cwurp_direction.Name = StringTable.bc(-1095333572);
             // 
-            // uegelenfaturalar
+            // gridGidenFaturalar
             // 
-            this.uegelenfaturalar.BelgeAciciMetot = null;
-            this.uegelenfaturalar.BelgeAcmaOtomatik = false;
-            this.uegelenfaturalar.Dock = DockStyle.Fill;
-            this.uegelenfaturalar.Location = new System.Drawing.Point(0, 0);
-            this.uegelenfaturalar.MainView = this.dgvgidenfaturalar;
-            this.uegelenfaturalar.Name = StringTable.bc(-1095321653);
-            this.uegelenfaturalar.Size = new System.Drawing.Size(907, 552);
-            this.uegelenfaturalar.TabIndex = 3;
-            this.uegelenfaturalar.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dgvgidenfaturalar });
+            this.gridGidenFaturalar.BelgeAciciMetot = null;
+            this.gridGidenFaturalar.BelgeAcmaOtomatik = false;
+            this.gridGidenFaturalar.Dock = DockStyle.Fill;
+            this.gridGidenFaturalar.Location = new System.Drawing.Point(0, 0);
+            this.gridGidenFaturalar.MainView = this.dgvgidenfaturalar;
+            this.gridGidenFaturalar.Name = StringTable.bc(-1095321653);
+            this.gridGidenFaturalar.Size = new System.Drawing.Size(907, 552);
+            this.gridGidenFaturalar.TabIndex = 3;
+            this.gridGidenFaturalar.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dgvgidenfaturalar });
             // 
             // dgvgidenfaturalar
             // 
@@ -429,7 +429,7 @@ namespace Brineria.EDonusum.ucFormlar
                 this.urf_issuehour,
                 this.urf_recievertaxno
             });
-            this.dgvgidenfaturalar.GridControl = this.uegelenfaturalar;
+            this.dgvgidenfaturalar.GridControl = this.gridGidenFaturalar;
             this.dgvgidenfaturalar.Name = StringTable.bc(-1095321645);
             this.dgvgidenfaturalar.OptionsBehavior.Editable = false;
             this.dgvgidenfaturalar.OptionsMenu.EnableColumnMenu = false;
@@ -752,7 +752,7 @@ namespace Brineria.EDonusum.ucFormlar
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.uegelenfaturalar);
+            this.Controls.Add(this.gridGidenFaturalar);
             this.Name = StringTable.bc(-1095322661);
             this.Size = new System.Drawing.Size(907, 552);
             ((ISupportInitialize)this.cwurp_docno).EndInit();
@@ -770,13 +770,13 @@ namespace Brineria.EDonusum.ucFormlar
             ((ISupportInitialize)this.cwurp_tax).EndInit();
             ((ISupportInitialize)this.cwurp_senderfirmname).EndInit();
             ((ISupportInitialize)this.cwurp_direction).EndInit();
-            ((ISupportInitialize)this.uegelenfaturalar).EndInit();
+            ((ISupportInitialize)this.gridGidenFaturalar).EndInit();
             ((ISupportInitialize)this.dgvgidenfaturalar).EndInit();
             this.ResumeLayout(false);
         }
 
         private System.ComponentModel.IContainer components = null;
-        private Brineria.Component.MyDataGridView uegelenfaturalar;
+        private Brineria.Component.MyDataGridView gridGidenFaturalar;
         private Brineria.Component.MyGridView dgvgidenfaturalar;
         private GridColumn ursaliindex;
         private GridColumn urf_docno;
