@@ -6,7 +6,7 @@ namespace FenviVo.EDonusum
 {
     public partial class frmGoruntulePdf : XtraForm
     {
-        string iFn;
+        string faturaNo;
         public frmGoruntulePdf()
         {
             InitializeComponent();
@@ -19,8 +19,8 @@ namespace FenviVo.EDonusum
         /// </summary>
         public void PdfGoster(string pdfyol,string fno)
         {
-            iFn = fno;
-            this.Text = "EFatura Önizleme " + iFn;
+            faturaNo = fno;
+            this.Text = "EFatura Önizleme " + faturaNo;
             pdfViewer1.LoadDocument(pdfyol);
             pdfViewer1.Dock = DockStyle.Fill;
             pdfViewer1.Padding = new Padding(0);
@@ -49,7 +49,7 @@ namespace FenviVo.EDonusum
             using SaveFileDialog sf = new SaveFileDialog()
             {
                 Filter = "Adobe PDF Dosyası(*.pdf)| *.pdf",
-                FileName = iFn + ".pdf"
+                FileName = faturaNo + ".pdf"
             };
             if (sf.ShowDialog() == DialogResult.OK)
             {
