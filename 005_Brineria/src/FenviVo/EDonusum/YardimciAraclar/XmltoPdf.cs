@@ -27,31 +27,31 @@ namespace FenviVo.EDonusum.YardimciAraclar
             return MakePdf(MakeHtml(xml, xsltString), fno);
         }
 
-        private static string MakeHtml(string p, string xs)
+        private static string MakeHtml(string xml, string xslt)
         {
             // Both readers ignore DTDs and have no resolver, so no external entities or documents
             // are fetched while reading.
-            XmlReaderSettings settings = new XmlReaderSettings() { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null, ValidationType = ValidationType.None };
-            XmlReaderSettings settings1 = new XmlReaderSettings() { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
-            System.Xml.Xsl.XslCompiledTransform xt = new System.Xml.Xsl.XslCompiledTransform();
+            XmlReaderSettings xmlSettings = new XmlReaderSettings() { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null, ValidationType = ValidationType.None };
+            XmlReaderSettings xsltSettings = new XmlReaderSettings() { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
+            System.Xml.Xsl.XslCompiledTransform transform = new System.Xml.Xsl.XslCompiledTransform();
 
-            using (StringReader reader = new StringReader(xs))
+            using (StringReader reader = new StringReader(xslt))
             {
-                using (XmlReader xsltReader = XmlReader.Create(reader, settings1))
+                using (XmlReader xsltReader = XmlReader.Create(reader, xsltSettings))
                 {
-                    xt.Load(xsltReader);
+                    transform.Load(xsltReader);
                 }
             }
 
-            using (StringReader reader1 = new StringReader(p))
+            using (StringReader xmlTextReader = new StringReader(xml))
             {
-                using (XmlReader xsltReader1 = XmlReader.Create(reader1, settings))
+                using (XmlReader xmlReader = XmlReader.Create(xmlTextReader, xmlSettings))
                 {
                     // Overriding Encoding makes the XSLT output declare UTF-8 rather than the
                     // UTF-16 a StringWriter reports.
                     using (StringWriter write = new Utf8StringWriter())
                     {
-                        xt.Transform(xsltReader1, null, write);
+                        transform.Transform(xmlReader, null, write);
                         return write.ToString();
                     }
                 }
@@ -67,11 +67,10 @@ namespace FenviVo.EDonusum.YardimciAraclar
             }
         }
 
-        private static string MakePdf(string p,string fno)
+        private static string MakePdf(string html,string fno)
         {
 
             // The document number is used only in the file name.
-            string sayi = fno;
             string result = Path.GetTempPath();
             HtmlToPdf converter = new HtmlToPdf();
 
@@ -93,11 +92,11 @@ namespace FenviVo.EDonusum.YardimciAraclar
             converter.Options.MinPageLoadTime = 2;
             converter.Options.MaxPageLoadTime = 30;
 
-            PdfDocument doc = converter.ConvertHtmlString(p);
+            PdfDocument doc = converter.ConvertHtmlString(html);
             doc.ViewerPreferences.FitWindow = true;
             // The GUID prefix keeps repeated renders of the same number from overwriting each
             // other. The file is not deleted here.
-            result = Path.Combine(result, string.Format(@"{0}-{1}.pdf", Guid.NewGuid(), sayi));
+            result = Path.Combine(result, string.Format(@"{0}-{1}.pdf", Guid.NewGuid(), fno));
             doc.Save(result);
             doc.Close();
 
