@@ -271,7 +271,7 @@ namespace Brineria.EDonusum.Tests
         public void PdfGoruntuleyiciKaydederVeYazdirir()
         {
             string tasarim = File.ReadAllText(Path.Combine("EDonusum", "ciktitasarimi", "output", "standard2.xslt"));
-            string pdf = XmltoPdf.ConvertXlstXmlToPdf(Xml(BelgeToInvoice.Cevir(Belge(), ucBase.Genel)), tasarim, "V1");
+            string pdf = XmltoPdf.ConvertXsltXmlToPdf(Xml(BelgeToInvoice.Cevir(Belge(), ucBase.Genel)), tasarim, "V1");
             // The printer: an lp on PATH that keeps what it is given.
             string lp = Path.Combine(gecici, "lp"), yazilan = Path.Combine(gecici, "yazilan.pdf"), kayit = Path.Combine(gecici, "kayit.pdf");
             File.WriteAllText(lp, $"#!/bin/sh\ncp \"$1\" \"{yazilan}\"\n");

@@ -146,7 +146,7 @@ namespace Brineria.EDonusum.ucFormlar
             // Writes the serialized XML to a fixed relative file name in the working directory,
             // replacing it on every preview.
             File.WriteAllText("1122.xml", xml, Encoding.UTF8);
-            string pdf = XmltoPdf.ConvertXlstXmlToPdf(xml, tasarim, this.belgeBilgi.fatura.FaturaNumarasi);
+            string pdf = XmltoPdf.ConvertXsltXmlToPdf(xml, tasarim, this.belgeBilgi.fatura.FaturaNumarasi);
             using (frmGoruntulePdf frmGoruntulePdf = new frmGoruntulePdf())
             {
                 frmGoruntulePdf.PdfGoster(pdf, eFatura.ID.Value);

@@ -14,7 +14,7 @@ namespace FenviVo.EDonusum.YardimciAraclar
     public static class XmltoPdf
     {
         /// <summary>
-        /// Behaves the same as ConvertXlstXmlToPdf, since both pass the stylesheet text straight to
+        /// Behaves the same as ConvertXsltXmlToPdf, since both pass the stylesheet text straight to
         /// MakeHtml.
         /// </summary>
         public static string ConvertXmlToPdf(string xml, string xslt, string fno)
@@ -22,7 +22,7 @@ namespace FenviVo.EDonusum.YardimciAraclar
             return MakePdf(MakeHtml(xml, xslt), fno);
         }
 
-        public static string ConvertXlstXmlToPdf(string xml,string xsltString, string fno)
+        public static string ConvertXsltXmlToPdf(string xml,string xsltString, string fno)
         {
             return MakePdf(MakeHtml(xml, xsltString), fno);
         }
