@@ -21,7 +21,7 @@ namespace FenviVo.EDonusum.YardimciAraclar
             int satirSirasi = 0;
             // A currency value of "-1" stands for Turkish lira, so it becomes "TRY". The resulting
             // code is written on every amount in the invoice.
-            string paraBiriminoAdı = (belge.fatura.DovizBirimi == "-1" ? "TRY" : belge.fatura.DovizBirimi);
+            string paraBirimi = (belge.fatura.DovizBirimi == "-1" ? "TRY" : belge.fatura.DovizBirimi);
 
             var invoice = new Invoice
             {
@@ -33,7 +33,7 @@ namespace FenviVo.EDonusum.YardimciAraclar
                 IssueTime = belge.fatura.Saat,
                 LineCountNumeric = belge.faturaHareket.Count,
                 Note = belge.fatura.Aciklama,
-                DocumentCurrencyCode = paraBiriminoAdı,
+                DocumentCurrencyCode = paraBirimi,
                 AccountingSupplierParty = new AccountingSupplierParty
                 {
                     Party = new Party
@@ -107,15 +107,15 @@ namespace FenviVo.EDonusum.YardimciAraclar
                 InvoiceLine = new System.Collections.Generic.List<InvoiceLine>(),
                 LegalMonetaryTotal = new LegalMonetaryTotal
                 {
-                    LineExtensionAmount = new PropertyCurrencyID { Amount = belge.fatura.Tutar, CurrencyID = paraBiriminoAdı },
-                    AllowanceTotalAmount = new PropertyCurrencyID { Amount = belge.fatura.IndirimTutar, CurrencyID = paraBiriminoAdı },
-                    TaxExclusiveAmount = new PropertyCurrencyID { Amount = belge.fatura.AraTutar, CurrencyID = paraBiriminoAdı },
-                    TaxInclusiveAmount = new PropertyCurrencyID { Amount = belge.fatura.GenelToplam, CurrencyID = paraBiriminoAdı },
-                    PayableAmount = new PropertyCurrencyID { Amount = belge.fatura.GenelToplam, CurrencyID = paraBiriminoAdı }
+                    LineExtensionAmount = new PropertyCurrencyID { Amount = belge.fatura.Tutar, CurrencyID = paraBirimi },
+                    AllowanceTotalAmount = new PropertyCurrencyID { Amount = belge.fatura.IndirimTutar, CurrencyID = paraBirimi },
+                    TaxExclusiveAmount = new PropertyCurrencyID { Amount = belge.fatura.AraTutar, CurrencyID = paraBirimi },
+                    TaxInclusiveAmount = new PropertyCurrencyID { Amount = belge.fatura.GenelToplam, CurrencyID = paraBirimi },
+                    PayableAmount = new PropertyCurrencyID { Amount = belge.fatura.GenelToplam, CurrencyID = paraBirimi }
                 },
                 TaxTotal = new TaxTotal
                 {
-                    TaxAmount = new PropertyCurrencyID { Amount = belge.fatura.KDVTutar, CurrencyID = paraBiriminoAdı },
+                    TaxAmount = new PropertyCurrencyID { Amount = belge.fatura.KDVTutar, CurrencyID = paraBirimi },
                     TaxSubtotal = new System.Collections.Generic.List<TaxSubtotal>()
                 }
             };
@@ -131,13 +131,13 @@ namespace FenviVo.EDonusum.YardimciAraclar
                     InvoicedQuantity = new InvoicedQuantity { UnitCode = "C62", Value = f._Miktar },
                     TaxTotal = new TaxTotal
                     {
-                        TaxAmount = new PropertyCurrencyID { Amount = f.KDVTutari, CurrencyID = paraBiriminoAdı },
+                        TaxAmount = new PropertyCurrencyID { Amount = f.KDVTutari, CurrencyID = paraBirimi },
                         TaxSubtotal = new System.Collections.Generic.List<TaxSubtotal> {
                                 new TaxSubtotal{
                                     // The line amount is the tax-exclusive total, and it serves
                                     // both as the taxable base and as the line extension amount.
-                                    TaxableAmount = new PropertyCurrencyID{Amount = f.ToplamHaric,CurrencyID=paraBiriminoAdı },
-                                    TaxAmount = new PropertyCurrencyID{Amount=f.KDVTutari,CurrencyID=paraBiriminoAdı },
+                                    TaxableAmount = new PropertyCurrencyID{Amount = f.ToplamHaric,CurrencyID=paraBirimi },
+                                    TaxAmount = new PropertyCurrencyID{Amount=f.KDVTutari,CurrencyID=paraBirimi },
                                     Percent = f.KDV.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture),
                                     TaxCategory = new TaxCategory{
                                         TaxScheme = new TaxScheme{Name = "KDV",TaxTypeCode="0015"}
@@ -145,9 +145,9 @@ namespace FenviVo.EDonusum.YardimciAraclar
                                 }
                             }
                     },
-                    LineExtensionAmount = new PropertyCurrencyID { Amount = f.ToplamHaric, CurrencyID = paraBiriminoAdı, },
+                    LineExtensionAmount = new PropertyCurrencyID { Amount = f.ToplamHaric, CurrencyID = paraBirimi, },
                     Item = new Item { Name = f.StokAdi },
-                    Price = new Price { PriceAmount = new PropertyCurrencyID { AmountBF = f.BirimFiyat, CurrencyID = paraBiriminoAdı } }
+                    Price = new Price { PriceAmount = new PropertyCurrencyID { AmountBF = f.BirimFiyat, CurrencyID = paraBirimi } }
                 });
             }
 
@@ -156,8 +156,8 @@ namespace FenviVo.EDonusum.YardimciAraclar
             // no lines gives an empty subtotal list.
             foreach (TaxSubtotal t in belge.faturaHareket.GroupBy(h => h.KDV).OrderBy(gr => gr.Key).Select(y => new TaxSubtotal()
             {
-                TaxableAmount = new PropertyCurrencyID { Amount = y.Sum(g => g.ToplamHaric), CurrencyID = paraBiriminoAdı },
-                TaxAmount = new PropertyCurrencyID { Amount = y.Sum(g => g.KDVTutari), CurrencyID = paraBiriminoAdı },
+                TaxableAmount = new PropertyCurrencyID { Amount = y.Sum(g => g.ToplamHaric), CurrencyID = paraBirimi },
+                TaxAmount = new PropertyCurrencyID { Amount = y.Sum(g => g.KDVTutari), CurrencyID = paraBirimi },
                 Percent = y.Key.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture),
                 TaxCategory = new TaxCategory
                 {
