@@ -71,7 +71,7 @@ public partial class MukellefServisi
                 TumMukellefleriGetirOptimize(batchSize);
                 break;
             case DosyaAdlari.AliasList:
-                TumMersisKepGetirOptimize(batchSize);
+                TumAliasleriGetirOptimize(batchSize);
                 break;
             default:
                 XtraMessageBox.Show($"Bilinmeyen dosya adı: {dosyaAdi}");                
@@ -99,10 +99,10 @@ public partial class MukellefServisi
     }
 
     /// <summary>
-    /// Memory-optimized mersis-kep getirme
+    /// Memory-optimized alias getirme
     /// </summary>
     /// <param name="batchSize"></param>
-    private void TumMersisKepGetirOptimize(int batchSize)
+    private void TumAliasleriGetirOptimize(int batchSize)
     {
         if (AliasKaydetFunc == null)
         {
