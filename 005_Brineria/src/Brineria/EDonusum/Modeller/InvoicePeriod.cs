@@ -18,7 +18,7 @@ namespace Brineria.EDonusum.Modeller
         /// <summary>
         /// Döneminin Başlangıç Tarihi
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("StartDate", Namespace = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        [System.Xml.Serialization.XmlElementAttribute("StartDate", Namespace = UBLNs.CBC)]
         public System.DateTime StartDate
         {
             // Both elements use the CommonBasicComponents-2 namespace, so they serialize with the
@@ -36,7 +36,7 @@ namespace Brineria.EDonusum.Modeller
         /// <summary>
         /// Dönemin Bitiş Tarihi
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("EndDate", Namespace = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        [System.Xml.Serialization.XmlElementAttribute("EndDate", Namespace = UBLNs.CBC)]
         public System.DateTime EndDate
         {
             get

@@ -120,8 +120,8 @@ namespace Brineria.EDonusum.ucFormlar
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(Brineria.EDonusum.Modeller.Invoice));
             XmlSerializerNamespaces xmlSerializerNamespaces = new XmlSerializerNamespaces();
             xmlSerializerNamespaces.Add(string.Empty, "urn:oasis:names:specification:ubl:schema:xsd:Invoice-2");
-            xmlSerializerNamespaces.Add("cac", "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2");
-            xmlSerializerNamespaces.Add("cbc", "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2");
+            xmlSerializerNamespaces.Add("cac", Modeller.UBLNs.CAC);
+            xmlSerializerNamespaces.Add("cbc", Modeller.UBLNs.CBC);
             xmlSerializerNamespaces.Add("ccts", "urn:un:unece:uncefact:documentation:2");
             xmlSerializerNamespaces.Add("ds", "http://www.w3.org/2000/09/xmldsig#");
             xmlSerializerNamespaces.Add("qdt", "urn:oasis:names:specification:ubl:schema:xsd:QualifiedDatatypes-2");
