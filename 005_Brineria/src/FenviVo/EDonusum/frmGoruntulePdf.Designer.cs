@@ -54,7 +54,7 @@ namespace FenviVo.EDonusum
             btnYazdir.Size = new System.Drawing.Size(144, 38);
             btnYazdir.TabIndex = 2;
             btnYazdir.Text = "Belgeyi &Yazdır";
-            btnYazdir.Click += btnPrint_Click;
+            btnYazdir.Click += btnYazdir_Click;
             // 
             // btnKapat
             // 
@@ -88,7 +88,7 @@ namespace FenviVo.EDonusum
             btnPdfKaydet.Size = new System.Drawing.Size(106, 34);
             btnPdfKaydet.TabIndex = 0;
             btnPdfKaydet.Text = "PDF &Kaydet";
-            btnPdfKaydet.Click += btnIndir_Click;
+            btnPdfKaydet.Click += btnPdfKaydet_Click;
             // 
             // tablePanel1
             // 

@@ -26,7 +26,7 @@ namespace FenviVo.EDonusum
             pdfViewer1.Padding = new Padding(0);
             pdfViewer1.ZoomMode = DevExpress.XtraPdfViewer.PdfZoomMode.FitToWidth;
         }
-        private void btnPrint_Click(object sender, EventArgs e)
+        private void btnYazdir_Click(object sender, EventArgs e)
         {
             pdfViewer1.Print();
         }
@@ -44,7 +44,7 @@ namespace FenviVo.EDonusum
         {
             this.Close();
         }
-        private void btnIndir_Click(object sender, EventArgs e)
+        private void btnPdfKaydet_Click(object sender, EventArgs e)
         {
             using SaveFileDialog sf = new SaveFileDialog()
             {
