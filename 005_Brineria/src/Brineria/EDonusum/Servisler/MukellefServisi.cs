@@ -233,9 +233,9 @@ public partial class MukellefServisi
                         // Context-aware deserialize - sadece tek node
                         var obj = serializer.Deserialize(reader);
                         okundu = true;
-                        if (obj is var item && item != null)
+                        if (obj != null)
                         {
-                            currentBatch.Add(item);
+                            currentBatch.Add(obj);
                             processedCount++;
 
                             // Batch dolduğunda işle
