@@ -37,7 +37,7 @@ public class FaturaServisi
             Converters = [new StringEnumConverter()]
         };
         string gonderilecekJson = JsonConvert.SerializeObject(istek, ayarlar);
-        var request = new RestRequest($"{uc}", Method.Post);
+        var request = new RestRequest(uc, Method.Post);
         request.AddHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
         request.AddStringBody(gonderilecekJson, DataFormat.Json);
         var dondurenJson = this.restClient.Execute(request);
@@ -63,7 +63,7 @@ public class FaturaServisi
     private TCevap ServisIstegi<TCevap>(string uc)
      where TCevap : class
     {
-        var request = new RestRequest($"{uc}", Method.Get);
+        var request = new RestRequest(uc, Method.Get);
         request.AddHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
         var dondurenJson = this.restClient.Execute(request);
         if (dondurenJson.StatusCode == HttpStatusCode.Unauthorized)

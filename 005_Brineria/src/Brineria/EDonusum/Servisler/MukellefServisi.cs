@@ -304,7 +304,7 @@ public partial class MukellefServisi
             where TIstek : class
             where TCevap : class
     {            
-        var request = new RestRequest($"{uc}", Method.Post);
+        var request = new RestRequest(uc, Method.Post);
         request.AddHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
         request.AddJsonBody(istek);
         var dondurenJson = this.restClient.Execute(request);
