@@ -40,21 +40,21 @@ public class FaturaServisi
         var request = new RestRequest(uc, Method.Post);
         request.AddHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
         request.AddStringBody(gonderilecekJson, DataFormat.Json);
-        var dondurenJson = this.restClient.Execute(request);
-        if (dondurenJson.StatusCode == HttpStatusCode.Unauthorized)
+        var yanit = this.restClient.Execute(request);
+        if (yanit.StatusCode == HttpStatusCode.Unauthorized)
         {
             // The same request object is reused, so the header must be replaced rather than added,
             // or two authorization headers would be sent.
             request.AddOrUpdateHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
-            dondurenJson = this.restClient.Execute(request);                    
+            yanit = this.restClient.Execute(request);                    
         }
         // A failed call only shows a message. The body is still deserialized, so callers may get
         // null or an error-shaped object.
-        if (!dondurenJson.IsSuccessful)
+        if (!yanit.IsSuccessful)
         {
-            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {dondurenJson.StatusCode}\n\nHata Mesajı: { dondurenJson.Content}");
+            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {yanit.StatusCode}\n\nHata Mesajı: { yanit.Content}");
         }
-        return JsonConvert.DeserializeObject<TCevap>(dondurenJson.Content);
+        return JsonConvert.DeserializeObject<TCevap>(yanit.Content);
     }
 
     /// <summary>
@@ -65,17 +65,17 @@ public class FaturaServisi
     {
         var request = new RestRequest(uc, Method.Get);
         request.AddHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
-        var dondurenJson = this.restClient.Execute(request);
-        if (dondurenJson.StatusCode == HttpStatusCode.Unauthorized)
+        var yanit = this.restClient.Execute(request);
+        if (yanit.StatusCode == HttpStatusCode.Unauthorized)
         {
             request.AddOrUpdateHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
-            dondurenJson = this.restClient.Execute(request);
+            yanit = this.restClient.Execute(request);
         }
-        if (!dondurenJson.IsSuccessful)
+        if (!yanit.IsSuccessful)
         {
-            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {dondurenJson.StatusCode}\n\nHata Mesajı: {dondurenJson.Content}");
+            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {yanit.StatusCode}\n\nHata Mesajı: {yanit.Content}");
         }
-        return JsonConvert.DeserializeObject<TCevap>(dondurenJson.Content);
+        return JsonConvert.DeserializeObject<TCevap>(yanit.Content);
     }
 
     /// <summary>

@@ -307,17 +307,17 @@ public partial class MukellefServisi
         var request = new RestRequest(uc, Method.Post);
         request.AddHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
         request.AddJsonBody(istek);
-        var dondurenJson = this.restClient.Execute(request);
-        if (dondurenJson.StatusCode == HttpStatusCode.Unauthorized)
+        var yanit = this.restClient.Execute(request);
+        if (yanit.StatusCode == HttpStatusCode.Unauthorized)
         {
             request.AddOrUpdateHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
-            dondurenJson = this.restClient.Execute(request);
+            yanit = this.restClient.Execute(request);
         }
-        if (!dondurenJson.IsSuccessful)
+        if (!yanit.IsSuccessful)
         {
-            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {dondurenJson.StatusCode}\n\nHata Mesajı: {dondurenJson.Content}");
+            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {yanit.StatusCode}\n\nHata Mesajı: {yanit.Content}");
         }
-        return JsonConvert.DeserializeObject<TCevap>(dondurenJson.Content);
+        return JsonConvert.DeserializeObject<TCevap>(yanit.Content);
     }
 
     /// <summary>
