@@ -55,7 +55,7 @@ namespace Brineria.EDonusum.ucFormlar
                     // A positive envelope status overwrites both the stored status and the
                     // e-invoice number with what the service returned; only these two columns are
                     // written, so other edits to the row are kept.
-                    BrineriaRepo.Fatura.UpdateColumns((Brineria.Data.Fatura f) => f.ID == seciliFatura.ID, (Brineria.Data.Fatura f) => new Brineria.Data.Fatura
+                    BrineriaRepo.Fatura.UpdateColumns(f => f.ID == seciliFatura.ID, f => new Brineria.Data.Fatura
                     {
                         EDurum = sonuc.data.envelopeStatusCode,
                         EFaturaNumarasi = sonuc.data.docNo
@@ -66,7 +66,7 @@ namespace Brineria.EDonusum.ucFormlar
                     // Any non-positive status from the service is stored as 0, which drops the
                     // invoice out of the list on refresh because the list only shows statuses
                     // above 999.
-                    BrineriaRepo.Fatura.UpdateColumns((Brineria.Data.Fatura f) => f.ID == seciliFatura.ID, (Brineria.Data.Fatura f) => new Brineria.Data.Fatura
+                    BrineriaRepo.Fatura.UpdateColumns(f => f.ID == seciliFatura.ID, f => new Brineria.Data.Fatura
                     {
                         EDurum = 0
                     });
