@@ -141,7 +141,7 @@ namespace Brineria.EDonusum.ucFormlar
                             kayit.FaturaNumarasi = fatura.docNo;
                             // docDate is read as a DateTime when the reply is deserialized; a date
                             // that cannot be read fails GelenFaturalariGetir above, before the loop.
-                            kayit.Tarih = System.Convert.ToDateTime(fatura.docDate);
+                            kayit.Tarih = fatura.docDate;
                             kayit.KesenFirma = fatura.accountName;
                             kayit.BelgeXML = belgeXml;
                             kayit.TasarimXML = tasarimXml;
