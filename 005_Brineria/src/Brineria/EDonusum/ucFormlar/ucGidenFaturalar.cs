@@ -103,7 +103,7 @@ namespace Brineria.EDonusum.ucFormlar
             // file as missing.
             string xslt = Path.Combine(new string[]
             {
-                global::System.Environment.CurrentDirectory,
+                Environment.CurrentDirectory,
                 "EDonusum",
                 "ciktitasarimi",
                 "output",
