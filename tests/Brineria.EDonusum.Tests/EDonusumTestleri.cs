@@ -237,7 +237,7 @@ namespace Brineria.EDonusum.Tests
             }
 
             var uc = Ac<ucGidenFaturalar>("Giden E-Faturalar");
-            Assert.Equal(new[] { "GDN1300" }, ((List<Fatura>)Alan<MyDataGridView>(uc, "uegelenfaturalar").DataSource).Select(f => f.FaturaNumarasi));
+            Assert.Equal(new[] { "GDN1300" }, ((List<Fatura>)Alan<MyDataGridView>(uc, "gridGidenFaturalar").DataSource).Select(f => f.FaturaNumarasi));
             Assert.Equal(new[] { "EFatura Önizleme GDN1300|1" }, Yanitla(() => CiftTikla(Alan<MyGridView>(uc, "dgvgidenfaturalar"))));
             var onizlenen = XDocument.Load("1122.xml").Root;
             Assert.Equal(new[] { "Defter", "Kitap" }, onizlenen.Elements(cac + "InvoiceLine").Select(s => s.Element(cac + "Item").Element(cbc + "Name").Value));
@@ -271,7 +271,7 @@ namespace Brineria.EDonusum.Tests
         public void PdfGoruntuleyiciKaydederVeYazdirir()
         {
             string tasarim = File.ReadAllText(Path.Combine("EDonusum", "ciktitasarimi", "output", "standard2.xslt"));
-            string pdf = XmltoPdf.ConvertXlstXmlToPdf(Xml(BelgeToInvoice.Cevir(Belge(), ucBase.Genel)), tasarim, "V1");
+            string pdf = XmltoPdf.ConvertXsltXmlToPdf(Xml(BelgeToInvoice.Cevir(Belge(), ucBase.Genel)), tasarim, "V1");
             // The printer: an lp on PATH that keeps what it is given.
             string lp = Path.Combine(gecici, "lp"), yazilan = Path.Combine(gecici, "yazilan.pdf"), kayit = Path.Combine(gecici, "kayit.pdf");
             File.WriteAllText(lp, $"#!/bin/sh\ncp \"$1\" \"{yazilan}\"\n");

@@ -6,7 +6,7 @@ namespace FenviVo.EDonusum
 {
     public partial class frmGoruntulePdf : XtraForm
     {
-        string iFn;
+        string faturaNo;
         public frmGoruntulePdf()
         {
             InitializeComponent();
@@ -19,14 +19,14 @@ namespace FenviVo.EDonusum
         /// </summary>
         public void PdfGoster(string pdfyol,string fno)
         {
-            iFn = fno;
-            this.Text = "EFatura Önizleme " + iFn;
+            faturaNo = fno;
+            this.Text = "EFatura Önizleme " + faturaNo;
             pdfViewer1.LoadDocument(pdfyol);
             pdfViewer1.Dock = DockStyle.Fill;
             pdfViewer1.Padding = new Padding(0);
             pdfViewer1.ZoomMode = DevExpress.XtraPdfViewer.PdfZoomMode.FitToWidth;
         }
-        private void btnPrint_Click(object sender, EventArgs e)
+        private void btnYazdir_Click(object sender, EventArgs e)
         {
             pdfViewer1.Print();
         }
@@ -44,12 +44,12 @@ namespace FenviVo.EDonusum
         {
             this.Close();
         }
-        private void btnIndir_Click(object sender, EventArgs e)
+        private void btnPdfKaydet_Click(object sender, EventArgs e)
         {
             using SaveFileDialog sf = new SaveFileDialog()
             {
                 Filter = "Adobe PDF Dosyası(*.pdf)| *.pdf",
-                FileName = iFn + ".pdf"
+                FileName = faturaNo + ".pdf"
             };
             if (sf.ShowDialog() == DialogResult.OK)
             {

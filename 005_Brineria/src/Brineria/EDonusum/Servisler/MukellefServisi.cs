@@ -71,7 +71,7 @@ public partial class MukellefServisi
                 TumMukellefleriGetirOptimize(batchSize);
                 break;
             case DosyaAdlari.AliasList:
-                TumMersisKepGetirOptimize(batchSize);
+                TumAliasleriGetirOptimize(batchSize);
                 break;
             default:
                 XtraMessageBox.Show($"Bilinmeyen dosya adı: {dosyaAdi}");                
@@ -99,10 +99,10 @@ public partial class MukellefServisi
     }
 
     /// <summary>
-    /// Memory-optimized mersis-kep getirme
+    /// Memory-optimized alias getirme
     /// </summary>
     /// <param name="batchSize"></param>
-    private void TumMersisKepGetirOptimize(int batchSize)
+    private void TumAliasleriGetirOptimize(int batchSize)
     {
         if (AliasKaydetFunc == null)
         {
@@ -233,9 +233,9 @@ public partial class MukellefServisi
                         // Context-aware deserialize - sadece tek node
                         var obj = serializer.Deserialize(reader);
                         okundu = true;
-                        if (obj is var item && item != null)
+                        if (obj != null)
                         {
-                            currentBatch.Add(item);
+                            currentBatch.Add(obj);
                             processedCount++;
 
                             // Batch dolduğunda işle
@@ -304,20 +304,20 @@ public partial class MukellefServisi
             where TIstek : class
             where TCevap : class
     {            
-        var request = new RestRequest($"{uc}", Method.Post);
+        var request = new RestRequest(uc, Method.Post);
         request.AddHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
         request.AddJsonBody(istek);
-        var dondurenJson = this.restClient.Execute(request);
-        if (dondurenJson.StatusCode == HttpStatusCode.Unauthorized)
+        var yanit = this.restClient.Execute(request);
+        if (yanit.StatusCode == HttpStatusCode.Unauthorized)
         {
             request.AddOrUpdateHeader(HttpBasliklari.Yetkilendirme, $"Bearer {apiAnahtari.Anahtar()}");
-            dondurenJson = this.restClient.Execute(request);
+            yanit = this.restClient.Execute(request);
         }
-        if (!dondurenJson.IsSuccessful)
+        if (!yanit.IsSuccessful)
         {
-            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {dondurenJson.StatusCode}\n\nHata Mesajı: {dondurenJson.Content}");
+            XtraMessageBox.Show($"Sorgulama başarısız oldu.\n\nDurum Kodu: {yanit.StatusCode}\n\nHata Mesajı: {yanit.Content}");
         }
-        return JsonConvert.DeserializeObject<TCevap>(dondurenJson.Content);
+        return JsonConvert.DeserializeObject<TCevap>(yanit.Content);
     }
 
     /// <summary>

@@ -24,21 +24,21 @@ namespace Brineria.EDonusum.ucFormlar
 {
     public class ucGidenFaturalar : ucBase
     {
-        Brineria.Data.BelgeBilgi _adFatura;
-        EDonusumIstemci _ed;
+        Brineria.Data.BelgeBilgi belgeBilgi;
+        EDonusumIstemci istemci;
         
-        public ucGidenFaturalar(EDonusumIstemci _ed)
+        public ucGidenFaturalar(EDonusumIstemci eDonusumIstemci)
         {
             this.InitializeComponent();
             
             // The status check is added to the grid's existing context menu after a separator,
             // acting on the focused row.
-            this.uegelenfaturalar.contextMenu.Items.Add(new ToolStripSeparator());
-            this.uegelenfaturalar.contextMenu.Items.Add(new ToolStripMenuItem("Fatura Durum Kontrol", null, new EventHandler(this.FaturaDurumKontrol)));
+            this.gridGidenFaturalar.contextMenu.Items.Add(new ToolStripSeparator());
+            this.gridGidenFaturalar.contextMenu.Items.Add(new ToolStripMenuItem("Fatura Durum Kontrol", null, new EventHandler(this.FaturaDurumKontrol)));
             
-            this._ed = _ed;
+            this.istemci = eDonusumIstemci;
         }
-        private void FaturaDurumKontrol(object p, EventArgs e)
+        private void FaturaDurumKontrol(object sender, EventArgs e)
         {
             // A negative handle means no data row is focused (none selected, or a group or filter
             // row), so there is nothing to check.
@@ -47,7 +47,7 @@ namespace Brineria.EDonusum.ucFormlar
                 return;
             }
             Brineria.Data.Fatura seciliFatura = (Brineria.Data.Fatura)this.dgvgidenfaturalar.GetRow(this.dgvgidenfaturalar.FocusedRowHandle);
-            var sonuc = this._ed.Fatura.FaturaKontrolETTN(seciliFatura.ETTN);
+            var sonuc = this.istemci.Fatura.FaturaKontrolETTN(seciliFatura.ETTN);
             if (sonuc.succeed)
             {
                 if (sonuc.data.envelopeStatusCode > 0)
@@ -55,7 +55,7 @@ namespace Brineria.EDonusum.ucFormlar
                     // A positive envelope status overwrites both the stored status and the
                     // e-invoice number with what the service returned; only these two columns are
                     // written, so other edits to the row are kept.
-                    BrineriaRepo.Fatura.UpdateColumns((Brineria.Data.Fatura f) => f.ID == seciliFatura.ID, (Brineria.Data.Fatura f) => new Brineria.Data.Fatura
+                    BrineriaRepo.Fatura.UpdateColumns(f => f.ID == seciliFatura.ID, f => new Brineria.Data.Fatura
                     {
                         EDurum = sonuc.data.envelopeStatusCode,
                         EFaturaNumarasi = sonuc.data.docNo
@@ -66,7 +66,7 @@ namespace Brineria.EDonusum.ucFormlar
                     // Any non-positive status from the service is stored as 0, which drops the
                     // invoice out of the list on refresh because the list only shows statuses
                     // above 999.
-                    BrineriaRepo.Fatura.UpdateColumns((Brineria.Data.Fatura f) => f.ID == seciliFatura.ID, (Brineria.Data.Fatura f) => new Brineria.Data.Fatura
+                    BrineriaRepo.Fatura.UpdateColumns(f => f.ID == seciliFatura.ID, f => new Brineria.Data.Fatura
                     {
                         EDurum = 0
                     });
@@ -80,49 +80,48 @@ namespace Brineria.EDonusum.ucFormlar
         {
             // Only rows for the current company, with Durum equal to 1 and EDurum above 999, are
             // listed; a null EDurum fails the comparison and is left out.
-            List<Brineria.Data.Fatura> p = BrineriaRepo.Fatura.Where((Brineria.Data.Fatura f) => f.FirmaID == ucBase.Genel.Firma.ID && f.Durum == new int?(1) && f.EDurum > new int?(999)).ToList<Brineria.Data.Fatura>();
-            this.uegelenfaturalar.DataSource = p;
-            this.uegelenfaturalar.GorunumGetir(0, "Giden Fatura Durumları");
+            List<Brineria.Data.Fatura> liste = BrineriaRepo.Fatura.Where(f => f.FirmaID == ucBase.Genel.Firma.ID && f.Durum == 1 && f.EDurum > 999).ToList();
+            this.gridGidenFaturalar.DataSource = liste;
+            this.gridGidenFaturalar.GorunumGetir(0, "Giden Fatura Durumları");
         }
-        private void Fatura_DoubleClick(object p, EventArgs e)
+        private void Fatura_DoubleClick(object sender, EventArgs e)
         {
             if (this.dgvgidenfaturalar.FocusedRowHandle > -1)
             {
-                Brineria.Data.Fatura btt = (Brineria.Data.Fatura)this.dgvgidenfaturalar.GetRow(this.dgvgidenfaturalar.FocusedRowHandle);
+                Brineria.Data.Fatura seciliFatura = (Brineria.Data.Fatura)this.dgvgidenfaturalar.GetRow(this.dgvgidenfaturalar.FocusedRowHandle);
                 // The filled document is kept in a field because the PDF step reads its invoice
                 // number from it rather than from the UBL model.
-                this._adFatura = BelgeAraclari.SeciliBelgeDoldur(btt);
-                Brineria.EDonusum.Modeller.Invoice e_fatura1 = BelgeToInvoice.Cevir(this._adFatura, ucBase.Genel);
-                this.fatura(e_fatura1);
+                this.belgeBilgi = BelgeAraclari.SeciliBelgeDoldur(seciliFatura);
+                Brineria.EDonusum.Modeller.Invoice eFatura = BelgeToInvoice.Cevir(this.belgeBilgi, ucBase.Genel);
+                this.FaturaGoruntule(eFatura);
             }
         }
-        private void fatura(Brineria.EDonusum.Modeller.Invoice p)
+        private void FaturaGoruntule(Brineria.EDonusum.Modeller.Invoice eFatura)
         {
             // The template path is resolved against the process working directory, not the
             // executable folder, so launching from another directory makes the preview report the
             // file as missing.
-            string xlst = global::System.IO.Path.Combine(new string[]
+            string xslt = Path.Combine(new string[]
             {
-                global::System.Environment.CurrentDirectory,
+                Environment.CurrentDirectory,
                 "EDonusum",
                 "ciktitasarimi",
                 "output",
                 "standard2.xslt"
             });
-            string text = string.Empty;
-            if (!global::System.IO.File.Exists(xlst))
+            if (!File.Exists(xslt))
             {
-                global::System.Windows.Forms.MessageBox.Show(xlst + " Dosyası Bulunamadı.");
+                MessageBox.Show(xslt + " Dosyası Bulunamadı.");
                 return;
             }
-            text = global::System.IO.File.ReadAllText(xlst, Encoding.UTF8);
+            string tasarim = File.ReadAllText(xslt, Encoding.UTF8);
             // The namespace prefixes below are the standard UBL ones; the XSLT template selects
             // elements by these namespaces, so changing a URI leaves its fields out of the output.
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(Brineria.EDonusum.Modeller.Invoice));
             XmlSerializerNamespaces xmlSerializerNamespaces = new XmlSerializerNamespaces();
             xmlSerializerNamespaces.Add(string.Empty, "urn:oasis:names:specification:ubl:schema:xsd:Invoice-2");
-            xmlSerializerNamespaces.Add("cac", "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2");
-            xmlSerializerNamespaces.Add("cbc", "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2");
+            xmlSerializerNamespaces.Add("cac", Modeller.UBLNs.CAC);
+            xmlSerializerNamespaces.Add("cbc", Modeller.UBLNs.CBC);
             xmlSerializerNamespaces.Add("ccts", "urn:un:unece:uncefact:documentation:2");
             xmlSerializerNamespaces.Add("ds", "http://www.w3.org/2000/09/xmldsig#");
             xmlSerializerNamespaces.Add("qdt", "urn:oasis:names:specification:ubl:schema:xsd:QualifiedDatatypes-2");
@@ -132,25 +131,25 @@ namespace Brineria.EDonusum.ucFormlar
                 Encoding = new UTF8Encoding(false),
                 OmitXmlDeclaration = false
             };
-            string @string;
+            string xml;
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 using (XmlWriter xmlWriter = XmlWriter.Create(memoryStream, settings))
                 {
-                    xmlSerializer.Serialize(xmlWriter, p, xmlSerializerNamespaces);
+                    xmlSerializer.Serialize(xmlWriter, eFatura, xmlSerializerNamespaces);
                     // The writer is flushed and disposed before the stream is read, otherwise
                     // buffered output would be missing from the array.
                     xmlWriter.Flush();
                 }
-                @string = Encoding.UTF8.GetString(memoryStream.ToArray());
+                xml = Encoding.UTF8.GetString(memoryStream.ToArray());
             }
             // Writes the serialized XML to a fixed relative file name in the working directory,
             // replacing it on every preview.
-            global::System.IO.File.WriteAllText("1122.xml", @string, Encoding.UTF8);
-            string pdf = XmltoPdf.ConvertXlstXmlToPdf(@string, text, this._adFatura.fatura.FaturaNumarasi);
+            File.WriteAllText("1122.xml", xml, Encoding.UTF8);
+            string pdf = XmltoPdf.ConvertXsltXmlToPdf(xml, tasarim, this.belgeBilgi.fatura.FaturaNumarasi);
             using (frmGoruntulePdf frmGoruntulePdf = new frmGoruntulePdf())
             {
-                frmGoruntulePdf.PdfGoster(pdf, p.ID.Value);
+                frmGoruntulePdf.PdfGoster(pdf, eFatura.ID.Value);
                 // The wait form is closed before the modal viewer opens so it does not sit over
                 // the dialog.
                 BeklemeForm.Kapat();
@@ -184,7 +183,7 @@ namespace Brineria.EDonusum.ucFormlar
             this.cwurp_tax = new RepositoryItemTextEdit();
             this.cwurp_senderfirmname = new RepositoryItemTextEdit();
             this.cwurp_direction = new RepositoryItemTextEdit();
-            this.uegelenfaturalar = new Brineria.Component.MyDataGridView();
+            this.gridGidenFaturalar = new Brineria.Component.MyDataGridView();
             this.dgvgidenfaturalar = new Brineria.Component.MyGridView();
             this.ursaliindex = new GridColumn();
             this.urf_docno = new GridColumn();
@@ -240,7 +239,7 @@ namespace Brineria.EDonusum.ucFormlar
             ((ISupportInitialize)this.cwurp_tax).BeginInit();
             ((ISupportInitialize)this.cwurp_senderfirmname).BeginInit();
             ((ISupportInitialize)this.cwurp_direction).BeginInit();
-            ((ISupportInitialize)this.uegelenfaturalar).BeginInit();
+            ((ISupportInitialize)this.gridGidenFaturalar).BeginInit();
             ((ISupportInitialize)this.dgvgidenfaturalar).BeginInit();
             this.SuspendLayout();
             // 
@@ -364,17 +363,17 @@ namespace Brineria.EDonusum.ucFormlar
             this.cwurp_direction.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.cwurp_direction.Name = StringTable.bc(-1095333572);
             // 
-            // uegelenfaturalar
+            // gridGidenFaturalar
             // 
-            this.uegelenfaturalar.BelgeAciciMetot = null;
-            this.uegelenfaturalar.BelgeAcmaOtomatik = false;
-            this.uegelenfaturalar.Dock = DockStyle.Fill;
-            this.uegelenfaturalar.Location = new System.Drawing.Point(0, 0);
-            this.uegelenfaturalar.MainView = this.dgvgidenfaturalar;
-            this.uegelenfaturalar.Name = StringTable.bc(-1095321653);
-            this.uegelenfaturalar.Size = new System.Drawing.Size(907, 552);
-            this.uegelenfaturalar.TabIndex = 3;
-            this.uegelenfaturalar.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dgvgidenfaturalar });
+            this.gridGidenFaturalar.BelgeAciciMetot = null;
+            this.gridGidenFaturalar.BelgeAcmaOtomatik = false;
+            this.gridGidenFaturalar.Dock = DockStyle.Fill;
+            this.gridGidenFaturalar.Location = new System.Drawing.Point(0, 0);
+            this.gridGidenFaturalar.MainView = this.dgvgidenfaturalar;
+            this.gridGidenFaturalar.Name = StringTable.bc(-1095321653);
+            this.gridGidenFaturalar.Size = new System.Drawing.Size(907, 552);
+            this.gridGidenFaturalar.TabIndex = 3;
+            this.gridGidenFaturalar.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dgvgidenfaturalar });
             // 
             // dgvgidenfaturalar
             // 
@@ -430,7 +429,7 @@ namespace Brineria.EDonusum.ucFormlar
                 this.urf_issuehour,
                 this.urf_recievertaxno
             });
-            this.dgvgidenfaturalar.GridControl = this.uegelenfaturalar;
+            this.dgvgidenfaturalar.GridControl = this.gridGidenFaturalar;
             this.dgvgidenfaturalar.Name = StringTable.bc(-1095321645);
             this.dgvgidenfaturalar.OptionsBehavior.Editable = false;
             this.dgvgidenfaturalar.OptionsMenu.EnableColumnMenu = false;
@@ -753,7 +752,7 @@ namespace Brineria.EDonusum.ucFormlar
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.uegelenfaturalar);
+            this.Controls.Add(this.gridGidenFaturalar);
             this.Name = StringTable.bc(-1095322661);
             this.Size = new System.Drawing.Size(907, 552);
             ((ISupportInitialize)this.cwurp_docno).EndInit();
@@ -771,13 +770,13 @@ namespace Brineria.EDonusum.ucFormlar
             ((ISupportInitialize)this.cwurp_tax).EndInit();
             ((ISupportInitialize)this.cwurp_senderfirmname).EndInit();
             ((ISupportInitialize)this.cwurp_direction).EndInit();
-            ((ISupportInitialize)this.uegelenfaturalar).EndInit();
+            ((ISupportInitialize)this.gridGidenFaturalar).EndInit();
             ((ISupportInitialize)this.dgvgidenfaturalar).EndInit();
             this.ResumeLayout(false);
         }
 
         private System.ComponentModel.IContainer components = null;
-        private Brineria.Component.MyDataGridView uegelenfaturalar;
+        private Brineria.Component.MyDataGridView gridGidenFaturalar;
         private Brineria.Component.MyGridView dgvgidenfaturalar;
         private GridColumn ursaliindex;
         private GridColumn urf_docno;
