@@ -15,75 +15,75 @@ public sealed partial class AccountsForm
 {
     private void InitializeComponent()
     {
-        this.hsy = new System.ComponentModel.Container();
-        this.hsz = new SchedulerControl { Dock = DockStyle.Fill };
-        this.hta = new SchedulerDataStorage(this.hsy);
-        this.htb = new GroupControl { Text = "Takvim", Dock = DockStyle.Fill };
-        this.htc = new GroupControl { Text = "Özet", Dock = DockStyle.Fill };
-        this.htp = new GroupControl { Text = "Portföydeki Çek/Senetler", Dock = DockStyle.Fill };
-        this.hth = new XtraTabControl { Dock = DockStyle.Fill };
-        this.hzt = new TablePanel { Dock = DockStyle.Fill };
-        this.hzu = new TablePanel { Dock = DockStyle.Fill };
+        this.components = new System.ComponentModel.Container();
+        this.schedulerControl = new SchedulerControl { Dock = DockStyle.Fill };
+        this.schedulerDataStorage = new SchedulerDataStorage(this.components);
+        this.calendarGroup = new GroupControl { Text = "Takvim", Dock = DockStyle.Fill };
+        this.summaryGroup = new GroupControl { Text = "Özet", Dock = DockStyle.Fill };
+        this.chequesGroup = new GroupControl { Text = "Portföydeki Çek/Senetler", Dock = DockStyle.Fill };
+        this.tabControl = new XtraTabControl { Dock = DockStyle.Fill };
+        this.totalsPanel = new TablePanel { Dock = DockStyle.Fill };
+        this.layoutPanel = new TablePanel { Dock = DockStyle.Fill };
         this.SuspendLayout();
         // 
         // the total panels, each under its caption
         // 
         var toplamlar = new (string baslik, MyToplamlar panel)[]
         {
-            ("Portföydeki Çek/Senet", huc = new MyToplamlar()), ("Toplam Borç", hub = new MyToplamlar()),
-            ("Toplam Alacak", hua = new MyToplamlar()), ("Bakiye", htg = new MyToplamlar()),
-            ("Aktif Cariler", htd = new MyToplamlar()), ("Pasif Cariler", htf = new MyToplamlar())
+            ("Portföydeki Çek/Senet", chequeTotal = new MyToplamlar()), ("Toplam Borç", debtTotal = new MyToplamlar()),
+            ("Toplam Alacak", receivableTotal = new MyToplamlar()), ("Bakiye", balanceTotal = new MyToplamlar()),
+            ("Aktif Cariler", activeAccountsTotal = new MyToplamlar()), ("Pasif Cariler", passiveAccountsTotal = new MyToplamlar())
         };
-        this.hzt.Rows.AddRange(new[] { new TablePanelRow(TablePanelEntityStyle.Absolute, 20), new TablePanelRow(TablePanelEntityStyle.Absolute, 30) });
+        this.totalsPanel.Rows.AddRange(new[] { new TablePanelRow(TablePanelEntityStyle.Absolute, 20), new TablePanelRow(TablePanelEntityStyle.Absolute, 30) });
         for (int i = 0; i < toplamlar.Length; i++)
         {
-            this.hzt.Columns.Add(new TablePanelColumn(TablePanelEntityStyle.Relative, 1));
-            this.hzt.Controls.Add(new LabelControl { Text = toplamlar[i].baslik, Dock = DockStyle.Fill }, i, 0);
+            this.totalsPanel.Columns.Add(new TablePanelColumn(TablePanelEntityStyle.Relative, 1));
+            this.totalsPanel.Controls.Add(new LabelControl { Text = toplamlar[i].baslik, Dock = DockStyle.Fill }, i, 0);
             toplamlar[i].panel.Dock = DockStyle.Fill;
-            this.hzt.Controls.Add(toplamlar[i].panel, i, 1);
+            this.totalsPanel.Controls.Add(toplamlar[i].panel, i, 1);
         }
-        this.htc.Controls.Add(this.hzt);
+        this.summaryGroup.Controls.Add(this.totalsPanel);
         // 
         // the grids, one on each tab page; each grid's own view is its MyGridView
         // 
         var sayfalar = new (XtraTabPage sayfa, string baslik, Control icerik)[]
         {
-            (hti = new XtraTabPage(), "Satış Faturaları", htq = new MyDataGridView()),
-            (htj = new XtraTabPage(), "Alış Faturaları", hvo = new MyDataGridView()),
-            (htk = new XtraTabPage(), "Cari Hesaplar", hts = new MyDataGridView()),
-            (htl = new XtraTabPage(), "Cari Hareketleri", hty = new MyDataGridView()),
-            (htm = new XtraTabPage(), "Stok Hareketleri", htw = new MyDataGridView()),
-            (htn = new XtraTabPage(), "Çek/Senet", htp),
-            (hto = new XtraTabPage(), "Takvim", htb)
+            (salesInvoicesPage = new XtraTabPage(), "Satış Faturaları", salesInvoicesGrid = new MyDataGridView()),
+            (purchaseInvoicesPage = new XtraTabPage(), "Alış Faturaları", purchaseInvoicesGrid = new MyDataGridView()),
+            (accountsPage = new XtraTabPage(), "Cari Hesaplar", accountsGrid = new MyDataGridView()),
+            (accountMovementsPage = new XtraTabPage(), "Cari Hareketleri", accountMovementsGrid = new MyDataGridView()),
+            (stockMovementsPage = new XtraTabPage(), "Stok Hareketleri", stockMovementsGrid = new MyDataGridView()),
+            (chequesPage = new XtraTabPage(), "Çek/Senet", chequesGroup),
+            (calendarPage = new XtraTabPage(), "Takvim", calendarGroup)
         };
         foreach (var s in sayfalar)
         {
             s.sayfa.Text = s.baslik;
             s.icerik.Dock = DockStyle.Fill;
             s.sayfa.Controls.Add(s.icerik);
-            this.hth.TabPages.Add(s.sayfa);
+            this.tabControl.TabPages.Add(s.sayfa);
         }
-        this.hyz = new MyDataGridView { Dock = DockStyle.Fill };
-        this.htp.Controls.Add(this.hyz);
-        this.htb.Controls.Add(this.hsz);
-        this.htr = (MyGridView)this.htq.MainView;
-        this.hvp = (MyGridView)this.hvo.MainView;
-        this.htt = (MyGridView)this.hts.MainView;
-        this.htz = (MyGridView)this.hty.MainView;
-        this.htx = (MyGridView)this.htw.MainView;
-        this.hza = (MyGridView)this.hyz.MainView;
-        Kolonlar(this.hza, "CekSenetNumarasi:Numara", "OdemeTuru:Türü", "Vade:Vade", "CariAdi:Cari", "BankaAdi:Banka", "KesideYeri:Keşide Yeri", "Tutar:Tutar", "CSDurum:Durum");
+        this.chequesGrid = new MyDataGridView { Dock = DockStyle.Fill };
+        this.chequesGroup.Controls.Add(this.chequesGrid);
+        this.calendarGroup.Controls.Add(this.schedulerControl);
+        this.salesInvoicesView = (MyGridView)this.salesInvoicesGrid.MainView;
+        this.purchaseInvoicesView = (MyGridView)this.purchaseInvoicesGrid.MainView;
+        this.accountsView = (MyGridView)this.accountsGrid.MainView;
+        this.accountMovementsView = (MyGridView)this.accountMovementsGrid.MainView;
+        this.stockMovementsView = (MyGridView)this.stockMovementsGrid.MainView;
+        this.chequesView = (MyGridView)this.chequesGrid.MainView;
+        Kolonlar(this.chequesView, "CekSenetNumarasi:Numara", "OdemeTuru:Türü", "Vade:Vade", "CariAdi:Cari", "BankaAdi:Banka", "KesideYeri:Keşide Yeri", "Tutar:Tutar", "CSDurum:Durum");
         // 
-        // hzu: the totals above, the tabs below
+        // layoutPanel: the totals above, the tabs below
         // 
-        this.hzu.Rows.AddRange(new[] { new TablePanelRow(TablePanelEntityStyle.Absolute, 80), new TablePanelRow(TablePanelEntityStyle.Relative, 1) });
-        this.hzu.Controls.Add(this.htc, 0, 0);
-        this.hzu.Controls.Add(this.hth, 0, 1);
+        this.layoutPanel.Rows.AddRange(new[] { new TablePanelRow(TablePanelEntityStyle.Absolute, 80), new TablePanelRow(TablePanelEntityStyle.Relative, 1) });
+        this.layoutPanel.Controls.Add(this.summaryGroup, 0, 0);
+        this.layoutPanel.Controls.Add(this.tabControl, 0, 1);
         // 
         // AccountsForm
         // 
         this.ClientSize = new System.Drawing.Size(1000, 640);
-        this.Controls.Add(this.hzu);
+        this.Controls.Add(this.layoutPanel);
         this.Name = "AccountsForm";
         this.Text = "Ana Sayfa";
         this.Load += (s, e) => FormYenile();
@@ -102,18 +102,18 @@ public sealed partial class AccountsForm
 
     private static readonly string[] FaturaKolonlari = { "Tarih:Tarih", "FaturaNumarasi:Fatura No", "BelgeTuru:Belge Türü", "CariKodu:Cari Kodu", "CariAdi:Cari Adı", "KDVTutar:KDV", "GenelToplam:Genel Toplam" };
 
-    private void SetupSalesGrid() => Kolonlar(htr, FaturaKolonlari);
+    private void SetupSalesGrid() => Kolonlar(salesInvoicesView, FaturaKolonlari);
 
-    private void SetupPurchaseGrid() => Kolonlar(hvp, FaturaKolonlari);
+    private void SetupPurchaseGrid() => Kolonlar(purchaseInvoicesView, FaturaKolonlari);
 
     /// <summary>
     /// An account row opens the account's detail screen in the main window.
     /// </summary>
     private void SetupAccountGrid()
     {
-        Kolonlar(htt, "CariKodu:Cari Kodu", "CariAdi:Cari Adı", "CariFirmaTipi:Tipi", "Telefon:Telefon", "Bakiye:Bakiye");
-        hts.BelgeAcmaOtomatik = true;
-        hts.BelgeAciciMetot = satir =>
+        Kolonlar(accountsView, "CariKodu:Cari Kodu", "CariAdi:Cari Adı", "CariFirmaTipi:Tipi", "Telefon:Telefon", "Bakiye:Bakiye");
+        accountsGrid.BelgeAcmaOtomatik = true;
+        accountsGrid.BelgeAciciMetot = satir =>
         {
             var detay = new AccountDetailForm((CariHesaplar)satir);
             FormYonetici.Current?.FormAc(detay);
@@ -124,9 +124,9 @@ public sealed partial class AccountsForm
     /// <summary>
     /// The stock movement grid: the invoices' lines.
     /// </summary>
-    private void SetupInvoiceGrid() => Kolonlar(htx, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "CariAdi:Cari Adı", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "ToplamDahil:Tutar");
+    private void SetupInvoiceGrid() => Kolonlar(stockMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "CariAdi:Cari Adı", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "ToplamDahil:Tutar");
 
-    private void SetupMovementGrid() => Kolonlar(htz, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak");
+    private void SetupMovementGrid() => Kolonlar(accountMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak");
 
     private static readonly Func<CariHesaplar, bool> ActiveAccountFilter = x => x.Durum == 1;
     private static readonly Func<CariHesaplar, bool> InactiveAccountFilter = x => x.Durum != 1;

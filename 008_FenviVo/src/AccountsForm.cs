@@ -13,69 +13,69 @@ using SqlSugar;
 
 public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormBase
 {
-    private System.Collections.Generic.List<Brineria.Data.CariHesaplar> hsx;
+    private System.Collections.Generic.List<Brineria.Data.CariHesaplar> accounts;
 
-    private System.ComponentModel.IContainer hsy;
+    private System.ComponentModel.IContainer components;
 
-    private DevExpress.XtraScheduler.SchedulerControl hsz;
+    private DevExpress.XtraScheduler.SchedulerControl schedulerControl;
 
-    private DevExpress.XtraScheduler.SchedulerDataStorage hta;
+    private DevExpress.XtraScheduler.SchedulerDataStorage schedulerDataStorage;
 
-    private DevExpress.XtraEditors.GroupControl htb;
+    private DevExpress.XtraEditors.GroupControl calendarGroup;
 
-    private DevExpress.XtraEditors.GroupControl htc;
+    private DevExpress.XtraEditors.GroupControl summaryGroup;
 
-    private Brineria.Component.MyToplamlar htd;
+    private Brineria.Component.MyToplamlar activeAccountsTotal;
 
     private Brineria.Component.MyToplamlar hte;
 
-    private Brineria.Component.MyToplamlar htf;
+    private Brineria.Component.MyToplamlar passiveAccountsTotal;
 
-    private Brineria.Component.MyToplamlar htg;
+    private Brineria.Component.MyToplamlar balanceTotal;
 
-    private DevExpress.XtraTab.XtraTabControl hth;
+    private DevExpress.XtraTab.XtraTabControl tabControl;
 
-    private DevExpress.XtraTab.XtraTabPage hti;
+    private DevExpress.XtraTab.XtraTabPage salesInvoicesPage;
 
-    private DevExpress.XtraTab.XtraTabPage htj;
+    private DevExpress.XtraTab.XtraTabPage purchaseInvoicesPage;
 
-    private DevExpress.XtraTab.XtraTabPage htk;
+    private DevExpress.XtraTab.XtraTabPage accountsPage;
 
-    private DevExpress.XtraTab.XtraTabPage htl;
+    private DevExpress.XtraTab.XtraTabPage accountMovementsPage;
 
-    private DevExpress.XtraTab.XtraTabPage htm;
+    private DevExpress.XtraTab.XtraTabPage stockMovementsPage;
 
-    private DevExpress.XtraTab.XtraTabPage htn;
+    private DevExpress.XtraTab.XtraTabPage chequesPage;
 
-    private DevExpress.XtraTab.XtraTabPage hto;
+    private DevExpress.XtraTab.XtraTabPage calendarPage;
 
-    private DevExpress.XtraEditors.GroupControl htp;
+    private DevExpress.XtraEditors.GroupControl chequesGroup;
 
-    private Brineria.Component.MyDataGridView htq;
+    private Brineria.Component.MyDataGridView salesInvoicesGrid;
 
-    private Brineria.Component.MyGridView htr;
+    private Brineria.Component.MyGridView salesInvoicesView;
 
-    private Brineria.Component.MyDataGridView hts;
+    private Brineria.Component.MyDataGridView accountsGrid;
 
-    private Brineria.Component.MyGridView htt;
+    private Brineria.Component.MyGridView accountsView;
 
     private Brineria.Component.MyDataGridView htu;
 
     private Brineria.Component.MyGridView htv;
 
-    private Brineria.Component.MyDataGridView htw;
+    private Brineria.Component.MyDataGridView stockMovementsGrid;
 
-    private Brineria.Component.MyGridView htx;
+    private Brineria.Component.MyGridView stockMovementsView;
 
-    private Brineria.Component.MyDataGridView hty;
+    private Brineria.Component.MyDataGridView accountMovementsGrid;
 
-    private Brineria.Component.MyGridView htz;
+    private Brineria.Component.MyGridView accountMovementsView;
 
-    private Brineria.Component.MyToplamlar hua;
+    private Brineria.Component.MyToplamlar receivableTotal;
 
-    private Brineria.Component.MyToplamlar hub;
+    private Brineria.Component.MyToplamlar debtTotal;
 
-    private Brineria.Component.MyToplamlar huc;
+    private Brineria.Component.MyToplamlar chequeTotal;
 
     private GridColumn hud;
 
@@ -151,9 +151,9 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private GridColumn hvn;
 
-    private Brineria.Component.MyDataGridView hvo;
+    private Brineria.Component.MyDataGridView purchaseInvoicesGrid;
 
-    private Brineria.Component.MyGridView hvp;
+    private Brineria.Component.MyGridView purchaseInvoicesView;
 
     private GridColumn hvq;
 
@@ -329,9 +329,9 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private GridColumn hyy;
 
-    private Brineria.Component.MyDataGridView hyz;
+    private Brineria.Component.MyDataGridView chequesGrid;
 
-    private Brineria.Component.MyGridView hza;
+    private Brineria.Component.MyGridView chequesView;
 
     private GridColumn hzb;
 
@@ -369,26 +369,26 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private GridColumn hzs;
 
-    private DevExpress.Utils.Layout.TablePanel hzt;
+    private DevExpress.Utils.Layout.TablePanel totalsPanel;
 
-    private DevExpress.Utils.Layout.TablePanel hzu;
+    private DevExpress.Utils.Layout.TablePanel layoutPanel;
 
     public AccountsForm()
     {
         InitializeComponent();
         // Appointments can be neither created nor deleted, which keeps the calendar read-only.
-        hsz.OptionsCustomization.AllowAppointmentCreate = UsedAppointmentType.None;
-        hsz.OptionsCustomization.AllowAppointmentDelete = UsedAppointmentType.None;
+        schedulerControl.OptionsCustomization.AllowAppointmentCreate = UsedAppointmentType.None;
+        schedulerControl.OptionsCustomization.AllowAppointmentDelete = UsedAppointmentType.None;
         // The invoice, movement and stock grids open the document of a row automatically through
         // the shared opener. The cheque grid is not set up this way.
-        hvo.BelgeAcmaOtomatik = true;
-        hvo.BelgeAciciMetot = NullableValueHolders.OpenDocument;
-        htq.BelgeAcmaOtomatik = true;
-        htq.BelgeAciciMetot = NullableValueHolders.OpenDocument;
-        hty.BelgeAcmaOtomatik = true;
-        hty.BelgeAciciMetot = NullableValueHolders.OpenDocument;
-        htw.BelgeAcmaOtomatik = true;
-        htw.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        purchaseInvoicesGrid.BelgeAcmaOtomatik = true;
+        purchaseInvoicesGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        salesInvoicesGrid.BelgeAcmaOtomatik = true;
+        salesInvoicesGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        accountMovementsGrid.BelgeAcmaOtomatik = true;
+        accountMovementsGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        stockMovementsGrid.BelgeAcmaOtomatik = true;
+        stockMovementsGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
     }
 
     public override bool Kapanabilir
@@ -415,7 +415,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         {
             // The query result is assigned as a preformatted string. On error the panel keeps its
             // previous value and a message is shown.
-            huc.panelTutar = await BrineriaRepo.RunAsync<string>(ChequeTotalQuery);
+            chequeTotal.panelTutar = await BrineriaRepo.RunAsync<string>(ChequeTotalQuery);
         }
         catch (Exception ex)
         {
@@ -423,11 +423,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         }
     }
 
-    private async Task LoadCreditPanelAsync()
+    private async Task LoadDebtPanelAsync()
     {
         try
         {
-            hub.panelTutar = await BrineriaRepo.RunAsync<string>(DebtTotalQuery);
+            debtTotal.panelTutar = await BrineriaRepo.RunAsync<string>(DebtTotalQuery);
         }
         catch (Exception ex)
         {
@@ -439,7 +439,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
     {
         try
         {
-            htg.panelTutar = await BrineriaRepo.RunAsync<string>(BalanceTotalQuery);
+            balanceTotal.panelTutar = await BrineriaRepo.RunAsync<string>(BalanceTotalQuery);
         }
         catch (Exception ex)
         {
@@ -447,11 +447,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         }
     }
 
-    private async Task LoadDebtPanelAsync()
+    private async Task LoadReceivablePanelAsync()
     {
         try
         {
-            hua.panelTutar = await BrineriaRepo.RunAsync<string>(ReceivableTotalQuery);
+            receivableTotal.panelTutar = await BrineriaRepo.RunAsync<string>(ReceivableTotalQuery);
         }
         catch (Exception ex)
         {
@@ -463,8 +463,8 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadAccountsAsync()
     {
-        hsx = await BrineriaRepo.RunAsync<List<CariHesaplar>>(AccountListQuery);
-        ((DevExpress.XtraGrid.GridControl)hts).DataSource = hsx;
+        accounts = await BrineriaRepo.RunAsync<List<CariHesaplar>>(AccountListQuery);
+        accountsGrid.DataSource = accounts;
     }
 
     /// <summary>
@@ -483,8 +483,8 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
             // The sum of balances over active accounts is negated with MinusOne, so a total of 1500
             // shows as -1500. The format string comes from the same StringTable entry as the line
             // below, so both panels format alike.
-            htd.panelTutar = (decimal.MinusOne * hsx.Where(ActiveAccountFilter).Sum(AccountBalanceSelector)).ToString(StringTable.Get(-684753184));
-            htf.panelTutar = hsx.Where(InactiveAccountFilter).Sum(AccountAmountSelector).ToString(StringTable.Get(-684753184));
+            activeAccountsTotal.panelTutar = (decimal.MinusOne * accounts.Where(ActiveAccountFilter).Sum(AccountBalanceSelector)).ToString(StringTable.Get(-684753184));
+            passiveAccountsTotal.panelTutar = accounts.Where(InactiveAccountFilter).Sum(AccountAmountSelector).ToString(StringTable.Get(-684753184));
         }
         catch (Exception ex)
         {
@@ -494,11 +494,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadSalesInvoicesAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)htq).DataSource = null;
+        salesInvoicesGrid.DataSource = null;
         try
         {
             List<Fatura> faturalar = await BrineriaRepo.RunAsync<List<Fatura>>(SalesInvoiceQuery);
-            ((DevExpress.XtraGrid.GridControl)htq).DataSource = ((object)faturalar) ?? ((object)new List<Fatura>());
+            salesInvoicesGrid.DataSource = faturalar ?? new List<Fatura>();
         }
         catch (Exception ex)
         {
@@ -508,11 +508,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadPurchaseInvoicesAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)hvo).DataSource = null;
+        purchaseInvoicesGrid.DataSource = null;
         try
         {
             List<Fatura> faturalar = await BrineriaRepo.RunAsync<List<Fatura>>(PurchaseInvoiceQuery);
-            ((DevExpress.XtraGrid.GridControl)hvo).DataSource = ((object)faturalar) ?? ((object)new List<Fatura>());
+            purchaseInvoicesGrid.DataSource = faturalar ?? new List<Fatura>();
         }
         catch (Exception ex)
         {
@@ -522,11 +522,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadStockMovementsAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)htw).DataSource = null;
+        stockMovementsGrid.DataSource = null;
         try
         {
             List<StokHareketleri> hareketler = await BrineriaRepo.RunAsync<List<StokHareketleri>>(StockMovementQuery);
-            ((DevExpress.XtraGrid.GridControl)htw).DataSource = ((object)hareketler) ?? ((object)new List<StokHareketleri>());
+            stockMovementsGrid.DataSource = hareketler ?? new List<StokHareketleri>();
         }
         catch (Exception ex)
         {
@@ -536,13 +536,13 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadMovementsAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)hty).DataSource = null;
+        accountMovementsGrid.DataSource = null;
         try
         {
             // IncludesAllFirstLayer loads every direct navigation property, so grid columns bound
             // to related entities show values without further queries.
-            List<CariHareketler> hari = await BrineriaRepo.RunAsync((SqlSugarClient ykb) => ykb.Queryable<CariHareketler>().IncludesAllFirstLayer().ToList());
-            ((DevExpress.XtraGrid.GridControl)hty).DataSource = ((object)hari) ?? ((object)new List<CariHareketler>());
+            List<CariHareketler> hareketler = await BrineriaRepo.RunAsync((SqlSugarClient db) => db.Queryable<CariHareketler>().IncludesAllFirstLayer().ToList());
+            accountMovementsGrid.DataSource = hareketler ?? new List<CariHareketler>();
         }
         catch (Exception ex)
         {
@@ -552,15 +552,15 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadChequesAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)hyz).DataSource = null;
+        chequesGrid.DataSource = null;
         try
         {
             // Each related entity needed by the grid is included explicitly, so the status filter and
             // the columns read values loaded with the row.
-            List<CekSenetHareketleri> hari = await BrineriaRepo.RunAsync((SqlSugarClient ykb) => ykb.Queryable<CekSenetHareketleri>()
+            List<CekSenetHareketleri> cekler = await BrineriaRepo.RunAsync((SqlSugarClient db) => db.Queryable<CekSenetHareketleri>()
                 .Includes(p => p.OdemeStatu).Includes(p => p.CekSenetTipi).Includes(p => p.KasaHareket)
                 .Includes(p => p.BankaHareket).Includes(p => p.CariledekiYeri).ToList());
-            ((DevExpress.XtraGrid.GridControl)hyz).DataSource = (from p in hari
+            chequesGrid.DataSource = (from p in cekler
                 where p.OdemeStatu?.Id == 1
                 select p).ToList();
         }
@@ -579,9 +579,9 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
     {
         SetupSalesGrid();
         LoadChequeTotalAsync();
-        LoadCreditPanelAsync();
-        LoadBalancePanelAsync();
         LoadDebtPanelAsync();
+        LoadBalancePanelAsync();
+        LoadReceivablePanelAsync();
         SetupAccountGrid();
         SetupInvoiceGrid();
         SetupMovementGrid();
@@ -596,10 +596,10 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     protected override void Dispose(bool disposing)
     {
-        // hsy holds the designer components and may be null if initialization did not create it.
-        if (disposing && hsy != null)
+        // The designer components container may be null if initialization did not create it.
+        if (disposing && components != null)
         {
-            hsy.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -53,8 +53,8 @@ namespace FenviVo.Tests
             var ana = new FormYonetici();
             ana.Show();
             var p = panel = Bul<AccountsForm>(ana).Single();
-            Bekle(() => new[] { "htq", "hvo", "hts", "hty", "htw", "hyz" }.All(g => Alan<MyDataGridView>(p, g).DataSource != null)
-                && new[] { "huc", "hub", "hua", "htg", "htd", "htf" }.All(t => Alan<MyToplamlar>(p, t).panelTutar != ""));
+            Bekle(() => new[] { "salesInvoicesGrid", "purchaseInvoicesGrid", "accountsGrid", "accountMovementsGrid", "stockMovementsGrid", "chequesGrid" }.All(g => Alan<MyDataGridView>(p, g).DataSource != null)
+                && new[] { "chequeTotal", "debtTotal", "receivableTotal", "balanceTotal", "activeAccountsTotal", "passiveAccountsTotal" }.All(t => Alan<MyToplamlar>(p, t).panelTutar != ""));
             return ana;
         }
 
@@ -78,24 +78,24 @@ namespace FenviVo.Tests
             Ui(() =>
             {
                 using var ana = AnaPencere(out var panel);
-                Assert.Equal(110m, Satirlar<CariHesaplar>(panel, "hts").Single(c => c.CariKodu == kod).Bakiye);
-                Assert.Equal(TanimTurleri.SATIS_FATURASI.Ad, Satirlar<Fatura>(panel, "htq").Single(f => f.CariID == cari.ID).BelgeTuru);
-                Assert.Equal(kod + "A", Satirlar<Fatura>(panel, "hvo").Single(f => f.CariID == cari.ID).FaturaNumarasi);
-                Assert.Equal(3m, Satirlar<StokHareketleri>(panel, "htw").Single(h => h.CariID == cari.ID).Miktar);
-                Assert.Equal(2, Satirlar<CariHareketler>(panel, "hty").Count(h => h.CariID == cari.ID));
-                var cek = Satirlar<CekSenetHareketleri>(panel, "hyz").Single(c => c.CekSenetNumarasi == kod);
+                Assert.Equal(110m, Satirlar<CariHesaplar>(panel, "accountsGrid").Single(c => c.CariKodu == kod).Bakiye);
+                Assert.Equal(TanimTurleri.SATIS_FATURASI.Ad, Satirlar<Fatura>(panel, "salesInvoicesGrid").Single(f => f.CariID == cari.ID).BelgeTuru);
+                Assert.Equal(kod + "A", Satirlar<Fatura>(panel, "purchaseInvoicesGrid").Single(f => f.CariID == cari.ID).FaturaNumarasi);
+                Assert.Equal(3m, Satirlar<StokHareketleri>(panel, "stockMovementsGrid").Single(h => h.CariID == cari.ID).Miktar);
+                Assert.Equal(2, Satirlar<CariHareketler>(panel, "accountMovementsGrid").Count(h => h.CariID == cari.ID));
+                var cek = Satirlar<CekSenetHareketleri>(panel, "chequesGrid").Single(c => c.CekSenetNumarasi == kod);
                 Assert.Equal((cari.CariAdi, OdemeTurleri.CEK.Kodu), (cek.CariledekiYeri.CariAdi, cek.CekSenetTipi.Kodu));
                 // The totals as the firm's rows stand now (other tests add rows of their own).
                 var hareketler = BrineriaRepo.CariHareket.ToList(x => x.FirmaID == firma);
                 var cekler = BrineriaRepo.CekSenetHareket.ToList(x => x.FirmaID == firma && x.Durum == 1);
                 Assert.Equal(new[] { hareketler.Sum(x => x.Borc), hareketler.Sum(x => x.Alacak), hareketler.Sum(x => x.Borc - x.Alacak), cekler.Sum(x => x.Tutar) }.Select(x => x.ToString("N2")),
-                    new[] { "hub", "hua", "htg", "huc" }.Select(t => Alan<MyToplamlar>(panel, t).panelTutar));
+                    new[] { "debtTotal", "receivableTotal", "balanceTotal", "chequeTotal" }.Select(t => Alan<MyToplamlar>(panel, t).panelTutar));
 
                 // A double click on the account's row opens its detail, titled by the account.
-                Alan<XtraTabControl>(panel, "hth").SelectedTabPage = Alan<XtraTabPage>(panel, "htk");
+                Alan<XtraTabControl>(panel, "tabControl").SelectedTabPage = Alan<XtraTabPage>(panel, "accountsPage");
                 Application.DoEvents();
-                var grid = Alan<MyDataGridView>(panel, "hts");
-                ((GridView)grid.MainView).FocusedRowHandle = Satirlar<CariHesaplar>(panel, "hts").FindIndex(c => c.CariKodu == kod);
+                var grid = Alan<MyDataGridView>(panel, "accountsGrid");
+                ((GridView)grid.MainView).FocusedRowHandle = Satirlar<CariHesaplar>(panel, "accountsGrid").FindIndex(c => c.CariKodu == kod);
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { EventArgs.Empty });
                 var detay = Bul<AccountDetailForm>(ana).Single();
                 Assert.Equal(StringTable.eot(-684833148) + cari.CariAdi, detay.Text);

@@ -70,7 +70,7 @@ namespace FenviVo.Tests
 
                 // The invoice, opened from the main window's sales-invoice grid, edited and saved again.
                 ana.Show();
-                var grid = Alan<Brineria.Component.MyDataGridView>(Alan<List<GenelFormBase>>(ana, "formlar").OfType<AccountsForm>().Single(), "htq");
+                var grid = Alan<Brineria.Component.MyDataGridView>(Alan<List<GenelFormBase>>(ana, "formlar").OfType<AccountsForm>().Single(), "salesInvoicesGrid");
                 for (var son = DateTime.Now.AddSeconds(30); grid.DataSource == null && DateTime.Now < son; Thread.Sleep(10))
                     Application.DoEvents();
                 grid.BelgeAciciMetot(((List<Fatura>)grid.DataSource).Single(x => x.ID == f.ID));
@@ -143,7 +143,7 @@ namespace FenviVo.Tests
                 using var form = Fatura(TanimTurleri.SATIS_FATURASI, (Stok(20, 10), 2));
                 using var ana = new FormYonetici();
                 ana.Show();
-                var grid = Alan<Brineria.Component.MyDataGridView>(Alan<List<GenelFormBase>>(ana, "formlar").OfType<AccountsForm>().Single(), "htw");
+                var grid = Alan<Brineria.Component.MyDataGridView>(Alan<List<GenelFormBase>>(ana, "formlar").OfType<AccountsForm>().Single(), "stockMovementsGrid");
                 for (var son = DateTime.Now.AddSeconds(30); grid.DataSource == null && DateTime.Now < son; Thread.Sleep(10))
                     Application.DoEvents();
                 var detay = new AccountDetailForm(cari);
