@@ -18,31 +18,31 @@ public sealed class ItemDraft {
     public ItemDraft() {
     }
 
-    // Setters, as ReportCatalog calls them: the erk overloads by the value's type, the texts by name.
-    public void erk(EntityKind value) => kind = value;
-    public void erk(string value) => code = value;
-    public void erk(System.Drawing.Color value) => color = value;
-    public void erk(ReportKind value) => reportKind = value;
-    public void erk(bool value) => isActive = value;
-    public void erk(System.Collections.Generic.List<FieldDefinition> value) => fields = value;
-    public void erl(string value) => title = value;
-    public void erm(string value) => description = value;
-    public void ern(string value) => query = value;
-    public void ero(string value) => category = value;
-    public void erp(string value) => tableName = value;
+    // Setters, as ReportCatalog calls them.
+    public void SetKind(EntityKind value) => kind = value;
+    public void SetCode(string value) => code = value;
+    public void SetColor(System.Drawing.Color value) => color = value;
+    public void SetReportKind(ReportKind value) => reportKind = value;
+    public void SetActive(bool value) => isActive = value;
+    public void SetFields(System.Collections.Generic.List<FieldDefinition> value) => fields = value;
+    public void SetTitle(string value) => title = value;
+    public void SetDescription(string value) => description = value;
+    public void SetQuery(string value) => query = value;
+    public void SetCategory(string value) => category = value;
+    public void SetTableName(string value) => tableName = value;
 
     // Getters, as TileMenuForm reads them: the kind of report groups the tiles; the title, the
     // category (the tile's image), the description and the colour make each tile.
-    public EntityKind Tur() => kind;
-    public ReportKind bor() => reportKind;
-    public string jaw() => title;
-    public string ero() => category;
-    public string erm() => description;
-    public System.Drawing.Color jax() => color;
+    public EntityKind GetKind() => kind;
+    public ReportKind GetReportKind() => reportKind;
+    public string GetTitle() => title;
+    public string GetCategory() => category;
+    public string GetDescription() => description;
+    public System.Drawing.Color GetColor() => color;
     // As ReportListForm reads them: the table, the query and the filter fields.
-    public string erp() => tableName;
-    public string ern() => query;
-    public System.Collections.Generic.List<FieldDefinition> Alanlar() => fields;
+    public string GetTableName() => tableName;
+    public string GetQuery() => query;
+    public System.Collections.Generic.List<FieldDefinition> GetFields() => fields;
 }
 
 public enum EntityKind { Cari, Stok }

@@ -26,19 +26,18 @@ public sealed class ReportCatalog
         var reports = new List<ItemDraft>();
 
         var accountList = new ItemDraft();
-        // Each entry is configured by a sequence of setter calls. The erk overloads are chosen by
-        // argument type (entity kind, text, colour, report kind, bool, field list), so the type of
-        // the value decides which property is set.
-        accountList.erk(EntityKind.Cari);
-        accountList.erk(StringTable.eot(-684744110));
-        accountList.erl(StringTable.eot(-684744125));
-        accountList.erm(StringTable.eot(-684744077));
-        accountList.ero(StringTable.eot(-684744054));
-        accountList.erk(Color.Coral);
-        accountList.erk(ReportKind.Liste);
+        // Each entry is configured by a sequence of setter calls, one for each value: entity kind,
+        // code, texts, colour, report kind, the bool flag and the field list.
+        accountList.SetKind(EntityKind.Cari);
+        accountList.SetCode(StringTable.eot(-684744110));
+        accountList.SetTitle(StringTable.eot(-684744125));
+        accountList.SetDescription(StringTable.eot(-684744077));
+        accountList.SetCategory(StringTable.eot(-684744054));
+        accountList.SetColor(Color.Coral);
+        accountList.SetReportKind(ReportKind.Liste);
         // The two filter fields that come first are placed ahead of the shared account columns, so
         // they appear before them in the filter list.
-        accountList.erk(new List<FieldDefinition>
+        accountList.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -52,17 +51,17 @@ public sealed class ReportCatalog
         reports.Add(accountList);
 
         var accountStatement = new ItemDraft();
-        accountStatement.erk(EntityKind.Cari);
-        accountStatement.erk(StringTable.eot(-684744004));
-        accountStatement.erl(StringTable.eot(-684744020));
-        accountStatement.erm(StringTable.eot(-684743969));
-        accountStatement.ero(StringTable.eot(-684744054));
-        accountStatement.erk(Color.Coral);
+        accountStatement.SetKind(EntityKind.Cari);
+        accountStatement.SetCode(StringTable.eot(-684744004));
+        accountStatement.SetTitle(StringTable.eot(-684744020));
+        accountStatement.SetDescription(StringTable.eot(-684743969));
+        accountStatement.SetCategory(StringTable.eot(-684744054));
+        accountStatement.SetColor(Color.Coral);
         // Statement reports take no shared column set. Only the date field and the two account
         // fields can be filtered.
-        accountStatement.erk(ReportKind.Ekstre);
-        accountStatement.erp(StringTable.eot(-684743926));
-        accountStatement.erk(new List<FieldDefinition>
+        accountStatement.SetReportKind(ReportKind.Ekstre);
+        accountStatement.SetTableName(StringTable.eot(-684743926));
+        accountStatement.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -82,16 +81,16 @@ public sealed class ReportCatalog
         reports.Add(accountStatement);
 
         var accountDetailStatement = new ItemDraft();
-        accountDetailStatement.erk(EntityKind.Cari);
-        accountDetailStatement.erk(StringTable.eot(-684743885));
-        accountDetailStatement.erl(StringTable.eot(-684743854));
-        accountDetailStatement.erm(StringTable.eot(-684743872));
-        accountDetailStatement.ern(StringTable.eot(-684743761));
-        accountDetailStatement.ero(StringTable.eot(-684743737));
-        accountDetailStatement.erk(Color.DarkKhaki);
-        accountDetailStatement.erk(ReportKind.Ekstre);
-        accountDetailStatement.erp(StringTable.eot(-684743926));
-        accountDetailStatement.erk(new List<FieldDefinition>
+        accountDetailStatement.SetKind(EntityKind.Cari);
+        accountDetailStatement.SetCode(StringTable.eot(-684743885));
+        accountDetailStatement.SetTitle(StringTable.eot(-684743854));
+        accountDetailStatement.SetDescription(StringTable.eot(-684743872));
+        accountDetailStatement.SetQuery(StringTable.eot(-684743761));
+        accountDetailStatement.SetCategory(StringTable.eot(-684743737));
+        accountDetailStatement.SetColor(Color.DarkKhaki);
+        accountDetailStatement.SetReportKind(ReportKind.Ekstre);
+        accountDetailStatement.SetTableName(StringTable.eot(-684743926));
+        accountDetailStatement.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -109,15 +108,15 @@ public sealed class ReportCatalog
         reports.Add(accountDetailStatement);
 
         var accountTermList = new ItemDraft();
-        accountTermList.erk(EntityKind.Cari);
-        accountTermList.erk(StringTable.eot(-684743681));
-        accountTermList.erl(StringTable.eot(-684744684));
-        accountTermList.erm(StringTable.eot(-684744689));
-        accountTermList.ero(StringTable.eot(-684743737));
-        accountTermList.erk(Color.DarkKhaki);
-        accountTermList.erk(ReportKind.Liste);
-        accountTermList.erp(StringTable.eot(-684743926));
-        accountTermList.erk(new List<FieldDefinition>
+        accountTermList.SetKind(EntityKind.Cari);
+        accountTermList.SetCode(StringTable.eot(-684743681));
+        accountTermList.SetTitle(StringTable.eot(-684744684));
+        accountTermList.SetDescription(StringTable.eot(-684744689));
+        accountTermList.SetCategory(StringTable.eot(-684743737));
+        accountTermList.SetColor(Color.DarkKhaki);
+        accountTermList.SetReportKind(ReportKind.Liste);
+        accountTermList.SetTableName(StringTable.eot(-684743926));
+        accountTermList.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -135,14 +134,14 @@ public sealed class ReportCatalog
         reports.Add(accountTermList);
 
         var accountBalance = new ItemDraft();
-        accountBalance.erk(EntityKind.Cari);
-        accountBalance.erk(StringTable.eot(-684744594));
-        accountBalance.erl(StringTable.eot(-684744551));
-        accountBalance.erm(StringTable.eot(-684744526));
-        accountBalance.ero(StringTable.eot(-684743737));
-        accountBalance.erk(Color.DarkMagenta);
-        accountBalance.erk(ReportKind.Bakiye);
-        accountBalance.erk(new List<FieldDefinition>
+        accountBalance.SetKind(EntityKind.Cari);
+        accountBalance.SetCode(StringTable.eot(-684744594));
+        accountBalance.SetTitle(StringTable.eot(-684744551));
+        accountBalance.SetDescription(StringTable.eot(-684744526));
+        accountBalance.SetCategory(StringTable.eot(-684743737));
+        accountBalance.SetColor(Color.DarkMagenta);
+        accountBalance.SetReportKind(ReportKind.Bakiye);
+        accountBalance.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -160,14 +159,14 @@ public sealed class ReportCatalog
         reports.Add(accountBalance);
 
         var accountBalanceGroup = new ItemDraft();
-        accountBalanceGroup.erk(EntityKind.Cari);
-        accountBalanceGroup.erk(StringTable.eot(-684744425));
-        accountBalanceGroup.erl(StringTable.eot(-684744436));
-        accountBalanceGroup.erm(StringTable.eot(-684744409));
-        accountBalanceGroup.ero(StringTable.eot(-684743737));
-        accountBalanceGroup.erk(Color.DarkMagenta);
-        accountBalanceGroup.erk(ReportKind.Bakiye);
-        accountBalanceGroup.erk(new List<FieldDefinition>
+        accountBalanceGroup.SetKind(EntityKind.Cari);
+        accountBalanceGroup.SetCode(StringTable.eot(-684744425));
+        accountBalanceGroup.SetTitle(StringTable.eot(-684744436));
+        accountBalanceGroup.SetDescription(StringTable.eot(-684744409));
+        accountBalanceGroup.SetCategory(StringTable.eot(-684743737));
+        accountBalanceGroup.SetColor(Color.DarkMagenta);
+        accountBalanceGroup.SetReportKind(ReportKind.Bakiye);
+        accountBalanceGroup.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -185,14 +184,14 @@ public sealed class ReportCatalog
         reports.Add(accountBalanceGroup);
 
         var accountBalanceSpecial = new ItemDraft();
-        accountBalanceSpecial.erk(EntityKind.Cari);
-        accountBalanceSpecial.erk(StringTable.eot(-684744298));
-        accountBalanceSpecial.erl(StringTable.eot(-684744307));
-        accountBalanceSpecial.erm(StringTable.eot(-684744283));
-        accountBalanceSpecial.ero(StringTable.eot(-684743737));
-        accountBalanceSpecial.erk(Color.DarkMagenta);
-        accountBalanceSpecial.erk(ReportKind.Bakiye);
-        accountBalanceSpecial.erk(new List<FieldDefinition>
+        accountBalanceSpecial.SetKind(EntityKind.Cari);
+        accountBalanceSpecial.SetCode(StringTable.eot(-684744298));
+        accountBalanceSpecial.SetTitle(StringTable.eot(-684744307));
+        accountBalanceSpecial.SetDescription(StringTable.eot(-684744283));
+        accountBalanceSpecial.SetCategory(StringTable.eot(-684743737));
+        accountBalanceSpecial.SetColor(Color.DarkMagenta);
+        accountBalanceSpecial.SetReportKind(ReportKind.Bakiye);
+        accountBalanceSpecial.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -210,18 +209,18 @@ public sealed class ReportCatalog
         reports.Add(accountBalanceSpecial);
 
         var accountProfitLoss = new ItemDraft();
-        accountProfitLoss.erk(EntityKind.Cari);
-        accountProfitLoss.erk(StringTable.eot(-684744222));
-        accountProfitLoss.erl(StringTable.eot(-684743144));
-        accountProfitLoss.erm(StringTable.eot(-684743115));
-        accountProfitLoss.ero(StringTable.eot(-684743737));
-        accountProfitLoss.erk(Color.DarkMagenta);
-        accountProfitLoss.erk(ReportKind.Liste);
-        accountProfitLoss.erp(StringTable.eot(-684743018));
-        // The bool overload is set here and on every stock report, but not on the other account
+        accountProfitLoss.SetKind(EntityKind.Cari);
+        accountProfitLoss.SetCode(StringTable.eot(-684744222));
+        accountProfitLoss.SetTitle(StringTable.eot(-684743144));
+        accountProfitLoss.SetDescription(StringTable.eot(-684743115));
+        accountProfitLoss.SetCategory(StringTable.eot(-684743737));
+        accountProfitLoss.SetColor(Color.DarkMagenta);
+        accountProfitLoss.SetReportKind(ReportKind.Liste);
+        accountProfitLoss.SetTableName(StringTable.eot(-684743018));
+        // SetActive is called here and on every stock report, but not on the other account
         // reports.
-        accountProfitLoss.erk(true);
-        accountProfitLoss.erk(new List<FieldDefinition>
+        accountProfitLoss.SetActive(true);
+        accountProfitLoss.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -249,13 +248,13 @@ public sealed class ReportCatalog
         reports.Add(accountProfitLoss);
 
         var stockList = new ItemDraft();
-        stockList.erk(EntityKind.Stok);
-        stockList.erk(StringTable.eot(-684743033));
-        stockList.erl(StringTable.eot(-684742988));
-        stockList.erm(StringTable.eot(-684743004));
-        stockList.ero(StringTable.eot(-684744054));
-        stockList.erk(Color.Goldenrod);
-        stockList.erk(ReportKind.Liste);
+        stockList.SetKind(EntityKind.Stok);
+        stockList.SetCode(StringTable.eot(-684743033));
+        stockList.SetTitle(StringTable.eot(-684742988));
+        stockList.SetDescription(StringTable.eot(-684743004));
+        stockList.SetCategory(StringTable.eot(-684744054));
+        stockList.SetColor(Color.Goldenrod);
+        stockList.SetReportKind(ReportKind.Liste);
         // The list is built in a variable and extended with AddRange. This gives the same result
         // as the Concat form used elsewhere: local fields first, then the shared stock columns.
         var stockListFields = new List<FieldDefinition>
@@ -276,21 +275,21 @@ public sealed class ReportCatalog
         // AddRange copies the references from StockColumns into this list. The shared list itself
         // is not changed.
         stockListFields.AddRange(ColumnSets.StockColumns);
-        stockList.erk(stockListFields);
+        stockList.SetFields(stockListFields);
         reports.Add(stockList);
 
         var stockInventory = new ItemDraft();
-        stockInventory.erk(EntityKind.Stok);
-        stockInventory.erk(StringTable.eot(-684742933));
-        stockInventory.erl(StringTable.eot(-684742905));
-        stockInventory.erm(StringTable.eot(-684742862));
-        stockInventory.ero(StringTable.eot(-684744054));
-        stockInventory.erk(Color.Coral);
-        // Here the bool setter is called before erp and before the report kind. The order of the
+        stockInventory.SetKind(EntityKind.Stok);
+        stockInventory.SetCode(StringTable.eot(-684742933));
+        stockInventory.SetTitle(StringTable.eot(-684742905));
+        stockInventory.SetDescription(StringTable.eot(-684742862));
+        stockInventory.SetCategory(StringTable.eot(-684744054));
+        stockInventory.SetColor(Color.Coral);
+        // Here the bool setter is called before SetTableName and before the report kind. The order of the
         // calls does not matter as long as each setter only stores its value.
-        stockInventory.erk(true);
-        stockInventory.erp(StringTable.eot(-684742825));
-        stockInventory.erk(ReportKind.Envanter);
+        stockInventory.SetActive(true);
+        stockInventory.SetTableName(StringTable.eot(-684742825));
+        stockInventory.SetReportKind(ReportKind.Envanter);
         var stockInventoryFields = new List<FieldDefinition>
         {
             new FieldDefinition
@@ -309,22 +308,22 @@ public sealed class ReportCatalog
             },
         };
         stockInventoryFields.AddRange(ColumnSets.StockColumns);
-        stockInventory.erk(stockInventoryFields);
+        stockInventory.SetFields(stockInventoryFields);
         reports.Add(stockInventory);
 
         var stockMovementFilter = new ItemDraft();
-        stockMovementFilter.erk(EntityKind.Stok);
-        stockMovementFilter.erk(StringTable.eot(-684742843));
-        stockMovementFilter.erl(StringTable.eot(-684742762));
-        stockMovementFilter.erm(StringTable.eot(-684742770));
-        stockMovementFilter.ero(StringTable.eot(-684744054));
-        stockMovementFilter.erk(Color.Coral);
-        stockMovementFilter.erk(true);
+        stockMovementFilter.SetKind(EntityKind.Stok);
+        stockMovementFilter.SetCode(StringTable.eot(-684742843));
+        stockMovementFilter.SetTitle(StringTable.eot(-684742762));
+        stockMovementFilter.SetDescription(StringTable.eot(-684742770));
+        stockMovementFilter.SetCategory(StringTable.eot(-684744054));
+        stockMovementFilter.SetColor(Color.Coral);
+        stockMovementFilter.SetActive(true);
         // This entry differs from the inventory report only in its texts and in the value passed
-        // to erp. Both use the same report kind and the same fields.
-        stockMovementFilter.erp(StringTable.eot(-684721965));
-        stockMovementFilter.erk(ReportKind.Envanter);
-        stockMovementFilter.erk(new List<FieldDefinition>
+        // to SetTableName. Both use the same report kind and the same fields.
+        stockMovementFilter.SetTableName(StringTable.eot(-684721965));
+        stockMovementFilter.SetReportKind(ReportKind.Envanter);
+        stockMovementFilter.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -342,16 +341,16 @@ public sealed class ReportCatalog
         reports.Add(stockMovementFilter);
 
         var stockMovement = new ItemDraft();
-        stockMovement.erk(EntityKind.Stok);
-        stockMovement.erk(StringTable.eot(-684742719));
-        stockMovement.erl(StringTable.eot(-684742663));
-        stockMovement.erm(StringTable.eot(-684743661));
-        stockMovement.ero(StringTable.eot(-684744054));
-        stockMovement.erk(Color.MediumSeaGreen);
-        stockMovement.erk(true);
-        stockMovement.erp(StringTable.eot(-684742825));
-        stockMovement.erk(ReportKind.Hareket);
-        stockMovement.erk(new List<FieldDefinition>
+        stockMovement.SetKind(EntityKind.Stok);
+        stockMovement.SetCode(StringTable.eot(-684742719));
+        stockMovement.SetTitle(StringTable.eot(-684742663));
+        stockMovement.SetDescription(StringTable.eot(-684743661));
+        stockMovement.SetCategory(StringTable.eot(-684744054));
+        stockMovement.SetColor(Color.MediumSeaGreen);
+        stockMovement.SetActive(true);
+        stockMovement.SetTableName(StringTable.eot(-684742825));
+        stockMovement.SetReportKind(ReportKind.Hareket);
+        stockMovement.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -376,16 +375,16 @@ public sealed class ReportCatalog
         reports.Add(stockMovement);
 
         var stockMovementDetail = new ItemDraft();
-        stockMovementDetail.erk(EntityKind.Stok);
-        stockMovementDetail.erk(StringTable.eot(-684743637));
-        stockMovementDetail.erl(StringTable.eot(-684743558));
-        stockMovementDetail.erm(StringTable.eot(-684743533));
-        stockMovementDetail.ero(StringTable.eot(-684744054));
-        stockMovementDetail.erk(Color.MediumSeaGreen);
-        stockMovementDetail.erk(true);
-        stockMovementDetail.erp(StringTable.eot(-684742825));
-        stockMovementDetail.erk(ReportKind.Hareket);
-        stockMovementDetail.erk(new List<FieldDefinition>
+        stockMovementDetail.SetKind(EntityKind.Stok);
+        stockMovementDetail.SetCode(StringTable.eot(-684743637));
+        stockMovementDetail.SetTitle(StringTable.eot(-684743558));
+        stockMovementDetail.SetDescription(StringTable.eot(-684743533));
+        stockMovementDetail.SetCategory(StringTable.eot(-684744054));
+        stockMovementDetail.SetColor(Color.MediumSeaGreen);
+        stockMovementDetail.SetActive(true);
+        stockMovementDetail.SetTableName(StringTable.eot(-684742825));
+        stockMovementDetail.SetReportKind(ReportKind.Hareket);
+        stockMovementDetail.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
@@ -407,20 +406,20 @@ public sealed class ReportCatalog
         reports.Add(stockMovementDetail);
 
         var stockProfitLoss = new ItemDraft();
-        stockProfitLoss.erk(EntityKind.Stok);
-        stockProfitLoss.erk(StringTable.eot(-684743436));
-        stockProfitLoss.erl(StringTable.eot(-684743413));
-        stockProfitLoss.erm(StringTable.eot(-684743389));
-        stockProfitLoss.ero(StringTable.eot(-684744054));
-        stockProfitLoss.erk(Color.LightCoral);
-        stockProfitLoss.erk(true);
-        stockProfitLoss.erp(StringTable.eot(-684742825));
-        stockProfitLoss.erk(ReportKind.KarZarar);
-        stockProfitLoss.erk(new List<FieldDefinition>
+        stockProfitLoss.SetKind(EntityKind.Stok);
+        stockProfitLoss.SetCode(StringTable.eot(-684743436));
+        stockProfitLoss.SetTitle(StringTable.eot(-684743413));
+        stockProfitLoss.SetDescription(StringTable.eot(-684743389));
+        stockProfitLoss.SetCategory(StringTable.eot(-684744054));
+        stockProfitLoss.SetColor(Color.LightCoral);
+        stockProfitLoss.SetActive(true);
+        stockProfitLoss.SetTableName(StringTable.eot(-684742825));
+        stockProfitLoss.SetReportKind(ReportKind.KarZarar);
+        stockProfitLoss.SetFields(new List<FieldDefinition>
         {
             new FieldDefinition
             {
-                // Profit and loss uses the same prefix for the date as the value given to erp, and
+                // Profit and loss uses the same prefix for the date as the value given to SetTableName, and
                 // a separate prefix for the card fields. It also ends with its own field instead
                 // of the shared stock columns.
                 AlanAdi = StringTable.eot(-684755106), KolonAdi = StringTable.eot(-684755106), VeriTuru = typeof(DateTime), TabloOnEki = StringTable.eot(-684742825), ListedenSecmeli = false,
@@ -441,15 +440,15 @@ public sealed class ReportCatalog
         reports.Add(stockProfitLoss);
 
         var warehouseMovement = new ItemDraft();
-        warehouseMovement.erk(EntityKind.Stok);
-        warehouseMovement.erk(StringTable.eot(-684743327));
-        warehouseMovement.erl(StringTable.eot(-684743286));
-        warehouseMovement.erm(StringTable.eot(-684743258));
-        warehouseMovement.ero(StringTable.eot(-684744054));
-        warehouseMovement.erk(Color.Coral);
-        warehouseMovement.erk(true);
-        warehouseMovement.erp(StringTable.eot(-684742825));
-        warehouseMovement.erk(ReportKind.Hareket);
+        warehouseMovement.SetKind(EntityKind.Stok);
+        warehouseMovement.SetCode(StringTable.eot(-684743327));
+        warehouseMovement.SetTitle(StringTable.eot(-684743286));
+        warehouseMovement.SetDescription(StringTable.eot(-684743258));
+        warehouseMovement.SetCategory(StringTable.eot(-684744054));
+        warehouseMovement.SetColor(Color.Coral);
+        warehouseMovement.SetActive(true);
+        warehouseMovement.SetTableName(StringTable.eot(-684742825));
+        warehouseMovement.SetReportKind(ReportKind.Hareket);
         var warehouseMovementFields = new List<FieldDefinition>
         {
             new FieldDefinition
@@ -470,7 +469,7 @@ public sealed class ReportCatalog
             },
         };
         warehouseMovementFields.AddRange(ColumnSets.StockColumns);
-        warehouseMovement.erk(warehouseMovementFields);
+        warehouseMovement.SetFields(warehouseMovementFields);
         reports.Add(warehouseMovement);
 
         // Assigned last, after every entry has been added.
@@ -480,7 +479,7 @@ public sealed class ReportCatalog
     /// <summary>
     /// The reports of one kind, in catalogue order.
     /// </summary>
-    public static List<ItemDraft> gjb(EntityKind kind) => Reports.Where(x => x.Tur() == kind).ToList();
+    public static List<ItemDraft> GetByKind(EntityKind kind) => Reports.Where(x => x.GetKind() == kind).ToList();
 
     /// <summary>
     /// Shared filter column sets that are appended to several reports. The lists and their items

@@ -85,7 +85,7 @@ public sealed partial class ReportListForm
     private void FiltreleriKur()
     {
         var kartlar = new List<ucKart> { this.cardFilter1, this.cardFilter2, this.cardFilter3, this.cardFilter4, this.cardFilter5 };
-        foreach (var alan in this.rapor.Alanlar().Where(a => a.Gorunurmu))
+        foreach (var alan in this.rapor.GetFields().Where(a => a.Gorunurmu))
         {
             int i = this.filtreler.Count;
             if (i == kartlar.Count)
@@ -148,7 +148,7 @@ public sealed partial class ReportListForm
         }
         var dolu = this.filtreler.Where(f => f.Deger() != null).ToList();
         var kosullar = dolu.Select((f, i) => (string.IsNullOrEmpty(f.Alan.TabloOnEki) ? "" : $"\"{f.Alan.TabloOnEki}\".") + $"\"{f.Alan.KolonAdi}\" = @p{i}");
-        var sql = (this.rapor.ern() ?? $"SELECT * FROM \"{this.rapor.erp()}\"") + (dolu.Count > 0 ? " WHERE " + string.Join(" AND ", kosullar) : "");
+        var sql = (this.rapor.GetQuery() ?? $"SELECT * FROM \"{this.rapor.GetTableName()}\"") + (dolu.Count > 0 ? " WHERE " + string.Join(" AND ", kosullar) : "");
         try
         {
             this.grid.DataSource = BrineriaRepo.Ado.GetDataTable(sql, dolu.Select((f, i) => new SugarParameter("@p" + i, f.Deger())).ToArray());

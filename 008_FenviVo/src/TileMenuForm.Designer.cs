@@ -19,7 +19,7 @@ public sealed partial class TileMenuForm
         this.labelControl1 = new LabelControl { Text = "Raporlar", Location = new Point(8, 14) };
         this.simpleButton1 = new SimpleButton { Text = "Kapat", Location = new Point(110, 8), Size = new Size(80, 28) };
         this.xtraTabControl1 = new XtraTabControl { Dock = DockStyle.Fill };
-        this.FaturaNumarasiPage = new XtraTabPage();
+        this.reportsPage = new XtraTabPage();
         this.tileControl1 = new TileControl { Dock = DockStyle.Fill };
         this.SuspendLayout();
         this.simpleButton1.Click += new EventHandler((s, e) => this.Close());
@@ -27,8 +27,8 @@ public sealed partial class TileMenuForm
         this.panelControl2.Controls.Add(this.simpleButton1);
         this.panelControl1.Controls.Add(this.lblExpandedGroupBoxText);
         this.panelControl1.Controls.Add(this.panelControl2);
-        this.FaturaNumarasiPage.Controls.Add(this.tileControl1);
-        this.xtraTabControl1.TabPages.Add(this.FaturaNumarasiPage);
+        this.reportsPage.Controls.Add(this.tileControl1);
+        this.xtraTabControl1.TabPages.Add(this.reportsPage);
         this.ClientSize = new Size(1000, 640);
         this.Controls.Add(this.xtraTabControl1);
         this.Controls.Add(this.panelControl1);
@@ -40,9 +40,9 @@ public sealed partial class TileMenuForm
     /// <summary>
     /// A tile opens the chosen report's list screen in the main window under its title.
     /// </summary>
-    private void dle(object sender, TileItemEventArgs e)
+    private void Tile_ItemClick(object sender, TileItemEventArgs e)
     {
         var rapor = (ItemDraft)e.Item.Tag;
-        FormYonetici.Current.FormAc(new ReportListForm(rapor) { Text = rapor.jaw() });
+        FormYonetici.Current.FormAc(new ReportListForm(rapor) { Text = rapor.GetTitle() });
     }
 }

@@ -19,41 +19,41 @@ public sealed partial class TileMenuForm : GenelFormBase
     private LabelControl labelControl1;
     private TileControl tileControl1;
     private XtraTabControl xtraTabControl1;
-    private XtraTabPage FaturaNumarasiPage;
+    private XtraTabPage reportsPage;
     private TileItem tileItem1;
 
-    public TileMenuForm(EntityKind pkgGrup)
+    public TileMenuForm(EntityKind kind)
     {
         InitializeComponent();
 
-        lblExpandedGroupBoxText.Text = StringTable.eot(-684739840) + pkgGrup;
-        FaturaNumarasiPage.Text = pkgGrup + StringTable.eot(-684739778);
+        lblExpandedGroupBoxText.Text = StringTable.eot(-684739840) + kind;
+        reportsPage.Text = kind + StringTable.eot(-684739778);
 
         // Items come from the catalogue for the given kind; an empty result leaves the tile
         // control with no groups.
-        var ProductTiles = ReportCatalog.gjb(pkgGrup);
+        var reports = ReportCatalog.GetByKind(kind);
 
         // One tile group per distinct key, added in the order GroupBy first meets each key.
-        var groupedProductTiles = ProductTiles.GroupBy(x => x.bor());
+        var reportGroups = reports.GroupBy(x => x.GetReportKind());
 
-        foreach (var grouped in groupedProductTiles)
+        foreach (var reportGroup in reportGroups)
         {
-            var group = new TileGroup { Text = grouped.Key + StringTable.eot(-684739794) };
+            var group = new TileGroup { Text = reportGroup.Key + StringTable.eot(-684739794) };
 
-            foreach (var tile in grouped)
+            foreach (var report in reportGroup)
             {
                 // Tag keeps the source item so the click handler can tell which tile was chosen.
                 var NewTile = new TileItem()
                 {
                     ItemSize = TileItemSize.Wide,
-                    Tag = tile
+                    Tag = report
                 };
 
                 // First element: bold 12pt title at top left with a 32x32 image on the middle
                 // left.
                 NewTile.Elements.Add(new TileItemElement()
                 {
-                    Text = tile.jaw().ToString(),
+                    Text = report.GetTitle(),
                     Appearance =
                     {
                         Normal =
@@ -66,7 +66,7 @@ public sealed partial class TileMenuForm : GenelFormBase
                     {
                         ImageUri =
                         {
-                            Uri = tile.ero()
+                            Uri = report.GetCategory()
                         },
                         ImageAlignment = TileItemContentAlignment.MiddleLeft,
                         SvgImageSize = new System.Drawing.Size(32, 32)
@@ -76,7 +76,7 @@ public sealed partial class TileMenuForm : GenelFormBase
                 // Second element: smaller 9pt regular text at the bottom left.
                 NewTile.Elements.Add(new TileItemElement()
                 {
-                    Text = tile.erm(),
+                    Text = report.GetDescription(),
                     Appearance =
                     {
                         Normal =
@@ -86,13 +86,13 @@ public sealed partial class TileMenuForm : GenelFormBase
                     },
                     TextAlignment = TileItemContentAlignment.BottomLeft
                 });
-                NewTile.AppearanceItem.Normal.BackColor = tile.jax();
+                NewTile.AppearanceItem.Normal.BackColor = report.GetColor();
                 // Copying the colour into BackColor2 makes the tile a solid fill instead of a
                 // gradient.
                 NewTile.AppearanceItem.Normal.BackColor2 = NewTile.AppearanceItem.Normal.BackColor;
 
                 // Every tile shares one handler, which tells tiles apart by their Tag.
-                NewTile.ItemClick += dle;
+                NewTile.ItemClick += Tile_ItemClick;
 
                 group.Items.Add(NewTile);
             }
