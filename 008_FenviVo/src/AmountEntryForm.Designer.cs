@@ -13,7 +13,7 @@ public sealed partial class AmountEntryForm
     /// cancel. roundedLabel12, 7, 5, 9, 6, 3, 4, 10 and 11 are the keys 1 to 9, roundedLabel8 is 0,
     /// roundedLabel2 the decimal comma and roundedLabel1 deletes the last character.
     /// </summary>
-    private void acf()
+    private void InitializeComponent()
     {
         components = new System.ComponentModel.Container();
         tablePanel2 = new TablePanel { Dock = DockStyle.Top, Height = 44 };

@@ -46,7 +46,7 @@ public sealed partial class AmountEntryForm : GenelFormBase
     /// </summary>
     public AmountEntryForm(decimal amount = 0, bool hideInput = false, bool restrictKeys = false)
     {
-        acf();
+        InitializeComponent();
         initialAmount = amount;
         // This array maps index to key, so labels[i] is the key left enabled for index i. When the
         // amount is n from 2 to 9, indices n and above are disabled.

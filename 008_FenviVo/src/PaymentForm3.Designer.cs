@@ -19,7 +19,7 @@ public sealed partial class PaymentForm3
     /// Builds the form: the account line, the slip's header fields, the payment type buttons, the
     /// tabs of payment lines and account statement, and the balance and button bar.
     /// </summary>
-    private void agh()
+    private void InitializeComponent()
     {
         components = new Container();
         accountLabel = new LabelControl { Dock = DockStyle.Top, Padding = new Padding(6), Font = new Font(Font, FontStyle.Bold) };
@@ -148,8 +148,8 @@ public sealed partial class PaymentForm3
         };
         simpleButton1.Click += Kaydet;
         simpleButton2.Click += (s, e) => Close();
-        barButtonItem1.ItemClick += (s, e) => afy(s, e);
-        barButtonItem2.ItemClick += (s, e) => afz();
+        barButtonItem1.ItemClick += (s, e) => HareketleriTemizle(s, e);
+        barButtonItem2.ItemClick += (s, e) => EkstreYukle();
         // 
         // PaymentForm3
         // 
@@ -169,21 +169,21 @@ public sealed partial class PaymentForm3
     /// Loads a stored slip: its header, account, lines and operation, and the account's balance
     /// without this slip. A stored slip is only shown; it is not saved again.
     /// </summary>
-    private void afy(int paymentId)
+    private void FisYukle(int paymentId)
     {
         var odeme = paymentInfo.odeme = BrineriaRepo.Odeme.FirstOrDefault(o => o.ID == paymentId);
         paymentInfo.cariHesap = BrineriaRepo.Cari.FirstOrDefault(c => c.ID == odeme.CariID);
         paymentInfo.odemeHareket = new BindingList<OdemeHareket>(BrineriaRepo.OdemeHareket.ToList(h => h.OdemeID == paymentId));
         currentOperation = IslemTurleri.GetByAd(odeme.Islem);
         paymentInfo.cariHesap.Bakiye = BrineriaRepo.CariHareket.Where(t => t.CariID == odeme.CariID && t.FirmaID == Genel.Firma.ID && (t.BelgeID != paymentId || t.BelgeTuru != odeme.BelgeTuru)).Sum(t => t.Borc - t.Alacak);
-        agb();
+        BaslikGoster();
         simpleButton1.Enabled = false;
     }
 
     /// <summary>
     /// The clear-lines menu item: empties the slip's payment lines.
     /// </summary>
-    private void afy(object sender, EventArgs e)
+    private void HareketleriTemizle(object sender, EventArgs e)
     {
         paymentInfo.odemeHareket.Clear();
         Toplamlar();
@@ -192,7 +192,7 @@ public sealed partial class PaymentForm3
     /// <summary>
     /// Shows the slip's header in the header fields and its type and operation in the title.
     /// </summary>
-    private void agb()
+    private void BaslikGoster()
     {
         var odeme = paymentInfo.odeme;
         textEdit1.Text = odeme.FaturaNumarasi;
@@ -212,7 +212,7 @@ public sealed partial class PaymentForm3
     /// <summary>
     /// Loads the account statement (the account's movements in this firm) and the totals.
     /// </summary>
-    private void afz()
+    private void EkstreYukle()
     {
         dataGridView1.DataSource = BrineriaRepo.CariHareket.Where(t => t.CariID == paymentInfo.cariHesap.ID && t.FirmaID == Genel.Firma.ID).OrderBy(t => t.Tarih).ToList();
         Toplamlar();
@@ -222,7 +222,7 @@ public sealed partial class PaymentForm3
     /// A new opening-balance slip takes the amount of its one line in the grid: the incoming
     /// column for a collection, the outgoing one for a payment.
     /// </summary>
-    private void age()
+    private void DevirSatiriDuzenle()
     {
         groupControl.Visible = false;
         paymentLinesView.OptionsBehavior.Editable = true;
@@ -286,6 +286,6 @@ public sealed partial class PaymentForm3
         }
         textEdit1.Text = odeme.FaturaNumarasi;
         simpleButton1.Enabled = false;
-        afz();
+        EkstreYukle();
     }
 }

@@ -16,7 +16,7 @@ public sealed partial class PaymentForm3 : GenelFormBase
 {
     /// <summary>
     /// This field is static, so every open PaymentForm3 shares one current operation, and the last
-    /// constructor to set it wins. When paymentId &gt; 0 afy(paymentId) sets it from the stored slip.
+    /// constructor to set it wins. When paymentId &gt; 0 FisYukle(paymentId) sets it from the stored slip.
     /// </summary>
     static IslemTurleriInfo currentOperation;
     OdemeBilgi paymentInfo;
@@ -118,12 +118,12 @@ public sealed partial class PaymentForm3 : GenelFormBase
     /// </summary>
     public PaymentForm3(CariHesaplar account, IslemTurleriInfo operation, int paymentId = 0, TanimTuruInfo documentType = null)
     {
-        agh();
+        InitializeComponent();
         paymentInfo = new();
 
         if (paymentId > 0)
         {
-            afy(paymentId);
+            FisYukle(paymentId);
         }
         else
         {
@@ -144,7 +144,7 @@ public sealed partial class PaymentForm3 : GenelFormBase
                 SubeID = Genel.Sube.ID
             };
             currentOperation = operation;
-            agb();
+            BaslikGoster();
             // The balance is the sum of Borc minus Alacak over all of this account's movements in
             // the current firm. For example, rows of (100, 0) and (0, 30) give 70.
             paymentInfo.cariHesap.Bakiye = BrineriaRepo.CariHareket.Where(t => t.CariID == account.ID && t.FirmaID == Genel.Firma.ID).Sum(t => t.Borc - t.Alacak);
@@ -162,12 +162,12 @@ public sealed partial class PaymentForm3 : GenelFormBase
             paymentTypePanel.Columns[1].Visible = false;
         }
 
-        afz();
+        EkstreYukle();
         // The grid binds to the BindingList directly, so lines added to it later show up in the
         // grid.
         paymentLinesGrid.DataSource = paymentInfo.odemeHareket;
         accountLabel.Text = "Muhatap Kodu: " + paymentInfo.cariHesap.CariKodu + "  -  " + paymentInfo.cariHesap.CariAdi;
-        // The account's balance before this slip; balanceLabel follows the lines (afz).
+        // The account's balance before this slip; balanceLabel follows the lines (EkstreYukle).
         previousBalanceLabel.Text = "Önceki Hesap Bakiyesi: " + paymentInfo.cariHesap.Bakiye.ToString("N2") + " ₺";
 
         // A new opening-balance transfer document hides the payment type choice and starts with a
@@ -192,14 +192,14 @@ public sealed partial class PaymentForm3 : GenelFormBase
                 Tarih = DateTime.Now.Date,
                 Saat = DateTime.Now.ToString("HH:mm")
             });
-            age();
+            DevirSatiriDuzenle();
         }
         else
         {
             paymentTypePanel.Visible = true;
             // The clear-lines menu item is added only outside the new-transfer case, so that
             // document's single line cannot be cleared through it.
-            paymentLinesGrid.contextMenu.Items.Add(new System.Windows.Forms.ToolStripMenuItem("Ödeme Hareketlerini Temizle", null, afy));
+            paymentLinesGrid.contextMenu.Items.Add(new System.Windows.Forms.ToolStripMenuItem("Ödeme Hareketlerini Temizle", null, HareketleriTemizle));
         }
     }
 

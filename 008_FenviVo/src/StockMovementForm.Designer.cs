@@ -16,7 +16,7 @@ public sealed partial class StockMovementForm
     /// Builds the form: the stock, price and quantity of the line on the first tab, the card's
     /// barcodes and movements on the others, and the add and close buttons.
     /// </summary>
-    private void gid()
+    private void InitializeComponent()
     {
         components = new System.ComponentModel.Container();
         textEdit1 = new TextEdit(); textEdit2 = new TextEdit { ReadOnly = true }; textEdit3 = new TextEdit(); calcEdit1 = new CalcEdit();
@@ -78,8 +78,8 @@ public sealed partial class StockMovementForm
         stockCard = kart;
         textEdit1.Text = kart.StokKodu;
         textEdit2.Text = kart.StokAdi;
-        textEdit3.EditValue = secondValue != 0 ? secondValue : listener?.StokFiyati(kart) ?? kart.SatisFiyati;
-        calcEdit1.EditValue = firstValue != 0 ? firstValue : kart.Miktar;
+        textEdit3.EditValue = price != 0 ? price : listener?.StokFiyati(kart) ?? kart.SatisFiyati;
+        calcEdit1.EditValue = quantity != 0 ? quantity : kart.Miktar;
         gridControl1.DataSource = BrineriaRepo.Barkod.ToList(x => x.StokID == kart.ID);
         myDataGridView1.DataSource = BrineriaRepo.StokHareket.ToList(x => x.StokID == kart.ID);
     }

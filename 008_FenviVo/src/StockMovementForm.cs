@@ -19,12 +19,12 @@ public sealed partial class StockMovementForm : GenelFormBase
     Brineria.Data.StokKartlari stockCard;
     public Brineria.Data.StokHareketleri StockMovement;
     int recordId;
-    decimal firstValue;
+    decimal quantity;
     /// <summary>
-    /// The first and second values come from the optional constructor arguments and default to
+    /// The quantity and price come from the optional constructor arguments and default to
     /// zero.
     /// </summary>
-    decimal secondValue;
+    decimal price;
     bool stateFlag = false;
     StockMovementListener listener;
 
@@ -118,15 +118,15 @@ public sealed partial class StockMovementForm : GenelFormBase
     private SimpleButton simpleButton2;
 
     /// <summary>
-    /// Stores the record id, the two optional values and the listener. gid runs before these
+    /// Stores the record id, the two optional values and the listener. InitializeComponent runs before these
     /// assignments.
     /// </summary>
-    public StockMovementForm(int id, StockMovementListener movementListener, decimal first = 0, decimal second = 0)
+    public StockMovementForm(int id, StockMovementListener movementListener, decimal quantity = 0, decimal price = 0)
     {
-        this.gid();
+        this.InitializeComponent();
         recordId = id;
-        firstValue = first;
-        secondValue = second;
+        this.quantity = quantity;
+        this.price = price;
         listener = movementListener;
         stockCard = new StokKartlari();
     }
