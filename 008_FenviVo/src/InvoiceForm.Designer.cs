@@ -151,17 +151,17 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// <summary>
     /// The account the new invoice is opened for, by its code; an empty code loads none.
     /// </summary>
-    private void LoadInvoice(string yorum)
+    private void CariGetir(string cariKodu)
     {
-        if (!string.IsNullOrEmpty(yorum))
-            documentInfo.cariHesap = BrineriaRepo.Cari.FirstOrDefault(c => c.CariKodu == yorum);
+        if (!string.IsNullOrEmpty(cariKodu))
+            documentInfo.cariHesap = BrineriaRepo.Cari.FirstOrDefault(c => c.CariKodu == cariKodu);
     }
 
     /// <summary>
     /// The session's warehouse and till for a new invoice, and the firm's first account when none
     /// was named.
     /// </summary>
-    private void LoadInvoice()
+    private void YeniKayit()
     {
         documentInfo.depoTanim = Genel.Depo;
         documentInfo.kasaTanim = Genel.Kasa;
@@ -193,7 +193,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// <summary>
     /// Menu "Antet Sil": the printout leaves out the firm's letterhead.
     /// </summary>
-    private void LoadInvoice(object sender, EventArgs e) => optionFlag = false;
+    private void AntetSil(object sender, EventArgs e) => antetli = false;
     #endregion
 
     /// <summary>
@@ -227,7 +227,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// Menu "Kur Menüsü Yükle": the currencies the stored invoices use go into the İşlemler menu;
     /// choosing one gives the invoice that currency at its last stored rate.
     /// </summary>
-    private void RefreshTotals(object sender, EventArgs e)
+    private void KurMenuYukle(object sender, EventArgs e)
     {
         foreach (var f in BrineriaRepo.Fatura.Where(f => f.DovizBirimi != null).OrderBy(f => f.ID).ToList().GroupBy(f => f.DovizBirimi))
         {
@@ -255,7 +255,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// <summary>
     /// Menu "Toplamları Hesapla": every line is calculated again from its values, then the totals.
     /// </summary>
-    private void ClearLines(object sender, EventArgs e)
+    private void ToplamlariHesapla(object sender, EventArgs e)
     {
         documentInfo.faturaHareket.ForEach(h => h.Init());
         RefreshTotals();
@@ -290,7 +290,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// <summary>
     /// Menu "Çoklu Barkod Ekle": adds a line for each stock card chosen in the barcode picker.
     /// </summary>
-    private void LoadDefaults(object sender, EventArgs e)
+    private void CokluBarkodEkle(object sender, EventArgs e)
     {
         using var secici = new BarcodeForm(true);
         if (secici.ShowDialog(this) == DialogResult.OK)
@@ -356,7 +356,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// Menu "Faturaya Özel Erp4000 Ürünü Ekle": a line for an item with no stock card, named and
     /// priced in the grid.
     /// </summary>
-    private void PrintPreview(object sender, EventArgs e)
+    private void OzelUrunEkle(object sender, EventArgs e)
     {
         SatirEkle(new FaturaHareketleri
         {
@@ -458,7 +458,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// <summary>
     /// Menu "İmza Ekle": the printout ends with a signature box.
     /// </summary>
-    private void SaveInvoice(object sender, EventArgs e) => stateFlag = true;
+    private void ImzaEkle(object sender, EventArgs e) => imzali = true;
     #endregion
 
     #region Yazdırma
@@ -473,7 +473,7 @@ public sealed partial class InvoiceForm : StockMovementListener
         else
             using (var rapor = new FastReport.Report())
             {
-                DocumentInfoForm.RaporDoldur(rapor, documentInfo, optionFlag, stateFlag);
+                DocumentInfoForm.RaporDoldur(rapor, documentInfo, antetli, imzali);
                 rapor.Print();
             }
         documentInfo.fatura.Yazdirildi = true;
@@ -484,7 +484,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     /// <summary>
     /// Menu "Antet Ekle": the printout starts with the firm's letterhead.
     /// </summary>
-    private void PrintInvoice(object sender, EventArgs e) => optionFlag = true;
+    private void AntetEkle(object sender, EventArgs e) => antetli = true;
 
     /// <summary>
     /// Shows the invoice as it prints.
@@ -492,7 +492,7 @@ public sealed partial class InvoiceForm : StockMovementListener
     private void PrintPreview()
     {
         var rapor = new FastReport.Report();
-        DocumentInfoForm.RaporDoldur(rapor, documentInfo, optionFlag, stateFlag);
+        DocumentInfoForm.RaporDoldur(rapor, documentInfo, antetli, imzali);
         reportDesignForm = new ReportDesignForm(rapor);
         if (FormYonetici.Current != null)
             FormYonetici.Current.FormAc(reportDesignForm);

@@ -44,8 +44,8 @@ public sealed partial class InvoiceForm : GenelFormBase
     private ReportDesignForm reportDesignForm;
     private DocumentInfoForm documentInfoForm;
     private StockMovementForm stockMovementForm;
-    private bool optionFlag = false;
-    private bool stateFlag = false;
+    private bool antetli = false;
+    private bool imzali = false;
     private GridColumn focusColumn;
     private int childId;
 
@@ -192,7 +192,7 @@ public sealed partial class InvoiceForm : GenelFormBase
     /// form without loading any invoice; a positive id loads the stored invoice with that id.
     /// idChild is only kept in childId here.
     /// </summary>
-    public InvoiceForm(string yorum, Brineria.Data.TanimTuruInfo belge, int id = 0, int idChild = 0)
+    public InvoiceForm(string cariKodu, Brineria.Data.TanimTuruInfo belge, int id = 0, int idChild = 0)
     {
         InitializeComponent();
 
@@ -207,12 +207,12 @@ public sealed partial class InvoiceForm : GenelFormBase
             {
                 documentType = belge;
                 titleLabel.Text = Dil.RM.GetString("YeniFatura") + belge.Ad;
-                // Both LoadInvoice overloads run before the header objects are built, because the
+                // CariGetir and YeniKayit run before the header objects are built, because the
                 // new invoice and its customer movement copy the customer and warehouse IDs from
                 // documentInfo.cariHesap and documentInfo.depoTanim. If those are still null at
                 // that point, the exception goes to the catch block below.
-                LoadInvoice(yorum);
-                LoadInvoice();
+                CariGetir(cariKodu);
+                YeniKayit();
                 #region Yeni Nesilerin Oluşturulması
                 // New invoices start with Durum 1 and take firm, user, branch and cash register
                 // from the global session.
@@ -319,18 +319,18 @@ public sealed partial class InvoiceForm : GenelFormBase
         // These items are appended after the grid's built-in menu. They run on every path that
         // reaches this point, including after a load error.
         linesGrid.contextMenu.Items.Add(new ToolStripSeparator());
-        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem("Faturaya Özel Erp4000 Ürünü Ekle", null, new EventHandler(PrintPreview)));
+        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem("Faturaya Özel Erp4000 Ürünü Ekle", null, OzelUrunEkle));
 
-        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("CokluBarkodEkle"), null, new EventHandler(LoadDefaults)));
+        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("CokluBarkodEkle"), null, CokluBarkodEkle));
         linesGrid.contextMenu.Items.Add(new ToolStripSeparator());
-        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("ImzaEkle"), null, new EventHandler(SaveInvoice)));
-        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("AntetEkle"), null, new EventHandler(PrintInvoice)));
-        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("AntetSil"), null, new EventHandler(LoadInvoice)));
+        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("ImzaEkle"), null, ImzaEkle));
+        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("AntetEkle"), null, AntetEkle));
+        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("AntetSil"), null, AntetSil));
 
         linesGrid.contextMenu.Items.Add(new ToolStripSeparator());
 
-        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("KurMenuYukle"), null, new EventHandler(RefreshTotals)));
-        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("ToplamlariHesapla"), null, new EventHandler(ClearLines)));
+        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("KurMenuYukle"), null, KurMenuYukle));
+        linesGrid.contextMenu.Items.Add(new ToolStripMenuItem(Dil.RM.GetString("ToplamlariHesapla"), null, ToplamlariHesapla));
 
     }
 

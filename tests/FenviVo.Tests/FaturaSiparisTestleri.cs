@@ -168,7 +168,7 @@ namespace FenviVo.Tests
                 Assert.Equal(70m, Belge(acilan).odemeHareket.Sum(o => o.Giren));
                 Assert.Equal(120m.ToString("N2"), Alan<TextEdit>(acilan, "textEdit5").Text);
 
-                Calistir(acilan, "PrintInvoice", acilan, EventArgs.Empty);
+                Calistir(acilan, "AntetEkle", acilan, EventArgs.Empty);
                 Calistir(acilan, "PrintPreview");
                 Assert.True(Alan<ReportDesignForm>(acilan, "reportDesignForm").goruntu.PageCount >= 1);
                 var once = DateTime.Now.AddSeconds(-1);
