@@ -175,7 +175,7 @@ public sealed partial class OrderQuoteForm : StockMovementListener
     /// <summary>
     /// The scale's code definitions, which weighed stock barcodes are read by.
     /// </summary>
-    private void KatKontrolGetir() => list_KategoriTanimari = BrineriaRepo.Gramaj.ToList();
+    private void TeraziKodlariGetir() => scaleCodes = BrineriaRepo.Gramaj.ToList();
 
     /// <summary>
     /// The header's account, branch, till and warehouse.
@@ -237,10 +237,10 @@ public sealed partial class OrderQuoteForm : StockMovementListener
         gridView_hareket.GetSelectedRows().Select(gridView_hareket.GetRow).OfType<SiparisTeklifHareketleri>().ToList();
 
     /// <summary>Menu "Münferit Onay Durumu": the selected lines are approved one by one (Durum 2).</summary>
-    private void BtnDuzenle_Click(object sender, EventArgs e) => Onay(2);
+    private void MunferitOnay(object sender, EventArgs e) => Onay(2);
 
     /// <summary>Menu "Münferit Onay Kaldır": the selected lines lose their approval (Durum 1).</summary>
-    private void KategoriTuruAyarla(object sender, EventArgs e) => Onay(1);
+    private void MunferitOnayKaldir(object sender, EventArgs e) => Onay(1);
 
     private void Onay(int durum)
     {
@@ -250,19 +250,19 @@ public sealed partial class OrderQuoteForm : StockMovementListener
     }
 
     /// <summary>Menu "Sezon Belirle".</summary>
-    private void BtnSeciliOnayDurumu_Click(object sender, EventArgs e) => Etiketle("Sezon");
+    private void SezonBelirle(object sender, EventArgs e) => Etiketle("Sezon");
 
     /// <summary>Menu "Cins Belirle".</summary>
-    private void SalimKumasratCins(object sender, EventArgs e) => Etiketle("Cins");
+    private void CinsBelirle(object sender, EventArgs e) => Etiketle("Cins");
 
     /// <summary>Menu "Cinsiyet Belirle".</summary>
-    private void IslemDetaylariGetir(object sender, EventArgs e) => Etiketle("Cinsiyet");
+    private void CinsiyetBelirle(object sender, EventArgs e) => Etiketle("Cinsiyet");
 
     /// <summary>Menu "Kat Seç".</summary>
-    private void CariKoduAra(object sender, EventArgs e) => Etiketle("Kat");
+    private void KatSec(object sender, EventArgs e) => Etiketle("Kat");
 
     /// <summary>Menu "Şube Seç": the selected lines go to the branch with the name given.</summary>
-    private void KatKontrolGetir(object sender, EventArgs e)
+    private void SubeSec(object sender, EventArgs e)
     {
         var ad = Etiketle("Şube");
         var sube = ad == null ? null : BrineriaRepo.Sube.FirstOrDefault(b => b.SubeTanimi == ad);

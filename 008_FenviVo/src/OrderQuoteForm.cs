@@ -21,7 +21,7 @@ public sealed partial class OrderQuoteForm : GenelFormBase
     private GridColumn focusedColumn;
     int _basedOn;
     private TanimTuruInfo belgeTuruClass;
-    List<TeraziKodTanim> list_KategoriTanimari;
+    List<TeraziKodTanim> scaleCodes;
     private ReportDesignForm reportDesignForm;
     private StockMovementForm stockMovementForm;
 
@@ -207,7 +207,7 @@ public sealed partial class OrderQuoteForm : GenelFormBase
 
                 // The three set-up steps run after the empty line list exists, since they can read
                 // or refill it.
-                KatKontrolGetir();
+                TeraziKodlariGetir();
                 IslemDetaylariGetir();
                 KategoriTuruAyarla();
             }
@@ -242,7 +242,7 @@ public sealed partial class OrderQuoteForm : GenelFormBase
                 }
                 else
                 {
-                    HataGoster($"{_id.ToString()} id'li {belgeTuruSinif.Ad} bulunamadı!");
+                    HataGoster($"{_id} id'li {belgeTuruSinif.Ad} bulunamadı!");
                 }
             }
 
@@ -269,15 +269,15 @@ public sealed partial class OrderQuoteForm : GenelFormBase
         // The new items are added after the stock ones, so the stock menu keeps its order and
         // indices such as Items[2] still point to the same entries.
         table_hareket.contextMenu.Items.Add(new ToolStripSeparator());
-        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Münferit Onay Durumu", null, BtnDuzenle_Click));
-        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Münferit Onay Kaldır", null, KategoriTuruAyarla));
+        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Münferit Onay Durumu", null, MunferitOnay));
+        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Münferit Onay Kaldır", null, MunferitOnayKaldir));
         table_hareket.contextMenu.Items.Add(new ToolStripSeparator());
-        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Sezon Belirle", null, BtnSeciliOnayDurumu_Click));
-        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Cins Belirle", null, SalimKumasratCins));
-        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Cinsiyet Belirle", null, IslemDetaylariGetir));
+        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Sezon Belirle", null, SezonBelirle));
+        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Cins Belirle", null, CinsBelirle));
+        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Cinsiyet Belirle", null, CinsiyetBelirle));
         table_hareket.contextMenu.Items.Add(new ToolStripSeparator());
-        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Şube Seç", null, KatKontrolGetir));
-        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Kat Seç", null, CariKoduAra));
+        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Şube Seç", null, SubeSec));
+        table_hareket.contextMenu.Items.Add(new ToolStripMenuItem("Kat Seç", null, KatSec));
     }
 
     protected override void Dispose(bool disposing)
