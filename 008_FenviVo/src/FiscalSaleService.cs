@@ -18,7 +18,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
     /// Writes the payment types the register took back into the document's payment lines (matched
     /// by EslesmeAlan): a card payment the register took as cash becomes a cash line.
     /// </summary>
-    private void Listele(Brineria.Data.BelgeBilgi belgeBilgi, List<Inpos_Model.OdemeDto> odemeler)
+    private void OdemeTurleriniYaz(Brineria.Data.BelgeBilgi belgeBilgi, List<Inpos_Model.OdemeDto> odemeler)
     {
         foreach (var odeme in odemeler.Where(o => o.GerceklesenOdemeTipi != o.OdemeTipi))
         {
@@ -82,7 +82,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
                 var result = await okc.SatisYap(urunList, odemeTurListesi, toplam, belgeBilgi.fatura.FaturaNumarasi);
                 if (result.Durum)
                 {
-                    Listele(belgeBilgi, result.OdemeList);
+                    OdemeTurleriniYaz(belgeBilgi, result.OdemeList);
                 }
                 if (!result.Durum)
                 {
@@ -105,7 +105,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
                 var result = await okc.FaturaKes(urunList, Inpos_Model.inpFaturaTip.KurumsalSatis, belgeBilgi.cariHesap.VergiTcNo.Length < 10 ? "1111111111" : belgeBilgi.cariHesap.VergiTcNo, belgeBilgi.fatura.FaturaNumarasi, belgeBilgi.fatura.Tarih, odemeTurListesi, toplam, belgeBilgi.fatura.FaturaNumarasi);
                 if (result.Durum)
                 {
-                    Listele(belgeBilgi, result.OdemeList);
+                    OdemeTurleriniYaz(belgeBilgi, result.OdemeList);
                 }
                 if (!result.Durum)
                 {

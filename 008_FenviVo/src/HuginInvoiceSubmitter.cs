@@ -10,9 +10,9 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
 
     /// <summary>
     /// Writes the payment types the register took back into the document's payment lines (matched
-    /// by EslesmeAlan), as FiscalSaleService.Listele does.
+    /// by EslesmeAlan), as FiscalSaleService.OdemeTurleriniYaz does.
     /// </summary>
-    private void gdm(Brineria.Data.BelgeBilgi document, List<Brineria.OkcWrapper.HuginT300.hugOdemeler> payments)
+    private void OdemeTurleriniYaz(Brineria.Data.BelgeBilgi document, List<Brineria.OkcWrapper.HuginT300.hugOdemeler> payments)
     {
         foreach (var payment in payments)
         {
@@ -67,7 +67,7 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
             Brineria.OkcWrapper.HuginT300.hugOkcSonuc sonuc = register.SatisYap(products, payments, total, document.fatura.FaturaNumarasi);
             if (sonuc.Durum)
             {
-                this.gdm(document, sonuc.OdemeList);
+                this.OdemeTurleriniYaz(document, sonuc.OdemeList);
             }
             else
             {
@@ -86,7 +86,7 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
         Brineria.OkcWrapper.HuginT300.hugOkcSonuc invoiceResult = register.FaturaKes(products, Brineria.OkcWrapper.HuginT300.hugWrapper.hugFaturaTip.Inputlu_Kapanis, document.cariHesap.VergiTcNo.Length < 10 ? "11111111111" : document.cariHesap.VergiTcNo, document.fatura.FaturaNumarasi, document.fatura.Tarih, payments, total, document.fatura.FaturaNumarasi);
         if (invoiceResult.Durum)
         {
-            this.gdm(document, invoiceResult.OdemeList);
+            this.OdemeTurleriniYaz(document, invoiceResult.OdemeList);
         }
         else
         {
