@@ -123,7 +123,7 @@ public sealed partial class AccountDetailForm
     /// <summary>
     /// The context menu's entry opens the focused row's document.
     /// </summary>
-    private void MenuItem_Click(object sender, EventArgs e) => NullableValueHolders.idz(documentView.GetFocusedRow());
+    private void MenuItem_Click(object sender, EventArgs e) => NullableValueHolders.OpenDocument(documentView.GetFocusedRow());
 
     /// <summary>
     /// Goes to the account with the code typed.

@@ -121,7 +121,7 @@ public sealed partial class AccountDetailForm : Brineria.Component.Formlar.Genel
         this.account = account;
         // Documents open automatically from the grid, using the given opener method.
         documentGrid.BelgeAcmaOtomatik = true;
-        documentGrid.BelgeAciciMetot = NullableValueHolders.idz;
+        documentGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
         // The separator keeps the added menu item apart from the grid's existing context entries.
         documentGrid.contextMenu.Items.Add(new System.Windows.Forms.ToolStripSeparator());
         // The extra context menu entry runs MenuItem_Click.

@@ -35,7 +35,7 @@ public sealed class FormYonetici : XtraForm
         StartPosition = FormStartPosition.CenterScreen;
         cmbFormlar.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         cmbFormlar.SelectedIndexChanged += (s, e) => Sec(cmbFormlar.SelectedIndex);
-        // The program's top-level screens; each screen issue adds its own here.
+        // The program's top-level screens.
         var ekranlar = new ToolStripMenuItem("Ekranlar");
         MenuEkle(ekranlar, "Bağlantı Ayarları", () => new ConnectionSettingsForm());
         MenuEkle(ekranlar, "Lisans Kayıt", () => new AddressRegistrationForm());

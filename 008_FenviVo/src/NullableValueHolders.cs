@@ -21,7 +21,7 @@ public static class NullableValueHolders
         TanimTuruInfo tur = TanimTurleri.GetByAd(belgeTuru);
         GenelFormBase form = tur switch
         {
-            // Invoices, slips and orders/quotes (issue 11), finance slips (issue 12) open here.
+            // Invoices, dispatch notes, orders/quotes and finance slips open here.
             _ when new[] { TanimTurleri.ALIS_FATURASI, TanimTurleri.SATIS_FATURASI, TanimTurleri.ALISTAN_IADE_FATURASI, TanimTurleri.SATISTAN_IADE_FATURASI }.Contains(tur) => new InvoiceForm("", tur, id),
             _ when new[] { TanimTurleri.ALIS_IRSALIYESI, TanimTurleri.SATIS_IRSALIYESI, TanimTurleri.ALISTAN_IADE_IRSALIYESI, TanimTurleri.SATISTAN_IADE_IRSALIYESI }.Contains(tur) => new InvoiceForm2(id),
             _ when new[] { TanimTurleri.ALINAN_SIPARIS, TanimTurleri.VERILEN_SIPARIS, TanimTurleri.ALINAN_TEKLIF, TanimTurleri.VERILEN_TEKLIF }.Contains(tur) => new OrderQuoteForm(tur.Ad, tur, id),
@@ -32,9 +32,4 @@ public static class NullableValueHolders
         if (form != null)
             FormYonetici.Current?.FormAc(form);
     }
-
-    /// <summary>
-    /// The same opener under its other name.
-    /// </summary>
-    public static readonly Action<object> idz = OpenDocument;
 }

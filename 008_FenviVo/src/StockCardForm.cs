@@ -95,14 +95,14 @@ public sealed partial class StockCardForm : GenelFormBase
 
     /// <summary>
     /// Rows in the movements grid open their source document automatically, using the opener method
-    /// held in NullableValueHolders.idz.
+    /// NullableValueHolders.OpenDocument.
     /// </summary>
     public StockCardForm(Brineria.Data.StokKartlari stokKart)
     {
         InitializeComponent();
         stockCard = stokKart;
         movementsGrid.BelgeAcmaOtomatik = true;
-        movementsGrid.BelgeAciciMetot = NullableValueHolders.idz;
+        movementsGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
     }
     /// <summary>
     /// With id &gt; 0 the card is reloaded from the repository. Otherwise the card passed in the

@@ -14,7 +14,7 @@ using static FenviVo.Tests.Ortam;
 namespace FenviVo.Tests
 {
     /// <summary>
-    /// The account screens (issue 9) on rows of their own, with unique codes.
+    /// The account screens on rows of their own, with unique codes.
     /// </summary>
     public class CariEkranTestleri
     {
@@ -232,7 +232,7 @@ namespace FenviVo.Tests
             {
                 using var ana = AnaPencere(out _);
                 NullableValueHolders.OpenDocument(null);
-                NullableValueHolders.idz(new CariHareketler { BelgeTuru = "Tanımsız", BelgeID = 1 });
+                NullableValueHolders.OpenDocument(new CariHareketler { BelgeTuru = "Tanımsız", BelgeID = 1 });
                 Assert.Equal(new object[] { "Ana Sayfa" }, Alan<ComboBoxEdit>(ana, "cmbFormlar").Properties.Items);
             });
         }
