@@ -1,403 +1,158 @@
+using System;
 using System.Collections.Generic;
-using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraTreeList.Columns;
 using Brineria.Component;
+using Brineria.Data;
+using Brineria.Data.Araclar;
+using Brineria.Data.Brineria;
+
 namespace FenviVo
 {
-    public sealed partial class DefinitionsForm : global::Brineria.Component.Formlar.GenelFormBase
+    public sealed partial class DefinitionsForm
     {
-        private global::Brineria.Data.StokGruplari StokGruplariInstance;
-        private global::Brineria.Data.Kullanicilar KullanicilarInstance;
-        private global::Brineria.Data.KasaTanimlari KasaTanimlarInstance;
-        private global::Brineria.Data.SubeTanimlari SubeTanimlarInstance;
-        private global::Brineria.Data.DepoTanimlari DepoTanimlarInstance;
-        private global::Brineria.Data.BankaTanimlari BankaTanimlarInstance;
-        private global::Brineria.Data.YemekKartTanimlari YemekKartTanimlarInstance;
-        private global::Brineria.Data.KdvDepartman KdvDepartmanInstance;
-        private global::Brineria.Data.Dokumanlar DokumanlarInstance;
-        private global::Brineria.Data.Dokumanlar DokumanlarInstance1;
-        private global::Brineria.Data.Dokumanlar DokumanlarInstance2;
-        private global::Brineria.Data.Dokumanlar DokumanlarInstance3;
-        private global::Brineria.Data.Dokumanlar DokumanlarInstance4;
-        private global::Brineria.Data.BankaPosTanimlari BankaPosTanimlariInstance;
-        private global::Brineria.Data.BankaKartTanimlari BankaKartTanimlariInstance;
-        private global::Brineria.Data.FiyatTanimlari FiyatTanimlariInstance;
-        private List<global::Brineria.Data.Parametreler> ParametrelerInstance;
-        private BindingList<global::Brineria.Data.Brineria.TeraziKodTanim> TeraziKodTanimInstance;
+        /// <summary>
+        /// Each definition tab's listing, so a tab can be listed again after a change.
+        /// </summary>
+        private readonly Dictionary<MyDataGridView, Action> listeler = new Dictionary<MyDataGridView, Action>();
 
         /// <summary>
-        /// Required designer variable.
+        /// Builds the form: one tab per definition, each with its fields, its save button and the
+        /// grid of the stored definitions.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
+        private void InitializeComponent()
         {
-            if (disposing && (this.components != null))
+            this.components = new System.ComponentModel.Container();
+            this.xtraTabControl27 = new XtraTabControl { Dock = DockStyle.Fill };
+            this.SuspendLayout();
+            Tanim(xtraTabPage230 = new XtraTabPage(), "Stok Grupları", myDataGridView43 = new MyDataGridView(), gridView43 = new MyGridView(), simpleButton77 = new SimpleButton(), () => BrineriaRepo.StokGrup, x => StokGruplariInstance = x,
+                ("Grup Adı", textEdit124 = new TextEdit(), nameof(StokGruplari.GrupAdi)), ("Postada Görünür", toggleSwitch1 = new ToggleSwitch(), nameof(StokGruplari.PostaGorunur)));
+            Tanim(xtraTabPage232 = new XtraTabPage(), "Kullanıcılar", myDataGridView46 = new MyDataGridView(), gridView46 = new MyGridView(), simpleButton79 = new SimpleButton(), () => BrineriaRepo.Kullanici, x => KullanicilarInstance = x,
+                ("Kullanıcı Adı", textEdit125 = new TextEdit(), nameof(Kullanicilar.KullaniciAdi)), ("Adı Soyadı", textEdit126 = new TextEdit(), nameof(Kullanicilar.AdiSoyadi)));
+            Tanim(xtraTabPage233 = new XtraTabPage(), "Şubeler", myDataGridView47 = new MyDataGridView(), gridView47 = new MyGridView(), simpleButton78 = new SimpleButton(), () => BrineriaRepo.Sube, x => SubeTanimlarInstance = x,
+                ("Şube Adı", textEdit134 = new TextEdit(), nameof(SubeTanimlari.SubeAdi)), ("Şube Tanımı", textEdit137 = new TextEdit(), nameof(SubeTanimlari.SubeTanimi)));
+            Tanim(xtraTabPage231 = new XtraTabPage(), "Kasalar", myDataGridView44 = new MyDataGridView(), gridView44 = new MyGridView(), simpleButton80 = new SimpleButton(), () => BrineriaRepo.Kasa, x => KasaTanimlarInstance = x,
+                ("Kasa Tanımı", textEdit127 = new TextEdit(), nameof(KasaTanimlari.KasaTanimi)));
+            Tanim(xtraTabPage248 = new XtraTabPage(), "Depolar", myDataGridView48 = new MyDataGridView(), gridView48 = new MyGridView(), simpleButton81 = new SimpleButton(), () => BrineriaRepo.Depo, x => DepoTanimlarInstance = x,
+                ("Depo Tanımı", textEdit128 = new TextEdit(), nameof(DepoTanimlari.DepoTanimi)));
+            Tanim(xtraTabPage249 = new XtraTabPage(), "Bankalar", myDataGridView56 = new MyDataGridView(), gridView56 = new MyGridView(), simpleButton82 = new SimpleButton(), () => BrineriaRepo.Banka, x => BankaTanimlarInstance = x,
+                ("Banka Adı", textEdit129 = new TextEdit(), nameof(BankaTanimlari.BankaAdi)), ("Şube Adı", textEdit130 = new TextEdit(), nameof(BankaTanimlari.SubeAdi)));
+            Tanim(xtraTabPage234 = new XtraTabPage(), "Banka POS", myDataGridView57 = new MyDataGridView(), gridView57 = new MyGridView(), simpleButton83 = new SimpleButton(), () => BrineriaRepo.BankaPos, x => BankaPosTanimlariInstance = x,
+                ("POS Tanımı", textEdit131 = new TextEdit(), nameof(BankaPosTanimlari.PosTanim)), ("Banka Adı", textEdit132 = new TextEdit(), nameof(BankaPosTanimlari.BankaAdi)), ("Açıklama", textEdit133 = new TextEdit(), nameof(BankaPosTanimlari.Aciklama)));
+            Tanim(xtraTabPage235 = new XtraTabPage(), "Banka Kartları", myDataGridView58 = new MyDataGridView(), gridView58 = new MyGridView(), simpleButton84 = new SimpleButton(), () => BrineriaRepo.BankaKart, x => BankaKartTanimlariInstance = x,
+                ("Kart Tanımı", textEdit135 = new TextEdit(), nameof(BankaKartTanimlari.KartTanimi)), ("Banka Adı", textEdit136 = new TextEdit(), nameof(BankaKartTanimlari.BankaAdi)));
+            Tanim(xtraTabPage236 = new XtraTabPage(), "Yemek Kartları", myDataGridView59 = new MyDataGridView(), gridView59 = new MyGridView(), simpleButton89 = new SimpleButton(), () => BrineriaRepo.YemekKart, x => YemekKartTanimlarInstance = x,
+                ("Kart Tanımı", textEdit152 = new TextEdit(), nameof(YemekKartTanimlari.KartTanimi)), ("Açıklama", textEdit153 = new TextEdit(), nameof(YemekKartTanimlari.Aciklama)), ("Komisyon", textEdit154 = new TextEdit(), nameof(YemekKartTanimlari.Komisyon)));
+            Tanim(xtraTabPage237 = new XtraTabPage(), "KDV Departmanları", myDataGridView61 = new MyDataGridView(), gridView61 = new MyGridView(), simpleButton90 = new SimpleButton(), () => BrineriaRepo.Kdv, x => KdvDepartmanInstance = x,
+                ("Departman", textEdit155 = new TextEdit(), nameof(KdvDepartman.Departman)), ("Oran", textEdit156 = new TextEdit(), nameof(KdvDepartman.Oran)), ("Sıra", textEdit157 = new TextEdit(), nameof(KdvDepartman.Sira)));
+            Tanim(xtraTabPage238 = new XtraTabPage(), "Fiyat Tanımları", myDataGridView63 = new MyDataGridView(), gridView63 = new MyGridView(), simpleButton94 = new SimpleButton(), () => BrineriaRepo.FiyatTanim, x => FiyatTanimlariInstance = x,
+                ("Fiyat Tanımı", textEdit158 = new TextEdit(), nameof(FiyatTanimlari.FiyatTanim)), ("Açıklama", textEdit159 = new TextEdit(), nameof(FiyatTanimlari.Aciklama)));
+            Tanim(xtraTabPage239 = new XtraTabPage(), "Terazi Kodları", myDataGridView64 = new MyDataGridView(), gridView64 = new MyGridView(), simpleButton95 = new SimpleButton(), () => BrineriaRepo.Gramaj, null,
+                ("Kod", textEdit160 = new TextEdit(), nameof(TeraziKodTanim.Kod)), ("Barkod", textEdit166 = new TextEdit(), nameof(TeraziKodTanim.Barkod)), ("Kg", textEdit167 = new TextEdit(), nameof(TeraziKodTanim.Kg)), ("Gr", textEdit168 = new TextEdit(), nameof(TeraziKodTanim.Gr)));
+            Tanim(xtraTabPage240 = new XtraTabPage(), "Yetki Grupları", myDataGridView60 = new MyDataGridView(), gridView60 = new MyGridView(), simpleButton91 = new SimpleButton(), () => BrineriaRepo.Yetki, null,
+                ("Yetki Grubu", textEdit151 = new TextEdit(), nameof(YetkiGruplari.YetkiGrubu)));
+            this.ClientSize = new Size(900, 600);
+            this.Controls.Add(this.xtraTabControl27);
+            this.Name = "DefinitionsForm";
+            this.Text = "Tanımlar";
+            this.Load += (s, e) => { foreach (var listele in listeler.Values) listele(); };
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// One definition tab: the fields over the grid of the stored rows (the firm's, where the
+        /// definition has a firm). A double click on a row brings it into the fields; the save button
+        /// stores the fields' values, as a new row (of the session's firm and branch) or over the
+        /// chosen one, and lists the tab again.
+        /// </summary>
+        private void Tanim<T>(XtraTabPage sayfa, string baslik, MyDataGridView grid, MyGridView gorunum, SimpleButton kaydet, Func<EntityFacade<T>> depo, Action<T> secili,
+            params (string etiket, Control alan, string ozellik)[] alanlar) where T : BaseModel, new()
+        {
+            var grup = new GroupControl { Text = baslik, Dock = DockStyle.Top, Height = 72 + alanlar.Length * 28 };
+            for (int i = 0; i < alanlar.Length; i++)
             {
-                this.components.Dispose();
+                grup.Controls.Add(new LabelControl { Text = alanlar[i].etiket, Location = new Point(12, 33 + i * 28) });
+                alanlar[i].alan.Location = new Point(140, 30 + i * 28);
+                alanlar[i].alan.Size = new Size(260, 22);
+                grup.Controls.Add(alanlar[i].alan);
             }
-            base.Dispose(disposing);
+            kaydet.Text = "Kaydet";
+            kaydet.Location = new Point(140, 32 + alanlar.Length * 28);
+            kaydet.Size = new Size(90, 28);
+            grup.Controls.Add(kaydet);
+            grid.Dock = DockStyle.Fill;
+            grid.MainView = gorunum;
+            sayfa.Text = baslik;
+            sayfa.Controls.Add(grid);
+            sayfa.Controls.Add(grup);
+            xtraTabControl27.TabPages.Add(sayfa);
+
+            T kayit = null;
+            void Goster(T k)
+            {
+                kayit = k;
+                secili?.Invoke(k);
+                foreach (var a in alanlar)
+                {
+                    var deger = typeof(T).GetProperty(a.ozellik).GetValue(k);
+                    if (a.alan is CheckBox kutu) kutu.Checked = deger is true;
+                    else a.alan.Text = Convert.ToString(deger);
+                }
+            }
+            void Listele()
+            {
+                grid.DataSource = depo().ToList().Where(k => !(typeof(T).GetProperty("FirmaID")?.GetValue(k) is int firma) || firma == Genel.Firma.ID).ToList();
+                Goster(new T());
+            }
+            listeler[grid] = Listele;
+            gorunum.DoubleClick += (s, e) =>
+            {
+                if (gorunum.GetFocusedRow() is T k) Goster(k);
+            };
+            kaydet.Click += (s, e) =>
+            {
+                try
+                {
+                    foreach (var a in alanlar)
+                    {
+                        var p = typeof(T).GetProperty(a.ozellik);
+                        p.SetValue(kayit, a.alan is CheckBox kutu ? kutu.Checked : Convert.ChangeType(a.alan.Text, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
+                    }
+                    int id = kayit.ID;
+                    if (id == 0)
+                    {
+                        foreach (var (ad, deger) in new[] { ("FirmaID", Genel.Firma.ID), ("SubeID", Genel.Sube.ID) })
+                            if (typeof(T).GetProperty(ad) is System.Reflection.PropertyInfo p && Equals(p.GetValue(kayit), 0)) p.SetValue(kayit, deger);
+                        kayit.Durum ??= 1;
+                        depo().Insert(kayit);
+                    }
+                    else
+                        depo().Update(kayit, x => x.ID == id);
+                    Listele();
+                    XtraMessageBox.Show("Kaydedildi!");
+                }
+                catch (Exception ex)
+                {
+                    HataGoster("Kayıt Hatası: " + ex.Message);
+                }
+            };
         }
-
-        private Brineria.Component.MyDataGridView myDataGridView43;
-        private Brineria.Component.MyGridView gridView43;
-        private DevExpress.XtraEditors.PictureEdit pictureEdit3;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn154;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn155;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn156;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn157;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn158;
-        private DevExpress.XtraEditors.SimpleButton simpleButton77;
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl27;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage230;
-        private DevExpress.XtraEditors.GroupControl groupControl1;
-        private DevExpress.XtraEditors.GroupControl groupControl2;
-        private Brineria.Component.MyDataGridView myDataGridView46;
-        private Brineria.Component.MyGridView gridView46;
-        private DevExpress.XtraEditors.GroupControl groupControl6;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage232;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage233;
-        private TextEdit textEdit124;
-        private TextEdit textEdit125;
-        private LabelControl labelControl569;
-        private SimpleButton simpleButton79;
-        private TextEdit textEdit126;
-        private LabelControl labelControl570;
-        private DevExpress.XtraEditors.GroupControl groupControl8;
-        private DevExpress.XtraEditors.GroupControl groupControl21;
-        private Brineria.Component.MyDataGridView myDataGridView47;
-        private Brineria.Component.MyGridView gridView47;
-        private DevExpress.XtraEditors.GroupControl groupControl10;
-        private TextEdit textEdit134;
-        private LabelControl labelControl571;
-        private TextEdit textEdit137;
-        private LabelControl labelControl572;
-        private SimpleButton simpleButton78;
-        private XtraTabControl xtraTabControl28;
-        private XtraTabPage xtraTabPage231;
-        private XtraTabPage xtraTabPage248;
-        private XtraTabPage xtraTabPage249;
-        private DevExpress.XtraEditors.GroupControl groupControl11;
-        private DevExpress.XtraEditors.GroupControl groupControl12;
-        private Brineria.Component.MyDataGridView myDataGridView44;
-        private Brineria.Component.MyGridView gridView44;
-        private DevExpress.XtraEditors.GroupControl groupControl22;
-        private TextEdit textEdit127;
-        private LabelControl labelControl577;
-        private LabelControl labelControl578;
-        private DevExpress.XtraEditors.GroupControl groupControl9;
-        private Brineria.Component.MyDataGridView myDataGridView48;
-        private Brineria.Component.MyGridView gridView48;
-        private DevExpress.XtraEditors.GroupControl groupControl23;
-        private LabelControl labelControl579;
-        private LabelControl labelControl580;
-        private TextEdit textEdit128;
-        private LabelControl labelControl581;
-        private TextEdit textEdit129;
-        private LabelControl labelControl582;
-        private DevExpress.XtraEditors.PictureEdit pictureEdit4;
-        private SimpleButton simpleButton80;
-        private ComboBoxEdit comboBoxEdit21;
-        private XtraTabPage xtraTabPage234;
-        private DevExpress.XtraEditors.GroupControl groupControl26;
-        private SimpleButton simpleButton81;
-        private LabelControl labelControl583;
-        private LabelControl labelControl584;
-        private TextEdit textEdit130;
-        private LabelControl labelControl585;
-        private LabelControl labelControl587;
-        private DevExpress.XtraEditors.ToggleSwitch toggleSwitch20;
-        private ComboBoxEdit comboBoxEdit22;
-        private DevExpress.XtraEditors.ToggleSwitch toggleSwitch1;
-        private DevExpress.XtraEditors.GroupControl groupControl28;
-        private DevExpress.XtraEditors.ToggleSwitch toggleSwitch2;
-        private SimpleButton simpleButton82;
-        private LabelControl labelControl588;
-        private PictureEdit pictureEdit5;
-        private PictureEdit pictureEdit6;
-        private TextEdit textEdit131;
-        private LabelControl labelControl590;
-        private TextEdit textEdit132;
-        private LabelControl labelControl591;
-        private TextEdit textEdit133;
-        private LabelControl labelControl593;
-        private LabelControl labelControl594;
-        private TextEdit textEdit135;
-        private LabelControl labelControl596;
-        private TextEdit textEdit136;
-        private ComboBoxEdit comboBoxEdit20;
-        private LabelControl labelControl602;
-        private ComboBoxEdit comboBoxEdit24;
-        private LabelControl labelControl603;
-        private LabelControl labelControl604;
-        private DevExpress.XtraEditors.GroupControl groupControl38;
-        private Brineria.Component.MyDataGridView myDataGridView56;
-        private Brineria.Component.MyGridView gridView56;
-        private DevExpress.XtraEditors.GroupControl groupControl39;
-        private Brineria.Component.MyDataGridView myDataGridView57;
-        private Brineria.Component.MyGridView gridView57;
-        private MyLookUpEdit searchLookUpEdit11;
-        private MyLookUpEdit searchLookUpEdit12;
-        private TextEdit textEdit151;
-        private LabelControl labelControl614;
-        private TextEdit textEdit152;
-        private LabelControl labelControl615;
-        private XtraTabPage xtraTabPage235;
-        private DevExpress.XtraEditors.GroupControl groupControl42;
-        private TextEdit textEdit153;
-        private LabelControl labelControl619;
-        private ToggleSwitch toggleSwitch21;
-        private SimpleButton simpleButton83;
-        private LabelControl labelControl620;
-        private PictureEdit pictureEdit7;
-        private TextEdit textEdit154;
-        private TextEdit textEdit155;
-        private LabelControl labelControl624;
-        private LabelControl labelControl625;
-        private DevExpress.XtraEditors.GroupControl groupControl43;
-        private Brineria.Component.MyDataGridView myDataGridView58;
-        private Brineria.Component.MyGridView gridView58;
-        private DevExpress.XtraEditors.GroupControl groupControl46;
-        private ToggleSwitch toggleSwitch22;
-        private TextEdit textEdit156;
-        private ToggleSwitch toggleSwitch23;
-        private SimpleButton simpleButton84;
-        private LabelControl labelControl632;
-        private LabelControl labelControl633;
-        private DevExpress.XtraEditors.GroupControl groupControl51;
-        private XtraTabPage xtraTabPage236;
-        private DevExpress.XtraEditors.GroupControl groupControl61;
-        private Brineria.Component.MyDataGridView myDataGridView59;
-        private Brineria.Component.MyGridView gridView59;
-        private SimpleButton simpleButton89;
-        private GridColumn gridColumn164;
-        private GridColumn gridColumn165;
-        private GridColumn gridColumn166;
-        private GridColumn gridColumn167;
-        private GridColumn gridColumn168;
-        private GridColumn gridColumn169;
-        private GridColumn gridColumn170;
-        private GridColumn gridColumn171;
-        private GridColumn gridColumn172;
-        private GridColumn gridColumn173;
-        private GridColumn gridColumn174;
-        private SimpleButton simpleButton90;
-        private ComboBoxEdit comboBoxEdit25;
-        private ToggleSwitch toggleSwitch24;
-        private XtraTabControl xtraTabControl30;
-        private XtraTabPage xtraTabPage237;
-        private XtraTabPage xtraTabPage238;
-        private SimpleButton simpleButton91;
-        private Brineria.Component.MyDataGridView myDataGridView60;
-        private Brineria.Component.MyGridView gridView60;
-        private XtraTabPage xtraTabPage239;
-        private DevExpress.XtraEditors.GroupControl groupControl62;
-        private TextEdit textEdit157;
-        private SimpleButton simpleButton92;
-        private LabelControl labelControl638;
-        private DevExpress.XtraEditors.GroupControl groupControl63;
-        private Brineria.Component.MyDataGridView myDataGridView61;
-        private Brineria.Component.MyGridView gridView61;
-        private GridColumn gridColumn175;
-        private GridColumn gridColumn176;
-        private GridColumn gridColumn177;
-        private GridColumn gridColumn178;
-        private GridColumn gridColumn179;
-        private GridColumn gridColumn180;
-        private GridColumn gridColumn181;
-        private GridColumn gridColumn182;
-        private TextEdit textEdit158;
-        private LabelControl labelControl639;
-        private TextEdit textEdit159;
-        private LabelControl labelControl640;
-        private LabelControl labelControl641;
-        private TextEdit textEdit160;
-        private LabelControl labelControl642;
-        private DevExpress.Utils.Layout.TablePanel tablePanel5;
-        private DevExpress.Utils.Layout.TablePanel tablePanel6;
-        private LabelControl labelControl643;
-        private LabelControl labelControl644;
-        private DevExpress.Utils.Layout.TablePanel tablePanel9;
-        private DevExpress.Utils.Layout.TablePanel tablePanel10;
-        private DevExpress.Utils.Layout.TablePanel tablePanel12;
-        private DevExpress.Utils.Layout.TablePanel tablePanel13;
-        private DevExpress.Utils.Layout.TablePanel tablePanel14;
-        private DevExpress.Utils.Layout.TablePanel tablePanel15;
-        private XtraTabPage xtraTabPage240;
-        private DevExpress.Utils.Layout.TablePanel tablePanel17;
-        private DevExpress.XtraEditors.GroupControl groupControl73;
-        private LabelControl labelControl661;
-        private ToggleSwitch toggleSwitch27;
-        private SimpleButton simpleButton94;
-        private TextEdit textEdit166;
-        private LabelControl labelControl662;
-        private DevExpress.XtraEditors.GroupControl groupControl74;
-        private Brineria.Component.MyDataGridView myDataGridView63;
-        private Brineria.Component.MyGridView gridView63;
-        private MemoEdit memoEdit11;
-        private DevExpress.Utils.Layout.TablePanel tablePanel18;
-        private DevExpress.Utils.Layout.TablePanel tablePanel19;
-        private DevExpress.Utils.Layout.TablePanel tablePanel20;
-        private DevExpress.Utils.Layout.TablePanel tablePanel21;
-        private DevExpress.Utils.Layout.TablePanel tablePanel22;
-        private GridColumn gridColumn189;
-        private GridColumn gridColumn190;
-        private GridColumn gridColumn191;
-        private GridColumn gridColumn192;
-        private GridColumn gridColumn193;
-        private GridColumn gridColumn194;
-        private GridColumn gridColumn195;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit24;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit25;
-        private GridColumn gridColumn196;
-        private GridColumn gridColumn197;
-        private GridColumn gridColumn198;
-        private GridColumn gridColumn199;
-        private GridColumn gridColumn200;
-        private GridColumn gridColumn201;
-        private GridColumn gridColumn202;
-        private GridColumn gridColumn203;
-        private GridColumn gridColumn204;
-        private GridColumn gridColumn205;
-        private GridColumn gridColumn206;
-        private GridColumn gridColumn207;
-        private GridColumn gridColumn208;
-        private GridColumn gridColumn209;
-        private GridColumn gridColumn210;
-        private GridColumn gridColumn211;
-        private GridColumn gridColumn212;
-        private GridColumn gridColumn213;
-        private GridColumn gridColumn214;
-        private GridColumn gridColumn215;
-        private GridColumn gridColumn216;
-        private GridColumn gridColumn217;
-        private GridColumn gridColumn218;
-        private GridColumn gridColumn219;
-        private GridColumn gridColumn220;
-        private GridColumn gridColumn221;
-        private GridColumn gridColumn222;
-        private GridColumn gridColumn223;
-        private GridColumn gridColumn224;
-        private GridColumn gridColumn225;
-        private GridColumn gridColumn226;
-        private GridColumn gridColumn227;
-        private GridColumn gridColumn228;
-        private GridColumn gridColumn229;
-        private GridColumn gridColumn230;
-        private GridColumn gridColumn231;
-        private GridColumn gridColumn232;
-        private GridColumn gridColumn233;
-        private GridColumn gridColumn234;
-        private GridColumn gridColumn235;
-        private GridColumn gridColumn236;
-        private GridColumn gridColumn237;
-        private GridColumn gridColumn238;
-        private GridColumn gridColumn239;
-        private GridColumn gridColumn240;
-        private GridColumn gridColumn241;
-        private GridColumn gridColumn242;
-        private GridColumn gridColumn243;
-        private GridColumn gridColumn244;
-        private GridColumn gridColumn245;
-        private GridColumn gridColumn252;
-        private GridColumn gridColumn253;
-        private GridColumn gridColumn254;
-        private GridColumn gridColumn255;
-        private GridColumn gridColumn256;
-        private GridColumn gridColumn257;
-        private GridColumn gridColumn258;
-        private GridColumn gridColumn259;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit26;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit27;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit28;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit29;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit30;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit31;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit32;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit33;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit34;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit35;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit36;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit37;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit38;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit39;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit40;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit41;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit42;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit43;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit44;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit45;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit46;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit47;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit48;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit49;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit50;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit51;
-        private GroupControl groupControl75;
-        private DevExpress.Utils.Layout.TablePanel tablePanel23;
-        private GroupControl groupControl76;
-        private Brineria.Component.MyDataGridView myDataGridView64;
-        private Brineria.Component.MyGridView gridView64;
-        private GroupControl groupControl77;
-        private SimpleButton simpleButton95;
-        private TextEdit textEdit167;
-        private LabelControl labelControl664;
-        private GridColumn gridColumn246;
-        private GridColumn gridColumn247;
-        private GridColumn gridColumn248;
-        private GridColumn gridColumn249;
-        private GridColumn gridColumn250;
-        private GridColumn gridColumn251;
-        private ToggleSwitch toggleSwitch32;
-        private ToggleSwitch toggleSwitch33;
-        private ToggleSwitch toggleSwitch34;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit53;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit54;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit55;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit56;
-        private LabelControl labelControl665;
-        private ComboBoxEdit comboBoxEdit27;
-        private DevExpress.Utils.Layout.TablePanel tablePanel24;
-        private LabelControl labelControl666;
-        private Brineria.Component.MyLookUpEdit searchLookUpEdit13;
-        private SimpleButton simpleButton96;
-        private LabelControl labelControl667;
-        private Brineria.Component.MyLookUpEdit searchLookUpEdit14;
-        private DevExpress.XtraTreeList.TreeList treeList3;
-        private TreeListColumn treeListColumn1;
-        private TreeListColumn treeListColumn2;
-        private TreeListColumn treeListColumn3;
-        private TextEdit textEdit168;
-        private LabelControl labelControl668;
-        private XtraTabPage xtraTabPage241;
-        private XtraTabPage xtraTabPage242;
-        private XtraTabPage xtraTabPage243;
-        private XtraTabPage xtraTabPage244;
-        private XtraTabPage xtraTabPage245;
-        private XtraTabPage xtraTabPage246;
-        private XtraTabPage xtraTabPage247;
-
-        #region Windows Form Designer generated code
 
         /// <summary>
-        /// Constructor
+        /// Copies the chosen permission group, with its permissions, as a new group.
         /// </summary>
-        public DefinitionsForm()
+        private void YetkiTanimCopy(object sender, EventArgs e)
         {
-            InitializeComponent();
-
-            this.myDataGridView60.contextMenu.Items.Add(new System.Windows.Forms.ToolStripSeparator());
-            this.myDataGridView60.contextMenu.Items.Add(new System.Windows.Forms.ToolStripMenuItem(StringTable.eot(-684804947), null, new System.EventHandler(YetkiTanimCopy)));
-            this.myDataGridView60.contextMenu.Items.Add(new System.Windows.Forms.ToolStripSeparator());
-
+            if (!(gridView60.GetFocusedRow() is YetkiGruplari grup))
+                return;
+            var kopya = new YetkiGruplari { YetkiGrubu = grup.YetkiGrubu + " - Kopya", ModulID = grup.ModulID, Durum = grup.Durum };
+            kopya.ID = BrineriaRepo.Yetki.Insert(kopya);
+            foreach (var yetki in BrineriaRepo.YetkiDetay.ToList(x => x.YetkiGrubuId == grup.ID))
+                BrineriaRepo.YetkiDetay.Insert(new YetkiGrubuYetki { YetkiGrubuId = kopya.ID, YetkiKodu = yetki.YetkiKodu, Onay = yetki.Onay, Durum = yetki.Durum });
+            listeler[myDataGridView60]();
         }
-        #endregion
     }
 }
