@@ -137,7 +137,7 @@ public sealed partial class AccountEditForm : GenelFormBase
         FormNesneBaglama.Bind<CariHesaplar>(this.buttonEdit6, _bindingSource, x => x.OzelKod6);
         // An ID of 0 marks a record not yet saved; only then are defaults applied and a code
         // generated, while existing records keep their stored values.
-        if (((BaseModel)Account).ID == 0)
+        if (Account.ID == 0)
         {
             // A new account belongs to the current company; this is set before the code is
             // generated in case generation depends on the company.
@@ -153,12 +153,12 @@ public sealed partial class AccountEditForm : GenelFormBase
             // Sharing and status are stored as integers: only 1 turns a switch on, and any other
             // value, including 0, leaves it off.
             this.tsOrtakCari.IsOn = Account.FirmaOrtakCari == 1;
-            this.tsDurum.IsOn = ((BaseModel)Account).Durum == 1;
+            this.tsDurum.IsOn = Account.Durum == 1;
         }
 
         // Runs for new records too, with ID 0; the returned document is kept so the picture can
         // later be compared or replaced.
-        _mevcutResim = DokumanYonetimi.ResimGetir(resimpictureEdit, ((BaseModel)Account).ID,
+        _mevcutResim = DokumanYonetimi.ResimGetir(resimpictureEdit, Account.ID,
             DokumanYonetimi.DokumanEnum.Cari);
     }
 
