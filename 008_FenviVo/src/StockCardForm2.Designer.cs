@@ -30,9 +30,9 @@ public sealed partial class StockCardForm2
         set_Birim3 = new MyButtonEdit(); txtBirim3Carpan = new TextEdit(); set_Birim3Barkod = new MyButtonEdit(); set_Birim3Fiyat = new MyButtonEdit();
         set_OzelKod1 = new MyButtonEdit(); set_OzelKod2 = new MyButtonEdit(); set_OzelKod3 = new MyButtonEdit();
         set_OzelKod4 = new MyButtonEdit(); set_OzelKod5 = new MyButtonEdit(); set_OzelKod6 = new MyButtonEdit();
-        cmbMensei = new ComboBoxEdit(); txtMinimumStokMiktarý = new TextEdit(); txtMaximumStokMiktarý = new TextEdit();
+        cmbMensei = new ComboBoxEdit(); txtMinimumStokMiktari = new TextEdit(); txtMaximumStokMiktari = new TextEdit();
         cmbTeraziGrubu = new ComboBoxEdit(); txtTeraziTusu = new TextEdit();
-        txtCesit = new TextEdit(); txtBoy = new TextEdit(); txtYukseklik = new TextEdit(); txtAgirlik = new TextEdit();
+        txtEn = new TextEdit(); txtBoy = new TextEdit(); txtYukseklik = new TextEdit(); txtAgirlik = new TextEdit();
         gridControl1 = new GridControl { Dock = DockStyle.Fill };
         gridView1 = new GridView(gridControl1);
         xtraTabControl1 = new XtraTabControl { Dock = DockStyle.Fill };
@@ -72,9 +72,9 @@ public sealed partial class StockCardForm2
         tablePanel3 = AlanDuzeni.Yerlestir(new DevExpress.Utils.Layout.TablePanel(), 3,
             ("Özel Kod 1", set_OzelKod1), ("Özel Kod 2", set_OzelKod2), ("Özel Kod 3", set_OzelKod3),
             ("Özel Kod 4", set_OzelKod4), ("Özel Kod 5", set_OzelKod5), ("Özel Kod 6", set_OzelKod6),
-            ("Menşei", cmbMensei), ("Minimum Stok", txtMinimumStokMiktarý), ("Maksimum Stok", txtMaximumStokMiktarý));
+            ("Menşei", cmbMensei), ("Minimum Stok", txtMinimumStokMiktari), ("Maksimum Stok", txtMaximumStokMiktari));
         tablePanel4 = AlanDuzeni.Yerlestir(new DevExpress.Utils.Layout.TablePanel(), 3,
-            ("Terazi Grubu", cmbTeraziGrubu), ("Terazi Tuşu", txtTeraziTusu), ("En", txtCesit),
+            ("Terazi Grubu", cmbTeraziGrubu), ("Terazi Tuşu", txtTeraziTusu), ("En", txtEn),
             ("Boy", txtBoy), ("Yükseklik", txtYukseklik), ("Ağırlık", txtAgirlik));
         // 
         // gridView1: the card's barcodes
@@ -106,10 +106,10 @@ public sealed partial class StockCardForm2
     /// barcodes and shows the card's values in the bound editors, including those set on the card
     /// after binding.
     /// </summary>
-    private void load()
+    private void Yukle()
     {
         cmbTeraziGrubu.Properties.Items.Clear();
-        cmbTeraziGrubu.Properties.Items.AddRange(list.Select(x => x.Kod.ToString()));
+        cmbTeraziGrubu.Properties.Items.AddRange(scaleCodes.Select(x => x.Kod.ToString()));
         gridControl1.DataSource = BrineriaRepo.Barkod.ToList(x => x.StokID == EditedStockCard.ID);
         bs.ResetBindings(false);
     }
@@ -170,7 +170,7 @@ public sealed partial class StockCardForm2
         stokKarti1 = EditedStockCard.Klon();
         Text = EditedStockCard.StokAdi + " - Stok Kartı";
         FormYonetici.Current?.GuncelleComboMetni(this);
-        load();
+        Yukle();
         DialogResult = DialogResult.OK;
     }
 

@@ -21,7 +21,7 @@ public sealed partial class StockCardForm2 : GenelFormBase
     private Dokumanlar dok;
     private BindingSource bs = new BindingSource();
 
-    List<TeraziKodTanim> list;
+    List<TeraziKodTanim> scaleCodes;
     List<KdvDepartman> kdvD;
 
 
@@ -36,8 +36,8 @@ public sealed partial class StockCardForm2 : GenelFormBase
     private TextEdit set_AlisFiyat;
     private TextEdit txtStokAdi;
     private TextEdit txtStokKodu;
-    private TextEdit txtMaximumStokMiktarý;
-    private TextEdit txtMinimumStokMiktarý;
+    private TextEdit txtMaximumStokMiktari;
+    private TextEdit txtMinimumStokMiktari;
     private ComboBoxEdit cmbMensei;
     private ComboBoxEdit cmbTeraziGrubu;
     private TextEdit txtTeraziTusu;
@@ -108,7 +108,7 @@ public sealed partial class StockCardForm2 : GenelFormBase
     private TextEdit txtAgirlik;
     private TextEdit txtYukseklik;
     private TextEdit txtBoy;
-    private TextEdit txtCesit;
+    private TextEdit txtEn;
     private LabelControl labelControl27;
     private LabelControl labelControl28;
     private LabelControl labelControl29;
@@ -145,7 +145,7 @@ public sealed partial class StockCardForm2 : GenelFormBase
         kdvD = BrineriaRepo.Kdv.ToList();
         lookUpEdit1.Properties.DataSource = kdvD;
 
-        list = BrineriaRepo.Gramaj.ToList();
+        scaleCodes = BrineriaRepo.Gramaj.ToList();
         // ID 0 marks a card that has not been saved yet. Only then are the company, the default
         // toggles, VAT-included, and a stock type of "Stok" (when none is given) filled in.
         if (EditedStockCard.ID == 0)
@@ -195,9 +195,9 @@ public sealed partial class StockCardForm2 : GenelFormBase
         txtTeraziTusu.Bind(bs, x => x.TeraziTusu);
         // The null-forgiving operator only silences the compiler's nullable warning for these
         // numeric fields. It does not give them a value when they are null.
-        txtMinimumStokMiktarý.Bind(bs, x => x.MinimumStokMiktari!);
-        txtMaximumStokMiktarý.Bind(bs, x => x.MaximumStokMiktari!);
-        txtCesit.Bind(bs, x => x.En!);
+        txtMinimumStokMiktari.Bind(bs, x => x.MinimumStokMiktari!);
+        txtMaximumStokMiktari.Bind(bs, x => x.MaximumStokMiktari!);
+        txtEn.Bind(bs, x => x.En!);
         txtBoy.Bind(bs, x => x.Boy!);
         txtYukseklik.Bind(bs, x => x.Yukseklik!);
         txtAgirlik.Bind(bs, x => x.Agirlik!);
@@ -234,8 +234,8 @@ public sealed partial class StockCardForm2 : GenelFormBase
 
         }
 
-        // load() runs last, once the bindings and the tax department are in place.
-        load();
+        // Yukle() runs last, once the bindings and the tax department are in place.
+        Yukle();
 
     }
 
