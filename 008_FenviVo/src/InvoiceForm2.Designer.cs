@@ -57,14 +57,14 @@ public sealed partial class InvoiceForm2
             return;
         }
         cari = BrineriaRepo.Cari.FirstOrDefault(c => c.ID == irsaliye.CariID);
-        _dirtyItems = BrineriaRepo.FaturaHareket.Where(h => h.BelgeID == _irsaliyeId && h.BelgeTuru == irsaliye.BelgeTuru).OrderBy(h => h.SNo).ToList();
-        _dirtyItems.ForEach(h => h.Init());
+        satirlar = BrineriaRepo.FaturaHareket.Where(h => h.BelgeID == _irsaliyeId && h.BelgeTuru == irsaliye.BelgeTuru).OrderBy(h => h.SNo).ToList();
+        satirlar.ForEach(h => h.Init());
         Text = irsaliye.BelgeTuru + " - " + irsaliye.FaturaNumarasi;
         textEdit1.Text = irsaliye.FaturaNumarasi;
         dateEdit1.DateTime = irsaliye.Tarih;
         textEdit2.Text = cari?.CariAdi;
         textEdit3.Text = irsaliye.Aciklama;
-        table_hareket.DataSource = _dirtyItems;
+        table_hareket.DataSource = satirlar;
     }
 
     /// <summary>
@@ -72,7 +72,7 @@ public sealed partial class InvoiceForm2
     /// </summary>
     private FastReport.Report Rapor()
     {
-        DocumentInfoForm.RaporDoldur(ServerRap, new BelgeBilgi { fatura = irsaliye, faturaHareket = _dirtyItems, cariHesap = cari }, true, true, false);
-        return ServerRap;
+        DocumentInfoForm.RaporDoldur(rapor, new BelgeBilgi { fatura = irsaliye, faturaHareket = satirlar, cariHesap = cari }, true, true, false);
+        return rapor;
     }
 }

@@ -14,12 +14,11 @@ public sealed partial class InvoiceForm2 : GenelFormBase
     /// Id of the invoice this form shows; it is only stored here, and loading goes by this value.
     /// </summary>
     int _irsaliyeId;
-    FastReport.Report ServerRap;
+    FastReport.Report rapor;
     /// <summary>
-    /// Invoice lines kept apart from the grid binding, so the set of edited lines can be told from
-    /// the full set.
+    /// The dispatch note's lines, as the grid shows them.
     /// </summary>
-    List<FaturaHareketleri> _dirtyItems;
+    List<FaturaHareketleri> satirlar;
 
     /// <summary>
     /// The form opens on one existing invoice only; there is no "new" path here, so the caller must
@@ -31,7 +30,7 @@ public sealed partial class InvoiceForm2 : GenelFormBase
         _irsaliyeId = irsaliyeId;
         // The report object is made once per form and lives as long as the form, so printing
         // reuses it rather than building a new report each time.
-        ServerRap = new FastReport.Report();
+        rapor = new FastReport.Report();
     }
 
     /// <summary>
@@ -52,7 +51,7 @@ public sealed partial class InvoiceForm2 : GenelFormBase
             components.Dispose();
         }
         if (disposing)
-            ServerRap?.Dispose();
+            rapor?.Dispose();
 
         base.Dispose(disposing);
     }
