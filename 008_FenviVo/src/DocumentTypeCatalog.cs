@@ -23,7 +23,7 @@ public sealed class DocumentTypeCatalog
     /// </summary>
     static DocumentTypeCatalog()
     {
-        var c = new List<DocumentTypeEntry>
+        var turler = new List<DocumentTypeEntry>
         {
             new DocumentTypeEntry {
                 // Several entries share the same type name and differ only by Adi. Code that needs
@@ -123,6 +123,6 @@ public sealed class DocumentTypeCatalog
         };
         // The list is assigned only after it is fully built, so no reader sees a partly filled
         // list.
-        DocumentTypes = c;
+        DocumentTypes = turler;
     }
 }

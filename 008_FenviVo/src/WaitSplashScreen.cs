@@ -36,14 +36,14 @@ public sealed partial class WaitSplashScreen : SplashScreen
     {
         base.OnLoad(e);
         // Each arc is drawn in a 20×20 box, so every corner gets a 10 px radius.
-        int num = 20;
+        int koseCapi = 20;
         System.Drawing.Drawing2D.GraphicsPath graphicsPath = new System.Drawing.Drawing2D.GraphicsPath();
         // The arcs go clockwise from the top-left: 180°, 270°, 0° and 90°. CloseAllFigures joins
         // them with straight edges.
-        graphicsPath.AddArc(0, 0, num, num, 180f, 90f);
-        graphicsPath.AddArc(base.Width - num, 0, num, num, 270f, 90f);
-        graphicsPath.AddArc(base.Width - num, base.Height - num, num, num, 0f, 90f);
-        graphicsPath.AddArc(0, base.Height - num, num, num, 90f, 90f);
+        graphicsPath.AddArc(0, 0, koseCapi, koseCapi, 180f, 90f);
+        graphicsPath.AddArc(base.Width - koseCapi, 0, koseCapi, koseCapi, 270f, 90f);
+        graphicsPath.AddArc(base.Width - koseCapi, base.Height - koseCapi, koseCapi, koseCapi, 0f, 90f);
+        graphicsPath.AddArc(0, base.Height - koseCapi, koseCapi, koseCapi, 90f, 90f);
         graphicsPath.CloseAllFigures();
         base.Region = new Region(graphicsPath);
     }
