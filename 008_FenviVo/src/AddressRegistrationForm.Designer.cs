@@ -15,7 +15,7 @@ public sealed partial class AddressRegistrationForm
 	/// Builds the form: the logo header, the tax-number lookup, the company fields, the address
 	/// panel and the two buttons.
 	/// </summary>
-	private void elf()
+	private void InitializeComponent()
 	{
 		components = new System.ComponentModel.Container();
 		downloadTimer = new System.Windows.Forms.Timer(components) { Interval = 3000 };
@@ -119,20 +119,20 @@ public sealed partial class AddressRegistrationForm
 	/// <summary>
 	/// Gives every control under the container the form's font.
 	/// </summary>
-	private void ekz(Control kap)
+	private void FontAyarla(Control kap)
 	{
 		foreach (Control c in kap.Controls)
 		{
 			if (c != labelControl11)
 				c.Font = new Font("Tahoma", 9F);
-			ekz(c);
+			FontAyarla(c);
 		}
 	}
 
 	/// <summary>
 	/// Fills the city list; the district list follows the chosen city.
 	/// </summary>
-	private void ele()
+	private void IlleriYukle()
 	{
 		cityLookUp.Properties.DataSource = BrineriaRepo.ILler.ToList();
 	}
@@ -146,7 +146,7 @@ public sealed partial class AddressRegistrationForm
 	/// <summary>
 	/// After the registration is updated, asks the licence server again for this machine.
 	/// </summary>
-	private void jao()
+	private void LisansIstegiGonder()
 	{
 		_ = new LicenseClient().SendRequest();
 	}

@@ -93,10 +93,10 @@ public sealed partial class AddressRegistrationForm : GenelFormBase
 
 	public AddressRegistrationForm()
 	{
-		elf();
+		InitializeComponent();
 		machineId = MachineIdProvider.ewo();
-		ekz(mainPanel);
-		ekz(this);
+		FontAyarla(mainPanel);
+		FontAyarla(this);
 		companyDefinitions = new FirmaTanimlari();
 	}
 
@@ -111,7 +111,7 @@ public sealed partial class AddressRegistrationForm : GenelFormBase
 
 	private async void InitializeForm(object sender, EventArgs e)
 	{
-		ele();
+		IlleriYukle();
 	}
 
 	private async Task CheckInternetAsync(object sender, EventArgs e)
@@ -325,7 +325,7 @@ public sealed partial class AddressRegistrationForm : GenelFormBase
 			await response.Content.ReadAsStringAsync();
 			HataGoster("Lisans Bilgileriniz Başarı ile Güncellenmiştir.\nTekrar Lisans oluşturmak gerekmektedir.");
 			// Runs before Close so its work completes while the form is still open.
-			jao();
+			LisansIstegiGonder();
 			Close();
 		}
 		catch (HttpRequestException ex)
@@ -364,7 +364,7 @@ public sealed partial class AddressRegistrationForm : GenelFormBase
 			response.EnsureSuccessStatusCode();
 			await response.Content.ReadAsStringAsync();
 			HataGoster("Lisans Bilgileriniz Başarı ile Güncellenmiştir.\nTekrar Lisans oluşturmak gerekmektedir.");
-			jao();
+			LisansIstegiGonder();
 			Close();
 		}
 		catch (HttpRequestException ex)
