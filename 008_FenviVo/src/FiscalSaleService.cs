@@ -24,7 +24,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
         {
             var hareket = belgeBilgi.odemeHareket.FirstOrDefault(h => h._EslesmeAlan == odeme.EslesmeAlan);
             if (hareket != null)
-                hareket.OdemeTuru = odeme.GerceklesenOdemeTipi == 0 ? Brineria.Data.OdemeTurleri.VISA.Ad : Brineria.Data.OdemeTurleri.NAKIT.Ad;
+                hareket.OdemeTuru = odeme.GerceklesenOdemeTipi == (int)Inpos_Model.inpOdemeTip.KrediKarti ? Brineria.Data.OdemeTurleri.VISA.Ad : Brineria.Data.OdemeTurleri.NAKIT.Ad;
         }
     }
 
@@ -41,11 +41,11 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
             // 0. Lines with any other payment type are left out of the list sent to the device.
             if (item.OdemeTuru == Brineria.Data.OdemeTurleri.NAKIT.Ad || item.OdemeTuru == Brineria.Data.OdemeTurleri.ACIK.Ad)
             {
-                odemeTurListesi.Add(new Inpos_Model.OdemeDto { OdemeTipi = 1, GerceklesenOdemeTipi = 1, Tutar = item.Giren, EslesmeAlan = item._EslesmeAlan });
+                odemeTurListesi.Add(new Inpos_Model.OdemeDto { OdemeTipi = (int)Inpos_Model.inpOdemeTip.Nakit, GerceklesenOdemeTipi = (int)Inpos_Model.inpOdemeTip.Nakit, Tutar = item.Giren, EslesmeAlan = item._EslesmeAlan });
             }
             if (item.OdemeTuru == Brineria.Data.OdemeTurleri.VISA.Ad)
             {
-                odemeTurListesi.Add(new Inpos_Model.OdemeDto { OdemeTipi = 0, GerceklesenOdemeTipi = 0, Tutar = item.Giren, Taksit = item._Taksit, EslesmeAlan = item._EslesmeAlan });
+                odemeTurListesi.Add(new Inpos_Model.OdemeDto { OdemeTipi = (int)Inpos_Model.inpOdemeTip.KrediKarti, GerceklesenOdemeTipi = (int)Inpos_Model.inpOdemeTip.KrediKarti, Tutar = item.Giren, Taksit = item._Taksit, EslesmeAlan = item._EslesmeAlan });
             }
         }
 
@@ -88,7 +88,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
                 {
                     // The receipt is ended after a failure only when the card (type 0) payments add up
                     // to more than zero.
-                    if (odemeTurListesi.Where(x => x.OdemeTipi == 0).Sum(x => x.Tutar) > 0)
+                    if (odemeTurListesi.Where(x => x.OdemeTipi == (int)Inpos_Model.inpOdemeTip.KrediKarti).Sum(x => x.Tutar) > 0)
                     {
                         okc.HataFisSonlandir();
                     }
@@ -109,7 +109,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
                 }
                 if (!result.Durum)
                 {
-                    if (odemeTurListesi.Where(x => x.OdemeTipi == 0).Sum(x => x.Tutar) > 0)
+                    if (odemeTurListesi.Where(x => x.OdemeTipi == (int)Inpos_Model.inpOdemeTip.KrediKarti).Sum(x => x.Tutar) > 0)
                     {
                         okc.HataFisSonlandir();
                     }
