@@ -108,15 +108,15 @@ public sealed partial class ConnectionSettingsForm
     private void ConnectionSettingsForm_Load(object sender, EventArgs e)
     {
         using (var db = new SqlBaglantilari().BaglantiSqlite())
-            _connnection = db.Queryable<TblConnection>().First(x => x.ConnectID == SqlServerID);
-        if (_connnection == null)
+            _connection = db.Queryable<TblConnection>().First(x => x.ConnectID == SqlServerID);
+        if (_connection == null)
             return;
-        txtSvrAdd.Text = GuvenliSifreleme.SifreCoz(_connnection.Server);
-        cbxLast.Text = GuvenliSifreleme.SifreCoz(_connnection.Port);
-        txtUser.Text = GuvenliSifreleme.SifreCoz(_connnection.Username);
-        txtPass.Text = GuvenliSifreleme.SifreCoz(_connnection.Password);
-        cmbVeritabani.Text = GuvenliSifreleme.SifreCoz(_connnection.DatabaseName);
-        ckTrusted.Checked = _connnection.Trusted == bool.TrueString;
+        txtSvrAdd.Text = GuvenliSifreleme.SifreCoz(_connection.Server);
+        cbxLast.Text = GuvenliSifreleme.SifreCoz(_connection.Port);
+        txtUser.Text = GuvenliSifreleme.SifreCoz(_connection.Username);
+        txtPass.Text = GuvenliSifreleme.SifreCoz(_connection.Password);
+        cmbVeritabani.Text = GuvenliSifreleme.SifreCoz(_connection.DatabaseName);
+        ckTrusted.Checked = _connection.Trusted == bool.TrueString;
     }
 
     /// <summary>
@@ -180,7 +180,7 @@ public sealed partial class ConnectionSettingsForm
             HataGoster(eksik);
             return;
         }
-        _connnection = new TblConnection
+        _connection = new TblConnection
         {
             ConnectID = SqlServerID,
             Server = GuvenliSifreleme.Sifrele(txtSvrAdd.Text.Trim()),
@@ -193,7 +193,7 @@ public sealed partial class ConnectionSettingsForm
         using (var db = new SqlBaglantilari().BaglantiSqlite())
         {
             db.Deleteable<TblConnection>().Where(x => x.ConnectID == SqlServerID).ExecuteCommand();
-            db.Insertable(_connnection).ExecuteCommand();
+            db.Insertable(_connection).ExecuteCommand();
         }
         XtraMessageBox.Show("Kaydedildi!");
     }
@@ -205,7 +205,7 @@ public sealed partial class ConnectionSettingsForm
     {
         using (var db = new SqlBaglantilari().BaglantiSqlite())
             db.Deleteable<TblConnection>().Where(x => x.ConnectID == SqlServerID).ExecuteCommand();
-        _connnection = null;
+        _connection = null;
         foreach (var alan in new Control[] { txtSvrAdd, cbxLast, txtUser, txtPass, cmbVeritabani })
             alan.Text = "";
         cmbVeritabani.Properties.Items.Clear();

@@ -11,7 +11,7 @@ public sealed partial class ConnectionSettingsForm : GenelFormBase
     /// <summary>
     /// Connection record used by this form.
     /// </summary>
-    private TblConnection _connnection;
+    private TblConnection _connection;
     private System.ComponentModel.IContainer components;
     private DevExpress.XtraEditors.GroupControl grpbaglan;
     private DevExpress.XtraEditors.LabelControl labelControl1;
