@@ -35,11 +35,10 @@ public sealed partial class CompanyInfoForm : GenelFormBase
     {
         InitializeComponent();
         // Window title and header label both show the current company name.
-        this.Text = "" + Brineria.Component.Formlar.GenelFormBase.Genel.Firma.FirmaAdi + "";
-        lblBaslik.Text = "" + Brineria.Component.Formlar.GenelFormBase.Genel.Firma.FirmaAdi + "";
-        // The cast means the company object must derive from BaseModel; its ID, as text, scopes
-        // the numeric settings.
-        numericSetting = new NumericSetting(((Brineria.Data.Araclar.BaseModel)Brineria.Component.Formlar.GenelFormBase.Genel.Firma).ID.ToString());
+        this.Text = Brineria.Component.Formlar.GenelFormBase.Genel.Firma.FirmaAdi;
+        lblBaslik.Text = Brineria.Component.Formlar.GenelFormBase.Genel.Firma.FirmaAdi;
+        // The company's ID, as text, scopes the numeric settings.
+        numericSetting = new NumericSetting(Brineria.Component.Formlar.GenelFormBase.Genel.Firma.ID.ToString());
     }
 
     /// <summary>
