@@ -51,14 +51,14 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
         Brineria.OkcWrapper.HuginT300.HuginSATISTAHSILAT register = new Brineria.OkcWrapper.HuginT300.HuginSATISTAHSILAT(device.SeriNo, device.IpAdres, device.PortNo.ToInt32());
 
         List<Brineria.OkcWrapper.HuginT300.hugUrunler> products = new List<Brineria.OkcWrapper.HuginT300.hugUrunler>();
-        foreach (var fh in document.faturaHareket)
+        foreach (var line in document.faturaHareket)
         {
             // First throws if no department matches a line's VAT rate, so every rate in use needs
             // a department.
-            Brineria.Data.KdvDepartman dpm = vatDepartments.First(x => x.Oran == fh._KDV);
+            Brineria.Data.KdvDepartman department = vatDepartments.First(x => x.Oran == line._KDV);
             // A fractional quantity marks the line as weighed. For example, 1.5 is weighed and 2
             // is not. The unit price is rounded half away from zero, so 2.345 becomes 2.35.
-            products.Add(new Brineria.OkcWrapper.HuginT300.hugUrunler { Aciklama = fh.StokAdi, AgirlikMi = !(Convert.ToDouble(fh._Miktar) % 1 == 0), DepartmanNo = dpm.Sira, Fiyat = (double)decimal.Round(fh.BirimFiyatDahil, 2, MidpointRounding.AwayFromZero), Miktar = Convert.ToDouble(fh._Miktar) });
+            products.Add(new Brineria.OkcWrapper.HuginT300.hugUrunler { Aciklama = line.StokAdi, AgirlikMi = !(Convert.ToDouble(line._Miktar) % 1 == 0), DepartmanNo = department.Sira, Fiyat = (double)decimal.Round(line.BirimFiyatDahil, 2, MidpointRounding.AwayFromZero), Miktar = Convert.ToDouble(line._Miktar) });
         }
 
         // Only the account with this code gets a plain sale. Every other account gets an invoice.
