@@ -27,7 +27,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private Brineria.Component.MyToplamlar activeAccountsTotal;
 
-    private Brineria.Component.MyToplamlar hte;
+    private Brineria.Component.MyToplamlar myToplamlar1;
 
     private Brineria.Component.MyToplamlar passiveAccountsTotal;
 
@@ -59,9 +59,9 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private Brineria.Component.MyGridView accountsView;
 
-    private Brineria.Component.MyDataGridView htu;
+    private Brineria.Component.MyDataGridView myDataGridView1;
 
-    private Brineria.Component.MyGridView htv;
+    private Brineria.Component.MyGridView myGridView1;
 
     private Brineria.Component.MyDataGridView stockMovementsGrid;
 
@@ -77,297 +77,297 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private Brineria.Component.MyToplamlar chequeTotal;
 
-    private GridColumn hud;
+    private GridColumn gridColumn1;
 
-    private GridColumn hue;
+    private GridColumn gridColumn2;
 
-    private GridColumn huf;
+    private GridColumn gridColumn3;
 
-    private GridColumn hug;
+    private GridColumn gridColumn4;
 
-    private GridColumn huh;
+    private GridColumn gridColumn5;
 
-    private GridColumn hui;
+    private GridColumn gridColumn6;
 
-    private GridColumn huj;
+    private GridColumn gridColumn7;
 
-    private GridColumn huk;
+    private GridColumn gridColumn8;
 
-    private GridColumn hul;
+    private GridColumn gridColumn9;
 
-    private GridColumn hum;
+    private GridColumn gridColumn10;
 
-    private GridColumn hun;
+    private GridColumn gridColumn11;
 
-    private GridColumn huo;
+    private GridColumn gridColumn12;
 
-    private GridColumn hup;
+    private GridColumn gridColumn13;
 
-    private GridColumn huq;
+    private GridColumn gridColumn14;
 
-    private GridColumn hur;
+    private GridColumn gridColumn15;
 
-    private GridColumn hus;
+    private GridColumn gridColumn16;
 
-    private GridColumn hut;
+    private GridColumn gridColumn17;
 
-    private GridColumn huu;
+    private GridColumn gridColumn18;
 
-    private GridColumn huv;
+    private GridColumn gridColumn19;
 
-    private GridColumn huw;
+    private GridColumn gridColumn20;
 
-    private GridColumn hux;
+    private GridColumn gridColumn21;
 
-    private GridColumn huy;
+    private GridColumn gridColumn22;
 
-    private GridColumn huz;
+    private GridColumn gridColumn23;
 
-    private GridColumn hva;
+    private GridColumn gridColumn24;
 
-    private GridColumn hvb;
+    private GridColumn gridColumn25;
 
-    private GridColumn hvc;
+    private GridColumn gridColumn26;
 
-    private GridColumn hvd;
+    private GridColumn gridColumn27;
 
-    private GridColumn hve;
+    private GridColumn gridColumn28;
 
-    private GridColumn hvf;
+    private GridColumn gridColumn29;
 
-    private GridColumn hvg;
+    private GridColumn gridColumn30;
 
-    private GridColumn hvh;
+    private GridColumn gridColumn31;
 
-    private GridColumn hvi;
+    private GridColumn gridColumn32;
 
-    private GridColumn hvj;
+    private GridColumn gridColumn33;
 
-    private GridColumn hvk;
+    private GridColumn gridColumn34;
 
-    private GridColumn hvl;
+    private GridColumn gridColumn35;
 
-    private GridColumn hvm;
+    private GridColumn gridColumn36;
 
-    private GridColumn hvn;
+    private GridColumn gridColumn37;
 
     private Brineria.Component.MyDataGridView purchaseInvoicesGrid;
 
     private Brineria.Component.MyGridView purchaseInvoicesView;
 
-    private GridColumn hvq;
+    private GridColumn gridColumn38;
 
-    private GridColumn hvr;
+    private GridColumn gridColumn39;
 
-    private GridColumn hvs;
+    private GridColumn gridColumn40;
 
-    private GridColumn hvt;
+    private GridColumn gridColumn41;
 
-    private GridColumn hvu;
+    private GridColumn gridColumn42;
 
-    private GridColumn hvv;
+    private GridColumn gridColumn43;
 
-    private GridColumn hvw;
+    private GridColumn gridColumn44;
 
-    private GridColumn hvx;
+    private GridColumn gridColumn45;
 
-    private GridColumn hvy;
+    private GridColumn gridColumn46;
 
-    private GridColumn hvz;
+    private GridColumn gridColumn47;
 
-    private GridColumn hwa;
+    private GridColumn gridColumn48;
 
-    private GridColumn hwb;
+    private GridColumn gridColumn49;
 
-    private GridColumn hwc;
+    private GridColumn gridColumn50;
 
-    private GridColumn hwd;
+    private GridColumn gridColumn51;
 
-    private GridColumn hwe;
+    private GridColumn gridColumn52;
 
-    private GridColumn hwf;
+    private GridColumn gridColumn53;
 
-    private GridColumn hwg;
+    private GridColumn gridColumn54;
 
-    private GridColumn hwh;
+    private GridColumn gridColumn55;
 
-    private GridColumn hwi;
+    private GridColumn gridColumn56;
 
-    private GridColumn hwj;
+    private GridColumn gridColumn57;
 
-    private GridColumn hwk;
+    private GridColumn gridColumn58;
 
-    private GridColumn hwl;
+    private GridColumn gridColumn59;
 
-    private GridColumn hwm;
+    private GridColumn gridColumn60;
 
-    private GridColumn hwn;
+    private GridColumn gridColumn61;
 
-    private GridColumn hwo;
+    private GridColumn gridColumn62;
 
-    private GridColumn hwp;
+    private GridColumn gridColumn63;
 
-    private GridColumn hwq;
+    private GridColumn gridColumn64;
 
-    private GridColumn hwr;
+    private GridColumn gridColumn65;
 
-    private GridColumn hws;
+    private GridColumn gridColumn66;
 
-    private GridColumn hwt;
+    private GridColumn gridColumn67;
 
-    private GridColumn hwu;
+    private GridColumn gridColumn68;
 
-    private GridColumn hwv;
+    private GridColumn gridColumn69;
 
-    private GridColumn hww;
+    private GridColumn gridColumn70;
 
-    private GridColumn hwx;
+    private GridColumn gridColumn71;
 
-    private GridColumn hwy;
+    private GridColumn gridColumn72;
 
-    private GridColumn hwz;
+    private GridColumn gridColumn73;
 
-    private GridColumn hxa;
+    private GridColumn gridColumn74;
 
-    private GridColumn hxb;
+    private GridColumn gridColumn75;
 
-    private GridColumn hxc;
+    private GridColumn gridColumn76;
 
-    private GridColumn hxd;
+    private GridColumn gridColumn77;
 
-    private GridColumn hxe;
+    private GridColumn gridColumn78;
 
-    private GridColumn hxf;
+    private GridColumn gridColumn79;
 
-    private GridColumn hxg;
+    private GridColumn gridColumn80;
 
-    private GridColumn hxh;
+    private GridColumn gridColumn81;
 
-    private GridColumn hxi;
+    private GridColumn gridColumn82;
 
-    private GridColumn hxj;
+    private GridColumn gridColumn83;
 
-    private GridColumn hxk;
+    private GridColumn gridColumn84;
 
-    private GridColumn hxl;
+    private GridColumn gridColumn85;
 
-    private GridColumn hxm;
+    private GridColumn gridColumn86;
 
-    private GridColumn hxn;
+    private GridColumn gridColumn87;
 
-    private GridColumn hxo;
+    private GridColumn gridColumn88;
 
-    private GridColumn hxp;
+    private GridColumn gridColumn89;
 
-    private GridColumn hxq;
+    private GridColumn gridColumn90;
 
-    private GridColumn hxr;
+    private GridColumn gridColumn91;
 
-    private GridColumn hxs;
+    private GridColumn gridColumn92;
 
-    private GridColumn hxt;
+    private GridColumn gridColumn93;
 
-    private GridColumn hxu;
+    private GridColumn gridColumn94;
 
-    private GridColumn hxv;
+    private GridColumn gridColumn95;
 
-    private GridColumn hxw;
+    private GridColumn gridColumn96;
 
-    private GridColumn hxx;
+    private GridColumn gridColumn97;
 
-    private GridColumn hxy;
+    private GridColumn gridColumn98;
 
-    private GridColumn hxz;
+    private GridColumn gridColumn99;
 
-    private GridColumn hya;
+    private GridColumn gridColumn100;
 
-    private GridColumn hyb;
+    private GridColumn gridColumn101;
 
-    private GridColumn hyc;
+    private GridColumn gridColumn102;
 
-    private GridColumn hyd;
+    private GridColumn gridColumn103;
 
-    private GridColumn hye;
+    private GridColumn gridColumn104;
 
-    private GridColumn hyf;
+    private GridColumn gridColumn105;
 
-    private GridColumn hyg;
+    private GridColumn gridColumn106;
 
-    private GridColumn hyh;
+    private GridColumn gridColumn107;
 
-    private GridColumn hyi;
+    private GridColumn gridColumn108;
 
-    private GridColumn hyj;
+    private GridColumn gridColumn109;
 
-    private GridColumn hyk;
+    private GridColumn gridColumn110;
 
-    private GridColumn hyl;
+    private GridColumn gridColumn111;
 
-    private GridColumn hym;
+    private GridColumn gridColumn112;
 
-    private GridColumn hyn;
+    private GridColumn gridColumn113;
 
-    private GridColumn hyo;
+    private GridColumn gridColumn114;
 
-    private GridColumn hyp;
+    private GridColumn gridColumn115;
 
-    private GridColumn hyq;
+    private GridColumn gridColumn116;
 
-    private GridColumn hyr;
+    private GridColumn gridColumn117;
 
-    private GridColumn hys;
+    private GridColumn gridColumn118;
 
-    private GridColumn hyt;
+    private GridColumn gridColumn119;
 
-    private GridColumn hyu;
+    private GridColumn gridColumn120;
 
-    private GridColumn hyv;
+    private GridColumn gridColumn121;
 
-    private GridColumn hyw;
+    private GridColumn gridColumn122;
 
-    private GridColumn hyx;
+    private GridColumn gridColumn123;
 
-    private GridColumn hyy;
+    private GridColumn gridColumn124;
 
     private Brineria.Component.MyDataGridView chequesGrid;
 
     private Brineria.Component.MyGridView chequesView;
 
-    private GridColumn hzb;
+    private GridColumn gridColumn125;
 
-    private GridColumn hzc;
+    private GridColumn gridColumn126;
 
-    private GridColumn hzd;
+    private GridColumn gridColumn127;
 
-    private GridColumn hze;
+    private GridColumn gridColumn128;
 
-    private GridColumn hzf;
+    private GridColumn gridColumn129;
 
-    private GridColumn hzg;
+    private GridColumn gridColumn130;
 
-    private GridColumn hzh;
+    private GridColumn gridColumn131;
 
-    private GridColumn hzi;
+    private GridColumn gridColumn132;
 
-    private GridColumn hzj;
+    private GridColumn gridColumn133;
 
-    private GridColumn hzk;
+    private GridColumn gridColumn134;
 
-    private GridColumn hzl;
+    private GridColumn gridColumn135;
 
-    private GridColumn hzm;
+    private GridColumn gridColumn136;
 
-    private GridColumn hzn;
+    private GridColumn gridColumn137;
 
-    private GridColumn hzo;
+    private GridColumn gridColumn138;
 
-    private GridColumn hzp;
+    private GridColumn gridColumn139;
 
-    private GridColumn hzq;
+    private GridColumn gridColumn140;
 
-    private GridColumn hzr;
+    private GridColumn gridColumn141;
 
-    private GridColumn hzs;
+    private GridColumn gridColumn142;
 
     private DevExpress.Utils.Layout.TablePanel totalsPanel;
 
