@@ -445,7 +445,7 @@ public sealed partial class InvoiceForm : StockMovementListener
         catch (Exception ex)
         {
             BrineriaRepo.Db.RollbackTran();
-            HataGoster(documentType.Ad + Dil.RM.GetString("BilgileriGetirilirkenHataMeydanaGeldi_18") + ex.Message);
+            HataGoster(documentType.Ad + Dil.RM.GetString("BilgileriGetirilirkenHataMeydanaGeldi") + ex.Message);
             return false;
         }
         invoiceNumberEdit.Text = f.FaturaNumarasi;

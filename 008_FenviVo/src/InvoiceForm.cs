@@ -297,7 +297,7 @@ public sealed partial class InvoiceForm : GenelFormBase
                 }
                 else
                 {
-                    HataGoster(id + Dil.RM.GetString("SecilenBelgeNumaraliTeklifGe_16") + documentType.Ad + Dil.RM.GetString("BulunamadiKontrolEdiniz_17"));
+                    HataGoster(id + Dil.RM.GetString("Numarali") + documentType.Ad + Dil.RM.GetString("BulunamadiKontrolEdiniz"));
                 }
             }
 
@@ -312,7 +312,7 @@ public sealed partial class InvoiceForm : GenelFormBase
         }
         catch (Exception ex)
         {
-            HataGoster(documentType.Ad + Dil.RM.GetString("BilgileriGetirilirkenHataMeydanaGeldi_18") + ex.Message);
+            HataGoster(documentType.Ad + Dil.RM.GetString("BilgileriGetirilirkenHataMeydanaGeldi") + ex.Message);
         }
 
         ((linesGrid.contextMenu.Items[2] as ToolStripMenuItem)).DropDownItems[3].Visible = false;

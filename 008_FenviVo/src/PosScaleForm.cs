@@ -64,7 +64,7 @@ public sealed partial class PosScaleForm : GenelFormBase
         InitializeComponent();
         // Adds a save entry to the grid's own context menu. It calls the same handler as the
         // add-scale button, so both routes save the same way.
-        scalesGrid.contextMenu.Items.Add(new System.Windows.Forms.ToolStripMenuItem(Dil.RM.GetString("_7PlKaydet_12"), null, new EventHandler(OnAddScale)));
+        scalesGrid.contextMenu.Items.Add(new System.Windows.Forms.ToolStripMenuItem(Dil.RM.GetString("Kaydet"), null, new EventHandler(OnAddScale)));
     }
     protected override void Dispose(bool disposing)
     {

@@ -124,7 +124,7 @@ public sealed partial class StockCardForm : GenelFormBase
 
         // A null card leaves only the prefix in the title. The form switcher's combo text is
         // updated to match.
-        this.Text = Dil.RM.GetString("_15StokKartlariDetay") + stockCard?.StokAdi;
+        this.Text = Dil.RM.GetString("StokKartiDetayi") + stockCard?.StokAdi;
         FormYonetici.Current?.GuncelleComboMetni(this);
         return;
     }

@@ -71,7 +71,7 @@ namespace FenviVo.Tests
                 var tablo = Alan<MyDataGridView>(liste, "myDataGridView1").Controls.OfType<DataGridView>().Single();
                 typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tablo, new object[] { EventArgs.Empty });
                 var ekran = Tumu(ana).OfType<StockCardForm>().Single();
-                Assert.Equal(Dil.RM.GetString("_15StokKartlariDetay") + kart.StokAdi, ekran.Text);
+                Assert.Equal(Dil.RM.GetString("StokKartiDetayi") + kart.StokAdi, ekran.Text);
                 Assert.Equal(ekran.Text, Tumu(ana).OfType<ComboBoxEdit>().Single().Text);
                 Assert.Equal(3m.ToString("N2"), Alan<TextEdit>(ekran, "textEdit11").Text);
                 Assert.Equal(2, Alan<GridView>(ekran, "movementsView").RowCount);
