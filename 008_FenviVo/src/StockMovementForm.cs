@@ -118,8 +118,8 @@ public sealed partial class StockMovementForm : GenelFormBase
     private SimpleButton simpleButton2;
 
     /// <summary>
-    /// Stores the record id, the two optional values and the listener. InitializeComponent runs before these
-    /// assignments.
+    /// Stores the record id, the two optional values and the listener. InitializeComponent runs
+    /// before these assignments.
     /// </summary>
     public StockMovementForm(int id, StockMovementListener movementListener, decimal quantity = 0, decimal price = 0)
     {
