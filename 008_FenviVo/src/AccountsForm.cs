@@ -13,382 +13,382 @@ using SqlSugar;
 
 public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormBase
 {
-    private System.Collections.Generic.List<Brineria.Data.CariHesaplar> hsx;
+    private System.Collections.Generic.List<Brineria.Data.CariHesaplar> accounts;
 
-    private System.ComponentModel.IContainer hsy;
+    private System.ComponentModel.IContainer components;
 
-    private DevExpress.XtraScheduler.SchedulerControl hsz;
+    private DevExpress.XtraScheduler.SchedulerControl schedulerControl;
 
-    private DevExpress.XtraScheduler.SchedulerDataStorage hta;
+    private DevExpress.XtraScheduler.SchedulerDataStorage schedulerDataStorage;
 
-    private DevExpress.XtraEditors.GroupControl htb;
+    private DevExpress.XtraEditors.GroupControl calendarGroup;
 
-    private DevExpress.XtraEditors.GroupControl htc;
+    private DevExpress.XtraEditors.GroupControl summaryGroup;
 
-    private Brineria.Component.MyToplamlar htd;
+    private Brineria.Component.MyToplamlar activeAccountsTotal;
 
-    private Brineria.Component.MyToplamlar hte;
+    private Brineria.Component.MyToplamlar myToplamlar1;
 
-    private Brineria.Component.MyToplamlar htf;
+    private Brineria.Component.MyToplamlar passiveAccountsTotal;
 
-    private Brineria.Component.MyToplamlar htg;
+    private Brineria.Component.MyToplamlar balanceTotal;
 
-    private DevExpress.XtraTab.XtraTabControl hth;
+    private DevExpress.XtraTab.XtraTabControl tabControl;
 
-    private DevExpress.XtraTab.XtraTabPage hti;
+    private DevExpress.XtraTab.XtraTabPage salesInvoicesPage;
 
-    private DevExpress.XtraTab.XtraTabPage htj;
+    private DevExpress.XtraTab.XtraTabPage purchaseInvoicesPage;
 
-    private DevExpress.XtraTab.XtraTabPage htk;
+    private DevExpress.XtraTab.XtraTabPage accountsPage;
 
-    private DevExpress.XtraTab.XtraTabPage htl;
+    private DevExpress.XtraTab.XtraTabPage accountMovementsPage;
 
-    private DevExpress.XtraTab.XtraTabPage htm;
+    private DevExpress.XtraTab.XtraTabPage stockMovementsPage;
 
-    private DevExpress.XtraTab.XtraTabPage htn;
+    private DevExpress.XtraTab.XtraTabPage chequesPage;
 
-    private DevExpress.XtraTab.XtraTabPage hto;
+    private DevExpress.XtraTab.XtraTabPage calendarPage;
 
-    private DevExpress.XtraEditors.GroupControl htp;
+    private DevExpress.XtraEditors.GroupControl chequesGroup;
 
-    private Brineria.Component.MyDataGridView htq;
+    private Brineria.Component.MyDataGridView salesInvoicesGrid;
 
-    private Brineria.Component.MyGridView htr;
+    private Brineria.Component.MyGridView salesInvoicesView;
 
-    private Brineria.Component.MyDataGridView hts;
+    private Brineria.Component.MyDataGridView accountsGrid;
 
-    private Brineria.Component.MyGridView htt;
+    private Brineria.Component.MyGridView accountsView;
 
-    private Brineria.Component.MyDataGridView htu;
+    private Brineria.Component.MyDataGridView myDataGridView1;
 
-    private Brineria.Component.MyGridView htv;
+    private Brineria.Component.MyGridView myGridView1;
 
-    private Brineria.Component.MyDataGridView htw;
+    private Brineria.Component.MyDataGridView stockMovementsGrid;
 
-    private Brineria.Component.MyGridView htx;
+    private Brineria.Component.MyGridView stockMovementsView;
 
-    private Brineria.Component.MyDataGridView hty;
+    private Brineria.Component.MyDataGridView accountMovementsGrid;
 
-    private Brineria.Component.MyGridView htz;
+    private Brineria.Component.MyGridView accountMovementsView;
 
-    private Brineria.Component.MyToplamlar hua;
+    private Brineria.Component.MyToplamlar receivableTotal;
 
-    private Brineria.Component.MyToplamlar hub;
+    private Brineria.Component.MyToplamlar debtTotal;
 
-    private Brineria.Component.MyToplamlar huc;
+    private Brineria.Component.MyToplamlar chequeTotal;
 
-    private GridColumn hud;
+    private GridColumn gridColumn1;
 
-    private GridColumn hue;
+    private GridColumn gridColumn2;
 
-    private GridColumn huf;
+    private GridColumn gridColumn3;
 
-    private GridColumn hug;
+    private GridColumn gridColumn4;
 
-    private GridColumn huh;
+    private GridColumn gridColumn5;
 
-    private GridColumn hui;
+    private GridColumn gridColumn6;
 
-    private GridColumn huj;
+    private GridColumn gridColumn7;
 
-    private GridColumn huk;
+    private GridColumn gridColumn8;
 
-    private GridColumn hul;
+    private GridColumn gridColumn9;
 
-    private GridColumn hum;
+    private GridColumn gridColumn10;
 
-    private GridColumn hun;
+    private GridColumn gridColumn11;
 
-    private GridColumn huo;
+    private GridColumn gridColumn12;
 
-    private GridColumn hup;
+    private GridColumn gridColumn13;
 
-    private GridColumn huq;
+    private GridColumn gridColumn14;
 
-    private GridColumn hur;
+    private GridColumn gridColumn15;
 
-    private GridColumn hus;
+    private GridColumn gridColumn16;
 
-    private GridColumn hut;
+    private GridColumn gridColumn17;
 
-    private GridColumn huu;
+    private GridColumn gridColumn18;
 
-    private GridColumn huv;
+    private GridColumn gridColumn19;
 
-    private GridColumn huw;
+    private GridColumn gridColumn20;
 
-    private GridColumn hux;
+    private GridColumn gridColumn21;
 
-    private GridColumn huy;
+    private GridColumn gridColumn22;
 
-    private GridColumn huz;
+    private GridColumn gridColumn23;
 
-    private GridColumn hva;
+    private GridColumn gridColumn24;
 
-    private GridColumn hvb;
+    private GridColumn gridColumn25;
 
-    private GridColumn hvc;
+    private GridColumn gridColumn26;
 
-    private GridColumn hvd;
+    private GridColumn gridColumn27;
 
-    private GridColumn hve;
+    private GridColumn gridColumn28;
 
-    private GridColumn hvf;
+    private GridColumn gridColumn29;
 
-    private GridColumn hvg;
+    private GridColumn gridColumn30;
 
-    private GridColumn hvh;
+    private GridColumn gridColumn31;
 
-    private GridColumn hvi;
+    private GridColumn gridColumn32;
 
-    private GridColumn hvj;
+    private GridColumn gridColumn33;
 
-    private GridColumn hvk;
+    private GridColumn gridColumn34;
 
-    private GridColumn hvl;
+    private GridColumn gridColumn35;
 
-    private GridColumn hvm;
+    private GridColumn gridColumn36;
 
-    private GridColumn hvn;
+    private GridColumn gridColumn37;
 
-    private Brineria.Component.MyDataGridView hvo;
+    private Brineria.Component.MyDataGridView purchaseInvoicesGrid;
 
-    private Brineria.Component.MyGridView hvp;
+    private Brineria.Component.MyGridView purchaseInvoicesView;
 
-    private GridColumn hvq;
+    private GridColumn gridColumn38;
 
-    private GridColumn hvr;
+    private GridColumn gridColumn39;
 
-    private GridColumn hvs;
+    private GridColumn gridColumn40;
 
-    private GridColumn hvt;
+    private GridColumn gridColumn41;
 
-    private GridColumn hvu;
+    private GridColumn gridColumn42;
 
-    private GridColumn hvv;
+    private GridColumn gridColumn43;
 
-    private GridColumn hvw;
+    private GridColumn gridColumn44;
 
-    private GridColumn hvx;
+    private GridColumn gridColumn45;
 
-    private GridColumn hvy;
+    private GridColumn gridColumn46;
 
-    private GridColumn hvz;
+    private GridColumn gridColumn47;
 
-    private GridColumn hwa;
+    private GridColumn gridColumn48;
 
-    private GridColumn hwb;
+    private GridColumn gridColumn49;
 
-    private GridColumn hwc;
+    private GridColumn gridColumn50;
 
-    private GridColumn hwd;
+    private GridColumn gridColumn51;
 
-    private GridColumn hwe;
+    private GridColumn gridColumn52;
 
-    private GridColumn hwf;
+    private GridColumn gridColumn53;
 
-    private GridColumn hwg;
+    private GridColumn gridColumn54;
 
-    private GridColumn hwh;
+    private GridColumn gridColumn55;
 
-    private GridColumn hwi;
+    private GridColumn gridColumn56;
 
-    private GridColumn hwj;
+    private GridColumn gridColumn57;
 
-    private GridColumn hwk;
+    private GridColumn gridColumn58;
 
-    private GridColumn hwl;
+    private GridColumn gridColumn59;
 
-    private GridColumn hwm;
+    private GridColumn gridColumn60;
 
-    private GridColumn hwn;
+    private GridColumn gridColumn61;
 
-    private GridColumn hwo;
+    private GridColumn gridColumn62;
 
-    private GridColumn hwp;
+    private GridColumn gridColumn63;
 
-    private GridColumn hwq;
+    private GridColumn gridColumn64;
 
-    private GridColumn hwr;
+    private GridColumn gridColumn65;
 
-    private GridColumn hws;
+    private GridColumn gridColumn66;
 
-    private GridColumn hwt;
+    private GridColumn gridColumn67;
 
-    private GridColumn hwu;
+    private GridColumn gridColumn68;
 
-    private GridColumn hwv;
+    private GridColumn gridColumn69;
 
-    private GridColumn hww;
+    private GridColumn gridColumn70;
 
-    private GridColumn hwx;
+    private GridColumn gridColumn71;
 
-    private GridColumn hwy;
+    private GridColumn gridColumn72;
 
-    private GridColumn hwz;
+    private GridColumn gridColumn73;
 
-    private GridColumn hxa;
+    private GridColumn gridColumn74;
 
-    private GridColumn hxb;
+    private GridColumn gridColumn75;
 
-    private GridColumn hxc;
+    private GridColumn gridColumn76;
 
-    private GridColumn hxd;
+    private GridColumn gridColumn77;
 
-    private GridColumn hxe;
+    private GridColumn gridColumn78;
 
-    private GridColumn hxf;
+    private GridColumn gridColumn79;
 
-    private GridColumn hxg;
+    private GridColumn gridColumn80;
 
-    private GridColumn hxh;
+    private GridColumn gridColumn81;
 
-    private GridColumn hxi;
+    private GridColumn gridColumn82;
 
-    private GridColumn hxj;
+    private GridColumn gridColumn83;
 
-    private GridColumn hxk;
+    private GridColumn gridColumn84;
 
-    private GridColumn hxl;
+    private GridColumn gridColumn85;
 
-    private GridColumn hxm;
+    private GridColumn gridColumn86;
 
-    private GridColumn hxn;
+    private GridColumn gridColumn87;
 
-    private GridColumn hxo;
+    private GridColumn gridColumn88;
 
-    private GridColumn hxp;
+    private GridColumn gridColumn89;
 
-    private GridColumn hxq;
+    private GridColumn gridColumn90;
 
-    private GridColumn hxr;
+    private GridColumn gridColumn91;
 
-    private GridColumn hxs;
+    private GridColumn gridColumn92;
 
-    private GridColumn hxt;
+    private GridColumn gridColumn93;
 
-    private GridColumn hxu;
+    private GridColumn gridColumn94;
 
-    private GridColumn hxv;
+    private GridColumn gridColumn95;
 
-    private GridColumn hxw;
+    private GridColumn gridColumn96;
 
-    private GridColumn hxx;
+    private GridColumn gridColumn97;
 
-    private GridColumn hxy;
+    private GridColumn gridColumn98;
 
-    private GridColumn hxz;
+    private GridColumn gridColumn99;
 
-    private GridColumn hya;
+    private GridColumn gridColumn100;
 
-    private GridColumn hyb;
+    private GridColumn gridColumn101;
 
-    private GridColumn hyc;
+    private GridColumn gridColumn102;
 
-    private GridColumn hyd;
+    private GridColumn gridColumn103;
 
-    private GridColumn hye;
+    private GridColumn gridColumn104;
 
-    private GridColumn hyf;
+    private GridColumn gridColumn105;
 
-    private GridColumn hyg;
+    private GridColumn gridColumn106;
 
-    private GridColumn hyh;
+    private GridColumn gridColumn107;
 
-    private GridColumn hyi;
+    private GridColumn gridColumn108;
 
-    private GridColumn hyj;
+    private GridColumn gridColumn109;
 
-    private GridColumn hyk;
+    private GridColumn gridColumn110;
 
-    private GridColumn hyl;
+    private GridColumn gridColumn111;
 
-    private GridColumn hym;
+    private GridColumn gridColumn112;
 
-    private GridColumn hyn;
+    private GridColumn gridColumn113;
 
-    private GridColumn hyo;
+    private GridColumn gridColumn114;
 
-    private GridColumn hyp;
+    private GridColumn gridColumn115;
 
-    private GridColumn hyq;
+    private GridColumn gridColumn116;
 
-    private GridColumn hyr;
+    private GridColumn gridColumn117;
 
-    private GridColumn hys;
+    private GridColumn gridColumn118;
 
-    private GridColumn hyt;
+    private GridColumn gridColumn119;
 
-    private GridColumn hyu;
+    private GridColumn gridColumn120;
 
-    private GridColumn hyv;
+    private GridColumn gridColumn121;
 
-    private GridColumn hyw;
+    private GridColumn gridColumn122;
 
-    private GridColumn hyx;
+    private GridColumn gridColumn123;
 
-    private GridColumn hyy;
+    private GridColumn gridColumn124;
 
-    private Brineria.Component.MyDataGridView hyz;
+    private Brineria.Component.MyDataGridView chequesGrid;
 
-    private Brineria.Component.MyGridView hza;
+    private Brineria.Component.MyGridView chequesView;
 
-    private GridColumn hzb;
+    private GridColumn gridColumn125;
 
-    private GridColumn hzc;
+    private GridColumn gridColumn126;
 
-    private GridColumn hzd;
+    private GridColumn gridColumn127;
 
-    private GridColumn hze;
+    private GridColumn gridColumn128;
 
-    private GridColumn hzf;
+    private GridColumn gridColumn129;
 
-    private GridColumn hzg;
+    private GridColumn gridColumn130;
 
-    private GridColumn hzh;
+    private GridColumn gridColumn131;
 
-    private GridColumn hzi;
+    private GridColumn gridColumn132;
 
-    private GridColumn hzj;
+    private GridColumn gridColumn133;
 
-    private GridColumn hzk;
+    private GridColumn gridColumn134;
 
-    private GridColumn hzl;
+    private GridColumn gridColumn135;
 
-    private GridColumn hzm;
+    private GridColumn gridColumn136;
 
-    private GridColumn hzn;
+    private GridColumn gridColumn137;
 
-    private GridColumn hzo;
+    private GridColumn gridColumn138;
 
-    private GridColumn hzp;
+    private GridColumn gridColumn139;
 
-    private GridColumn hzq;
+    private GridColumn gridColumn140;
 
-    private GridColumn hzr;
+    private GridColumn gridColumn141;
 
-    private GridColumn hzs;
+    private GridColumn gridColumn142;
 
-    private DevExpress.Utils.Layout.TablePanel hzt;
+    private DevExpress.Utils.Layout.TablePanel totalsPanel;
 
-    private DevExpress.Utils.Layout.TablePanel hzu;
+    private DevExpress.Utils.Layout.TablePanel layoutPanel;
 
     public AccountsForm()
     {
         InitializeComponent();
         // Appointments can be neither created nor deleted, which keeps the calendar read-only.
-        hsz.OptionsCustomization.AllowAppointmentCreate = UsedAppointmentType.None;
-        hsz.OptionsCustomization.AllowAppointmentDelete = UsedAppointmentType.None;
+        schedulerControl.OptionsCustomization.AllowAppointmentCreate = UsedAppointmentType.None;
+        schedulerControl.OptionsCustomization.AllowAppointmentDelete = UsedAppointmentType.None;
         // The invoice, movement and stock grids open the document of a row automatically through
         // the shared opener. The cheque grid is not set up this way.
-        hvo.BelgeAcmaOtomatik = true;
-        hvo.BelgeAciciMetot = NullableValueHolders.OpenDocument;
-        htq.BelgeAcmaOtomatik = true;
-        htq.BelgeAciciMetot = NullableValueHolders.OpenDocument;
-        hty.BelgeAcmaOtomatik = true;
-        hty.BelgeAciciMetot = NullableValueHolders.OpenDocument;
-        htw.BelgeAcmaOtomatik = true;
-        htw.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        purchaseInvoicesGrid.BelgeAcmaOtomatik = true;
+        purchaseInvoicesGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        salesInvoicesGrid.BelgeAcmaOtomatik = true;
+        salesInvoicesGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        accountMovementsGrid.BelgeAcmaOtomatik = true;
+        accountMovementsGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
+        stockMovementsGrid.BelgeAcmaOtomatik = true;
+        stockMovementsGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
     }
 
     public override bool Kapanabilir
@@ -415,7 +415,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         {
             // The query result is assigned as a preformatted string. On error the panel keeps its
             // previous value and a message is shown.
-            huc.panelTutar = await BrineriaRepo.RunAsync<string>(ChequeTotalQuery);
+            chequeTotal.panelTutar = await BrineriaRepo.RunAsync<string>(ChequeTotalQuery);
         }
         catch (Exception ex)
         {
@@ -423,11 +423,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         }
     }
 
-    private async Task LoadCreditPanelAsync()
+    private async Task LoadDebtPanelAsync()
     {
         try
         {
-            hub.panelTutar = await BrineriaRepo.RunAsync<string>(DebtTotalQuery);
+            debtTotal.panelTutar = await BrineriaRepo.RunAsync<string>(DebtTotalQuery);
         }
         catch (Exception ex)
         {
@@ -439,7 +439,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
     {
         try
         {
-            htg.panelTutar = await BrineriaRepo.RunAsync<string>(BalanceTotalQuery);
+            balanceTotal.panelTutar = await BrineriaRepo.RunAsync<string>(BalanceTotalQuery);
         }
         catch (Exception ex)
         {
@@ -447,11 +447,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         }
     }
 
-    private async Task LoadDebtPanelAsync()
+    private async Task LoadReceivablePanelAsync()
     {
         try
         {
-            hua.panelTutar = await BrineriaRepo.RunAsync<string>(ReceivableTotalQuery);
+            receivableTotal.panelTutar = await BrineriaRepo.RunAsync<string>(ReceivableTotalQuery);
         }
         catch (Exception ex)
         {
@@ -463,8 +463,8 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadAccountsAsync()
     {
-        hsx = await BrineriaRepo.RunAsync<List<CariHesaplar>>(AccountListQuery);
-        ((DevExpress.XtraGrid.GridControl)hts).DataSource = hsx;
+        accounts = await BrineriaRepo.RunAsync<List<CariHesaplar>>(AccountListQuery);
+        accountsGrid.DataSource = accounts;
     }
 
     /// <summary>
@@ -483,8 +483,8 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
             // The sum of balances over active accounts is negated with MinusOne, so a total of 1500
             // shows as -1500. The format string comes from the same StringTable entry as the line
             // below, so both panels format alike.
-            htd.panelTutar = (decimal.MinusOne * hsx.Where(ActiveAccountFilter).Sum(AccountBalanceSelector)).ToString(StringTable.Get(-684753184));
-            htf.panelTutar = hsx.Where(InactiveAccountFilter).Sum(AccountAmountSelector).ToString(StringTable.Get(-684753184));
+            activeAccountsTotal.panelTutar = (decimal.MinusOne * accounts.Where(ActiveAccountFilter).Sum(AccountBalanceSelector)).ToString(StringTable.Get(-684753184));
+            passiveAccountsTotal.panelTutar = accounts.Where(InactiveAccountFilter).Sum(AccountAmountSelector).ToString(StringTable.Get(-684753184));
         }
         catch (Exception ex)
         {
@@ -494,11 +494,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadSalesInvoicesAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)htq).DataSource = null;
+        salesInvoicesGrid.DataSource = null;
         try
         {
             List<Fatura> faturalar = await BrineriaRepo.RunAsync<List<Fatura>>(SalesInvoiceQuery);
-            ((DevExpress.XtraGrid.GridControl)htq).DataSource = ((object)faturalar) ?? ((object)new List<Fatura>());
+            salesInvoicesGrid.DataSource = faturalar ?? new List<Fatura>();
         }
         catch (Exception ex)
         {
@@ -508,11 +508,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadPurchaseInvoicesAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)hvo).DataSource = null;
+        purchaseInvoicesGrid.DataSource = null;
         try
         {
             List<Fatura> faturalar = await BrineriaRepo.RunAsync<List<Fatura>>(PurchaseInvoiceQuery);
-            ((DevExpress.XtraGrid.GridControl)hvo).DataSource = ((object)faturalar) ?? ((object)new List<Fatura>());
+            purchaseInvoicesGrid.DataSource = faturalar ?? new List<Fatura>();
         }
         catch (Exception ex)
         {
@@ -522,11 +522,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadStockMovementsAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)htw).DataSource = null;
+        stockMovementsGrid.DataSource = null;
         try
         {
             List<StokHareketleri> hareketler = await BrineriaRepo.RunAsync<List<StokHareketleri>>(StockMovementQuery);
-            ((DevExpress.XtraGrid.GridControl)htw).DataSource = ((object)hareketler) ?? ((object)new List<StokHareketleri>());
+            stockMovementsGrid.DataSource = hareketler ?? new List<StokHareketleri>();
         }
         catch (Exception ex)
         {
@@ -536,13 +536,13 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadMovementsAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)hty).DataSource = null;
+        accountMovementsGrid.DataSource = null;
         try
         {
             // IncludesAllFirstLayer loads every direct navigation property, so grid columns bound
             // to related entities show values without further queries.
-            List<CariHareketler> hari = await BrineriaRepo.RunAsync((SqlSugarClient ykb) => ykb.Queryable<CariHareketler>().IncludesAllFirstLayer().ToList());
-            ((DevExpress.XtraGrid.GridControl)hty).DataSource = ((object)hari) ?? ((object)new List<CariHareketler>());
+            List<CariHareketler> hareketler = await BrineriaRepo.RunAsync((SqlSugarClient db) => db.Queryable<CariHareketler>().IncludesAllFirstLayer().ToList());
+            accountMovementsGrid.DataSource = hareketler ?? new List<CariHareketler>();
         }
         catch (Exception ex)
         {
@@ -552,15 +552,15 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     private async Task LoadChequesAsync()
     {
-        ((DevExpress.XtraGrid.GridControl)hyz).DataSource = null;
+        chequesGrid.DataSource = null;
         try
         {
             // Each related entity needed by the grid is included explicitly, so the status filter and
             // the columns read values loaded with the row.
-            List<CekSenetHareketleri> hari = await BrineriaRepo.RunAsync((SqlSugarClient ykb) => ykb.Queryable<CekSenetHareketleri>()
+            List<CekSenetHareketleri> cekler = await BrineriaRepo.RunAsync((SqlSugarClient db) => db.Queryable<CekSenetHareketleri>()
                 .Includes(p => p.OdemeStatu).Includes(p => p.CekSenetTipi).Includes(p => p.KasaHareket)
                 .Includes(p => p.BankaHareket).Includes(p => p.CariledekiYeri).ToList());
-            ((DevExpress.XtraGrid.GridControl)hyz).DataSource = (from p in hari
+            chequesGrid.DataSource = (from p in cekler
                 where p.OdemeStatu?.Id == 1
                 select p).ToList();
         }
@@ -579,9 +579,9 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
     {
         SetupSalesGrid();
         LoadChequeTotalAsync();
-        LoadCreditPanelAsync();
-        LoadBalancePanelAsync();
         LoadDebtPanelAsync();
+        LoadBalancePanelAsync();
+        LoadReceivablePanelAsync();
         SetupAccountGrid();
         SetupInvoiceGrid();
         SetupMovementGrid();
@@ -596,10 +596,10 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
 
     protected override void Dispose(bool disposing)
     {
-        // hsy holds the designer components and may be null if initialization did not create it.
-        if (disposing && hsy != null)
+        // The designer components container may be null if initialization did not create it.
+        if (disposing && components != null)
         {
-            hsy.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }

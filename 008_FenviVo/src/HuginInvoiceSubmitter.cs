@@ -10,9 +10,9 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
 
     /// <summary>
     /// Writes the payment types the register took back into the document's payment lines (matched
-    /// by EslesmeAlan), as FiscalSaleService.Listele does.
+    /// by EslesmeAlan), as FiscalSaleService.OdemeTurleriniYaz does.
     /// </summary>
-    private void gdm(Brineria.Data.BelgeBilgi document, List<Brineria.OkcWrapper.HuginT300.hugOdemeler> payments)
+    private void OdemeTurleriniYaz(Brineria.Data.BelgeBilgi document, List<Brineria.OkcWrapper.HuginT300.hugOdemeler> payments)
     {
         foreach (var payment in payments)
         {
@@ -51,14 +51,14 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
         Brineria.OkcWrapper.HuginT300.HuginSATISTAHSILAT register = new Brineria.OkcWrapper.HuginT300.HuginSATISTAHSILAT(device.SeriNo, device.IpAdres, device.PortNo.ToInt32());
 
         List<Brineria.OkcWrapper.HuginT300.hugUrunler> products = new List<Brineria.OkcWrapper.HuginT300.hugUrunler>();
-        foreach (var fh in document.faturaHareket)
+        foreach (var line in document.faturaHareket)
         {
             // First throws if no department matches a line's VAT rate, so every rate in use needs
             // a department.
-            Brineria.Data.KdvDepartman dpm = vatDepartments.First(x => x.Oran == fh._KDV);
+            Brineria.Data.KdvDepartman department = vatDepartments.First(x => x.Oran == line._KDV);
             // A fractional quantity marks the line as weighed. For example, 1.5 is weighed and 2
             // is not. The unit price is rounded half away from zero, so 2.345 becomes 2.35.
-            products.Add(new Brineria.OkcWrapper.HuginT300.hugUrunler { Aciklama = fh.StokAdi, AgirlikMi = !(Convert.ToDouble(fh._Miktar) % 1 == 0), DepartmanNo = dpm.Sira, Fiyat = (double)decimal.Round(fh.BirimFiyatDahil, 2, MidpointRounding.AwayFromZero), Miktar = Convert.ToDouble(fh._Miktar) });
+            products.Add(new Brineria.OkcWrapper.HuginT300.hugUrunler { Aciklama = line.StokAdi, AgirlikMi = !(Convert.ToDouble(line._Miktar) % 1 == 0), DepartmanNo = department.Sira, Fiyat = (double)decimal.Round(line.BirimFiyatDahil, 2, MidpointRounding.AwayFromZero), Miktar = Convert.ToDouble(line._Miktar) });
         }
 
         // Only the account with this code gets a plain sale. Every other account gets an invoice.
@@ -67,7 +67,7 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
             Brineria.OkcWrapper.HuginT300.hugOkcSonuc sonuc = register.SatisYap(products, payments, total, document.fatura.FaturaNumarasi);
             if (sonuc.Durum)
             {
-                this.gdm(document, sonuc.OdemeList);
+                this.OdemeTurleriniYaz(document, sonuc.OdemeList);
             }
             else
             {
@@ -86,7 +86,7 @@ public sealed partial class HuginInvoiceSubmitter : IPosDocumentSender
         Brineria.OkcWrapper.HuginT300.hugOkcSonuc invoiceResult = register.FaturaKes(products, Brineria.OkcWrapper.HuginT300.hugWrapper.hugFaturaTip.Inputlu_Kapanis, document.cariHesap.VergiTcNo.Length < 10 ? "11111111111" : document.cariHesap.VergiTcNo, document.fatura.FaturaNumarasi, document.fatura.Tarih, payments, total, document.fatura.FaturaNumarasi);
         if (invoiceResult.Durum)
         {
-            this.gdm(document, invoiceResult.OdemeList);
+            this.OdemeTurleriniYaz(document, invoiceResult.OdemeList);
         }
         else
         {

@@ -95,14 +95,14 @@ public sealed partial class StockCardForm : GenelFormBase
 
     /// <summary>
     /// Rows in the movements grid open their source document automatically, using the opener method
-    /// held in NullableValueHolders.idz.
+    /// NullableValueHolders.OpenDocument.
     /// </summary>
     public StockCardForm(Brineria.Data.StokKartlari stokKart)
     {
         InitializeComponent();
         stockCard = stokKart;
         movementsGrid.BelgeAcmaOtomatik = true;
-        movementsGrid.BelgeAciciMetot = NullableValueHolders.idz;
+        movementsGrid.BelgeAciciMetot = NullableValueHolders.OpenDocument;
     }
     /// <summary>
     /// With id &gt; 0 the card is reloaded from the repository. Otherwise the card passed in the
@@ -124,7 +124,7 @@ public sealed partial class StockCardForm : GenelFormBase
 
         // A null card leaves only the prefix in the title. The form switcher's combo text is
         // updated to match.
-        this.Text = Dil.RM.GetString("_15StokKartlariDetay") + stockCard?.StokAdi;
+        this.Text = Dil.RM.GetString("StokKartiDetayi") + stockCard?.StokAdi;
         FormYonetici.Current?.GuncelleComboMetni(this);
         return;
     }
