@@ -124,7 +124,7 @@ public sealed partial class AccountsForm
     /// <summary>
     /// The stock movement grid: the invoices' lines.
     /// </summary>
-    private void SetupInvoiceGrid() => Kolonlar(stockMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "CariAdi:Cari Adı", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "ToplamDahil:Tutar");
+    private void SetupStockMovementGrid() => Kolonlar(stockMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "CariAdi:Cari Adı", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "ToplamDahil:Tutar");
 
     private void SetupMovementGrid() => Kolonlar(accountMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak");
 

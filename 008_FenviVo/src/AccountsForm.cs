@@ -583,7 +583,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         LoadBalancePanelAsync();
         LoadReceivablePanelAsync();
         SetupAccountGrid();
-        SetupInvoiceGrid();
+        SetupStockMovementGrid();
         SetupMovementGrid();
         LoadSalesInvoicesAsync();
         LoadPurchaseInvoicesAsync();
