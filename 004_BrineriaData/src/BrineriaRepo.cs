@@ -80,7 +80,7 @@ public static class BrineriaRepo
     public static EntityFacade<Dokumanlar> Dokuman => new(Context);
 
     // E
-    public static EntityFacade<EDonusumAlias> EDonusumAlies => new(Context);
+    public static EntityFacade<EDonusumAlias> EDonusumAlias => new(Context);
     public static EntityFacade<EDonusumGelen> EDonusumGelen => new(Context);
     public static EntityFacade<EDonusumMukellefler> EDonusumMukellef => new(Context);
     public static EntityFacade<EDonusumTanimlari> EDonusumTanim => new(Context);

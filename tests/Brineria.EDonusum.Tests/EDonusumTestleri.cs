@@ -150,7 +150,7 @@ namespace Brineria.EDonusum.Tests
             Assert.Equal(new[] { "901 9000000001 2020-01-01 1", "902 9000000002 2020-01-02 1", "903 9000000003 2020-01-03 1" },
                 kayitlar.OrderBy(m => m.GibID).Select(m => $"{m.GibID} {m.VergiTcNo} {m.EFaturaTarihi:yyyy-MM-dd} {m.Durum}"));
             Assert.Equal(new[] { "901 PK0", "901 PK1", "902 PK2", "903 PK3" },
-                BrineriaRepo.EDonusumAlies.ToList(a => a.GibID > 900 && a.Durum == 1).Select(a => $"{a.GibID} {a.Alias}").OrderBy(a => a));
+                BrineriaRepo.EDonusumAlias.ToList(a => a.GibID > 900 && a.Durum == 1).Select(a => $"{a.GibID} {a.Alias}").OrderBy(a => a));
         }
 
         [Fact]

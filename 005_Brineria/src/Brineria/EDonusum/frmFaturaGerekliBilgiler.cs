@@ -93,7 +93,7 @@ namespace Brineria.EDonusum
         void MusteriListTopla()
         {
             cmbAlias.Properties.Items.Clear();
-            var Veri = BrineriaRepo.EDonusumAlies.Queryable.LeftJoin<EDonusumMukellefler>((a, m) => a.GibID == m.GibID)
+            var Veri = BrineriaRepo.EDonusumAlias.Queryable.LeftJoin<EDonusumMukellefler>((a, m) => a.GibID == m.GibID)
             .Where((a, m) => m.VergiTcNo == fatura.AccountingCustomerParty.Party.PartyIdentification.FirstOrDefault().ID.Value)
             .Where((a, m) => a.Durum == 1)
             .ToList();

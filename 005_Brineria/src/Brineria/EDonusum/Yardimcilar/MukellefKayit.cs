@@ -28,7 +28,7 @@ namespace Brineria.EDonusum.Yardimcilar
         public static void DataSqlKaydet(this List<EDonusumAlias> liste)
         {
             var gibIdler = liste.Select(a => a.GibID).ToList();
-            var eskiler = BrineriaRepo.EDonusumAlies.ToList(e => gibIdler.Contains(e.GibID))
+            var eskiler = BrineriaRepo.EDonusumAlias.ToList(e => gibIdler.Contains(e.GibID))
                 .Where(e => liste.Any(a => a.GibID == e.GibID && a.Alias == e.Alias && a.GibBelgeTuru == e.GibBelgeTuru && a.AliasTuru == e.AliasTuru))
                 .Select(e => e.ID).ToList();
             Kaydet(liste, e => eskiler.Contains(e.ID));
