@@ -11,7 +11,6 @@ namespace Brineria.Component.GerekliSiniflar
     /// </summary>
     public interface IFormHost
     {
-        // 定义一个抽象方法
         void Notify(Fatura fatura);
     }
 }
