@@ -101,7 +101,7 @@ namespace Brineria.EDonusum.ucFormlar
             // The template path is resolved against the process working directory, not the
             // executable folder, so launching from another directory makes the preview report the
             // file as missing.
-            string xslt = Path.Combine(new string[]
+            string tasarimYolu = Path.Combine(new string[]
             {
                 Environment.CurrentDirectory,
                 "EDonusum",
@@ -109,12 +109,12 @@ namespace Brineria.EDonusum.ucFormlar
                 "output",
                 "standard2.xslt"
             });
-            if (!File.Exists(xslt))
+            if (!File.Exists(tasarimYolu))
             {
-                MessageBox.Show(xslt + " Dosyası Bulunamadı.");
+                MessageBox.Show(tasarimYolu + " Dosyası Bulunamadı.");
                 return;
             }
-            string tasarim = File.ReadAllText(xslt, Encoding.UTF8);
+            string tasarim = File.ReadAllText(tasarimYolu, Encoding.UTF8);
             // The namespace prefixes below are the standard UBL ones; the XSLT template selects
             // elements by these namespaces, so changing a URI leaves its fields out of the output.
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(Brineria.EDonusum.Modeller.Invoice));
