@@ -421,8 +421,8 @@ namespace Brineria.Data.Araclar
 
             if (db.Queryable<iLceler>().Count() == 0)
             {
-                var ilce = JsonConvert.DeserializeObject<List<iLceler>>(GomuluVeriler.IlcelerJson());
-                db.Insertable(ilce).ExecuteCommand();
+                var ilceler = JsonConvert.DeserializeObject<List<iLceler>>(GomuluVeriler.IlcelerJson());
+                db.Insertable(ilceler).ExecuteCommand();
             }
 
             if (db.Queryable<FirmaTipleri>().Count() == 0)
