@@ -28,7 +28,7 @@ public sealed partial class AccountDetailForm
         this.tabPage1 = new XtraTabPage { Text = "Hesap Hareketleri" };
         this.tabPage2 = new XtraTabPage { Text = "Stok Hareketleri" };
         this.documentGrid = new MyDataGridView { Dock = DockStyle.Fill };
-        this.secondGrid = new MyDataGridView { Dock = DockStyle.Fill };
+        this.stockMovementsGrid = new MyDataGridView { Dock = DockStyle.Fill };
         this.SuspendLayout();
         // 
         // tablePanel2: the account's name, the code to go to another account, the buttons
@@ -72,11 +72,11 @@ public sealed partial class AccountDetailForm
         // the grids: the account's movements, which open their documents, and its stock movements
         // 
         this.documentView = (GridView)this.documentGrid.MainView;
-        this.secondView = (GridView)this.secondGrid.MainView;
+        this.stockMovementsView = (GridView)this.stockMovementsGrid.MainView;
         Kolonlar(this.documentView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak");
-        Kolonlar(this.secondView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "Fiyat:Fiyat", "ToplamDahil:Tutar");
+        Kolonlar(this.stockMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "Fiyat:Fiyat", "ToplamDahil:Tutar");
         this.tabPage1.Controls.Add(this.documentGrid);
-        this.tabPage2.Controls.Add(this.secondGrid);
+        this.tabPage2.Controls.Add(this.stockMovementsGrid);
         this.tabControl.TabPages.AddRange(new TabPage[] { this.tabPage1, this.tabPage2 });
         // 
         // tablePanel1: the header, the fields, the grids
@@ -115,7 +115,7 @@ public sealed partial class AccountDetailForm
         int id = cari.ID;
         var hareketler = BrineriaRepo.CariHareket.Where(x => x.CariID == id).OrderBy(x => x.Tarih).ToList();
         documentGrid.DataSource = hareketler;
-        secondGrid.DataSource = BrineriaRepo.StokHareket.Where(x => x.CariID == id).OrderBy(x => x.Tarih).ToList();
+        stockMovementsGrid.DataSource = BrineriaRepo.StokHareket.Where(x => x.CariID == id).OrderBy(x => x.Tarih).ToList();
         infoLabel.Text = hareketler.Sum(x => x.Borc - x.Alacak).ToString("N2");
         titleLabel.Text = cari.CariAdi;
     }

@@ -28,8 +28,8 @@ public sealed partial class AccountDetailForm : Brineria.Component.Formlar.Genel
     private DevExpress.XtraTab.XtraTabPage tabPage1;
     private DevExpress.XtraTab.XtraTabPage tabPage2;
     private DevExpress.XtraTab.XtraTabPage tabPage3;
-    private Brineria.Component.MyDataGridView secondGrid;
-    private DevExpress.XtraGrid.Views.Grid.GridView secondView;
+    private Brineria.Component.MyDataGridView stockMovementsGrid;
+    private DevExpress.XtraGrid.Views.Grid.GridView stockMovementsView;
     private DevExpress.XtraGrid.Columns.GridColumn column1;
     private DevExpress.XtraGrid.Columns.GridColumn column2;
     private DevExpress.XtraGrid.Columns.GridColumn column3;

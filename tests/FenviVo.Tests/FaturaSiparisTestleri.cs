@@ -150,7 +150,7 @@ namespace FenviVo.Tests
                 ana.FormAc(detay);
                 detay.FormYenile();
                 // Ana Sayfa's "Stok Hareketleri" and the account detail's stock movements.
-                foreach (var v in new[] { (GridView)grid.MainView, Alan<GridView>(detay, "secondView") })
+                foreach (var v in new[] { (GridView)grid.MainView, Alan<GridView>(detay, "stockMovementsView") })
                     Assert.Equal(2m, v.GetRowCellValue(Enumerable.Range(0, v.RowCount).Single(i => ((StokHareketleri)v.GetRow(i)).CariID == cari.ID), v.Columns.Cast<GridColumn>().Single(c => c.Caption == "Miktar")));
             });
         }
