@@ -112,19 +112,19 @@ public sealed partial class ExcelImportForm : GenelFormBase
             string username = string.Empty;
             string password = string.Empty;
             string database = string.Empty;
-            using (var Db1 = new Brineria.Data.SqlBaglantilari().BaglantiSqlite())
+            using (var context = new Brineria.Data.SqlBaglantilari().BaglantiSqlite())
             {
                 // Only the first row returned is used; any further connection rows are ignored.
-                var v = Db1.Ado.SqlQuery<Brineria.Data.TblConnection>(Brineria.Data.Araclar.VeriTabaniIslemleri.Tables.QueryAllTblConnection).FirstOrDefault();
-                if (v is not null)
+                var connection = context.Ado.SqlQuery<Brineria.Data.TblConnection>(Brineria.Data.Araclar.VeriTabaniIslemleri.Tables.QueryAllTblConnection).FirstOrDefault();
+                if (connection is not null)
                 {
                     // Each field is stored encrypted and decrypted separately, so every column of
                     // the row is expected to hold an encrypted value.
-                    server = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Server);
-                    port = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Port);
-                    username = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Username);
-                    password = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Password);
-                    database = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.DatabaseName);
+                    server = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Server);
+                    port = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Port);
+                    username = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Username);
+                    password = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Password);
+                    database = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.DatabaseName);
                 }
             }
             // The link text is read at call time, after the settings lookup, so edits made before
@@ -164,14 +164,14 @@ public sealed partial class ExcelImportForm : GenelFormBase
             using (var context = new Brineria.Data.SqlBaglantilari().BaglantiSqlite())
             {
                 // Only the first connection row is read, matching the sheet import path.
-                var v = context.Ado.SqlQuery<Brineria.Data.TblConnection>(Brineria.Data.Araclar.VeriTabaniIslemleri.Tables.QueryAllTblConnection).FirstOrDefault();
-                if (v is not null)
+                var connection = context.Ado.SqlQuery<Brineria.Data.TblConnection>(Brineria.Data.Araclar.VeriTabaniIslemleri.Tables.QueryAllTblConnection).FirstOrDefault();
+                if (connection is not null)
                 {
-                    server = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Server);
-                    port = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Port);
-                    username = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Username);
-                    password = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.Password);
-                    database = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(v.DatabaseName);
+                    server = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Server);
+                    port = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Port);
+                    username = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Username);
+                    password = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.Password);
+                    database = Brineria.Data.Araclar.GuvenliSifreleme.SifreCoz(connection.DatabaseName);
                 }
             }
             // The path is passed unchanged, after the existence check; the file could still be
