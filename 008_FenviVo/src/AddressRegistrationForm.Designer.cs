@@ -156,6 +156,6 @@ public sealed partial class AddressRegistrationForm
 	/// </summary>
 	private void downloadTimer_Tick(object sender, EventArgs e)
 	{
-		logoPictureBox.ImageLocation = pendingFiles[logoState++ % pendingFiles.Length];
+		logoPictureBox.ImageLocation = pendingFiles[logoIndex++ % pendingFiles.Length];
 	}
 }

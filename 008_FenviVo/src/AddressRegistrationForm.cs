@@ -21,7 +21,7 @@ public sealed partial class AddressRegistrationForm : GenelFormBase
 {
 	private string[] pendingFiles;
 
-	private int logoState;
+	private int logoIndex;
 
 	private string machineId;
 
@@ -255,7 +255,7 @@ public sealed partial class AddressRegistrationForm : GenelFormBase
 			HataGoster(text);
 			return;
 		}
-		string obj = ArcYol.Site + "lisans/guncelle.php?";
+		string baseUri = ArcYol.Site + "lisans/guncelle.php?";
 		Dictionary<string, string> dictionary = new Dictionary<string, string>
 		{
 			{ "uid", machineId },
@@ -314,8 +314,8 @@ public sealed partial class AddressRegistrationForm : GenelFormBase
 		};
 		// Each value is escaped and null becomes empty, so blank editors send "key=" rather than
 		// failing.
-		string text2 = string.Join("&", dictionary.Select((KeyValuePair<string, string> kv) => kv.Key + "=" + Uri.EscapeDataString(kv.Value ?? string.Empty)));
-		string requestUri = obj + text2;
+		string query = string.Join("&", dictionary.Select((KeyValuePair<string, string> kv) => kv.Key + "=" + Uri.EscapeDataString(kv.Value ?? string.Empty)));
+		string requestUri = baseUri + query;
 		using HttpClient httpClient = new HttpClient();
 		try
 		{
