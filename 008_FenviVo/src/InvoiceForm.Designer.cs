@@ -263,7 +263,7 @@ public sealed partial class InvoiceForm : StockMovementListener
 
     /// <summary>
     /// The new invoice's screen: account, branch, till and warehouse; an invoice made from an order
-    /// (idChild) takes the order's lines.
+    /// (orderId) takes the order's lines.
     /// </summary>
     private void LoadDefaults()
     {
@@ -271,11 +271,11 @@ public sealed partial class InvoiceForm : StockMovementListener
         branchEdit.Text = Genel.Sube.SubeTanimi;
         cashRegisterEdit.Text = documentInfo.kasaTanim.KasaTanimi;
         warehouseEdit.Text = documentInfo.depoTanim.DepoTanimi;
-        if (childId <= 0)
+        if (orderId <= 0)
             return;
-        var siparis = BrineriaRepo.SiparisTeklif.FirstOrDefault(s => s.ID == childId);
+        var siparis = BrineriaRepo.SiparisTeklif.FirstOrDefault(s => s.ID == orderId);
         CariSec(siparis.CariKodu);
-        foreach (var h in BrineriaRepo.SiparisTeklifHareket.Where(h => h.BelgeID == childId).OrderBy(h => h.SNo).ToList())
+        foreach (var h in BrineriaRepo.SiparisTeklifHareket.Where(h => h.BelgeID == orderId).OrderBy(h => h.SNo).ToList())
         {
             var satir = new FaturaHareketleri();
             foreach (var p in typeof(FaturaHareketleri).GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("_")))
@@ -434,11 +434,11 @@ public sealed partial class InvoiceForm : StockMovementListener
                 ch.ID = BrineriaRepo.CariHareket.Insert(ch);
             else
                 BrineriaRepo.CariHareket.Update(ch, x => x.ID == ch.ID);
-            if (childId > 0)
+            if (orderId > 0)
             {
-                BrineriaRepo.FaturaDonusum.Insert(new FaturaDonusum { EskiBelgeID = childId, EskiBelgeTuru = BrineriaRepo.SiparisTeklif.FirstOrDefault(s => s.ID == childId).BelgeTuru, YeniBelgeID = f.ID, YeniBelgeTuru = f.BelgeTuru, Durum = 1 });
-                BrineriaRepo.SiparisTeklif.UpdateColumns(s => s.ID == childId, s => new SiparisTeklif { Donusum = true });
-                childId = 0;
+                BrineriaRepo.FaturaDonusum.Insert(new FaturaDonusum { EskiBelgeID = orderId, EskiBelgeTuru = BrineriaRepo.SiparisTeklif.FirstOrDefault(s => s.ID == orderId).BelgeTuru, YeniBelgeID = f.ID, YeniBelgeTuru = f.BelgeTuru, Durum = 1 });
+                BrineriaRepo.SiparisTeklif.UpdateColumns(s => s.ID == orderId, s => new SiparisTeklif { Donusum = true });
+                orderId = 0;
             }
             BrineriaRepo.Db.CommitTran();
         }

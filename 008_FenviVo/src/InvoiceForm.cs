@@ -47,7 +47,7 @@ public sealed partial class InvoiceForm : GenelFormBase
     private bool antetli = false;
     private bool imzali = false;
     private GridColumn focusColumn;
-    private int childId;
+    private int orderId;
 
     private IContainer components = null;
     private MyDataGridView linesGrid;
@@ -190,13 +190,13 @@ public sealed partial class InvoiceForm : GenelFormBase
     /// <summary>
     /// Opens an invoice screen. id 0 starts a new document of type belge; a negative id leaves the
     /// form without loading any invoice; a positive id loads the stored invoice with that id.
-    /// idChild is only kept in childId here.
+    /// orderId, the order the invoice is made from, is only kept here.
     /// </summary>
-    public InvoiceForm(string cariKodu, Brineria.Data.TanimTuruInfo belge, int id = 0, int idChild = 0)
+    public InvoiceForm(string cariKodu, Brineria.Data.TanimTuruInfo belge, int id = 0, int orderId = 0)
     {
         InitializeComponent();
 
-        childId = idChild;
+        this.orderId = orderId;
         documentType = belge;
         // The line grid's focus column starts as gridColumn10.
         focusColumn = gridColumn10;
