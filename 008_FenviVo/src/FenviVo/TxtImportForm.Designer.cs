@@ -32,7 +32,7 @@ namespace FenviVo
             this.TeraziVeri = new MyDataGridView { Dock = DockStyle.Fill };
             this.gridView8 = new MyGridView();
             this.gridColumn77 = new GridColumn { Caption = "Kod", FieldName = "Kod", Visible = true };
-            this.exportSettings = new GridColumn { Caption = "Ürün Adı", FieldName = "Adi", Visible = true };
+            this.gridColumn78 = new GridColumn { Caption = "Ürün Adı", FieldName = "Adi", Visible = true };
             this.CommandButtonPanel = new PanelControl { Dock = DockStyle.Bottom, Height = 40 };
             this.labelControl240 = new LabelControl { Text = "Okunan ürün", Location = new Point(10, 12) };
             this.textEdit175 = new DevExpress.XtraEditors.TextEdit { Location = new Point(110, 9), Size = new Size(80, 22), ReadOnly = true };
@@ -43,7 +43,7 @@ namespace FenviVo
             this.uygunal.Click += new EventHandler((s, e) => { this.DialogResult = DialogResult.OK; this.Close(); });
             this.UsbVeriAlZiyan.Controls.AddRange(new Control[] { this.labelControl235, this.buttonEdit1, this.labelControl236, this.comboBoxEdit13, this.simpleButton75 });
             this.TeraziVeri.MainView = this.gridView8;
-            this.gridView8.Columns.AddRange(new[] { this.gridColumn77, this.exportSettings });
+            this.gridView8.Columns.AddRange(new[] { this.gridColumn77, this.gridColumn78 });
             this.CommandButtonPanel.Controls.AddRange(new Control[] { this.labelControl240, this.textEdit175, this.uygunal });
             this.ClientSize = new Size(640, 480);
             this.Controls.Add(this.TeraziVeri);

@@ -26,7 +26,7 @@ namespace FenviVo
         private Brineria.Component.MyDataGridView TeraziVeri;
         private Brineria.Component.MyGridView gridView8;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn77;
-        private DevExpress.XtraGrid.Columns.GridColumn exportSettings;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn78;
         private DevExpress.XtraEditors.LabelControl labelControl235;
         private Brineria.Component.MyButtonEdit buttonEdit1;
         private DevExpress.XtraEditors.LabelControl labelControl236;
