@@ -155,7 +155,7 @@ public sealed partial class StockCardForm2
                 EditedStockCard.ID = BrineriaRepo.Stok.Insert(EditedStockCard);
             else
                 BrineriaRepo.Stok.Update(EditedStockCard, x => x.ID == EditedStockCard.ID);
-            var eski = Barkodlari(stokKarti1);
+            var eski = Barkodlari(savedStockCard);
             var yeni = Barkodlari(EditedStockCard);
             foreach (var b in BrineriaRepo.Barkod.ToList(x => x.StokID == EditedStockCard.ID).Where(b => eski.Contains((b.Barkod, b.Birim)) && !yeni.Contains((b.Barkod, b.Birim))))
                 BrineriaRepo.Barkod.Delete(b.ID);
@@ -167,7 +167,7 @@ public sealed partial class StockCardForm2
             HataGoster(ex.Message);
             return;
         }
-        stokKarti1 = EditedStockCard.Klon();
+        savedStockCard = EditedStockCard.Klon();
         Text = EditedStockCard.StokAdi + " - Stok Kartı";
         FormYonetici.Current?.GuncelleComboMetni(this);
         Yukle();

@@ -17,7 +17,7 @@ public sealed partial class StockCardForm2 : GenelFormBase
 {
 
     public StokKartlari EditedStockCard;
-    private StokKartlari stokKarti1;
+    private StokKartlari savedStockCard;
     private Dokumanlar dok;
     private BindingSource bs = new BindingSource();
 
@@ -139,9 +139,9 @@ public sealed partial class StockCardForm2 : GenelFormBase
     {
         InitializeComponent();
         // Both fields get their own clone of p, so edits bound to EditedStockCard never reach the
-        // caller's object, and stokKarti1 keeps the values as they were when the form opened.
+        // caller's object, and savedStockCard keeps the values as they were when the form opened.
         EditedStockCard = p.Klon();
-        stokKarti1 = p.Klon();
+        savedStockCard = p.Klon();
         kdvD = BrineriaRepo.Kdv.ToList();
         lookUpEdit1.Properties.DataSource = kdvD;
 
