@@ -48,9 +48,9 @@ public sealed partial class BarcodeForm
     /// </summary>
     private void BarkodAra()
     {
-        Barcodes = BrineriaRepo.Barkod.FirstOrDefault(x => x.Barkod == buttonEdit1.Text);
-        if (Barcodes != null && Odakla(Barcodes.StokID) >= 0)
-            ((StokKartlari)grid.GetFocusedRow())._ArananBirim = Barcodes;
+        Barcode = BrineriaRepo.Barkod.FirstOrDefault(x => x.Barkod == buttonEdit1.Text);
+        if (Barcode != null && Odakla(Barcode.StokID) >= 0)
+            ((StokKartlari)grid.GetFocusedRow())._ArananBirim = Barcode;
     }
 
     private int Odakla(int stokId)

@@ -14,7 +14,7 @@ public sealed partial class BarcodeForm : GenelFormBase
     /// Public fields that callers read or fill around showing the form.
     /// </summary>
     public int SelectedRowIndex;
-    public Barkodlar Barcodes;
+    public Barkodlar Barcode;
     public List<StokKartlari> StockCards = new List<StokKartlari>();
 
     private System.ComponentModel.IContainer components;

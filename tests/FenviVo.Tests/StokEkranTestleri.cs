@@ -221,7 +221,7 @@ namespace FenviVo.Tests
                 Assert.Equal(DialogResult.OK, tek.DialogResult);
                 Assert.Equal(kart.ID, Assert.Single(tek.StockCards).ID);
                 Assert.Equal(barkod, tek.StockCards[0]._ArananBirim.Barkod);
-                Assert.Equal(kart.ID, tek.Barcodes.StokID);
+                Assert.Equal(kart.ID, tek.Barcode.StokID);
 
                 using var coklu = new BarcodeForm(true);
                 coklu.Show();
