@@ -37,8 +37,8 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
         var odemeTurListesi = new List<Inpos_Model.OdemeDto>();
         foreach (var item in belgeBilgi.odemeHareket)
         {
-            // Cash and open-account lines both become payment type 1, and card lines become type
-            // 0. Lines with any other payment type are left out of the list sent to the device.
+            // Cash and open-account lines both become Nakit payments, and card lines KrediKarti.
+            // Lines with any other payment type are left out of the list sent to the device.
             if (item.OdemeTuru == Brineria.Data.OdemeTurleri.NAKIT.Ad || item.OdemeTuru == Brineria.Data.OdemeTurleri.ACIK.Ad)
             {
                 odemeTurListesi.Add(new Inpos_Model.OdemeDto { OdemeTipi = (int)Inpos_Model.inpOdemeTip.Nakit, GerceklesenOdemeTipi = (int)Inpos_Model.inpOdemeTip.Nakit, Tutar = item.Giren, EslesmeAlan = item._EslesmeAlan });
@@ -86,7 +86,7 @@ public sealed partial class FiscalSaleService : IPosDocumentSender
                 }
                 if (!result.Durum)
                 {
-                    // The receipt is ended after a failure only when the card (type 0) payments add up
+                    // The receipt is ended after a failure only when the card (KrediKarti) payments add up
                     // to more than zero.
                     if (odemeTurListesi.Where(x => x.OdemeTipi == (int)Inpos_Model.inpOdemeTip.KrediKarti).Sum(x => x.Tutar) > 0)
                     {
