@@ -126,7 +126,7 @@ public sealed partial class AccountsForm
     /// </summary>
     private void SetupStockMovementGrid() => Kolonlar(stockMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "CariAdi:Cari Adı", "StokKodu:Stok Kodu", "StokAdi:Stok Adı", "EvrakMiktar:Miktar", "ToplamDahil:Tutar");
 
-    private void SetupMovementGrid() => Kolonlar(accountMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak");
+    private void SetupAccountMovementGrid() => Kolonlar(accountMovementsView, "Tarih:Tarih", "BelgeTuru:Belge Türü", "FaturaNumarasi:Belge No", "Aciklama:Açıklama", "Borc:Borç", "Alacak:Alacak");
 
     private static readonly Func<CariHesaplar, bool> ActiveAccountFilter = x => x.Durum == 1;
     private static readonly Func<CariHesaplar, bool> InactiveAccountFilter = x => x.Durum != 1;

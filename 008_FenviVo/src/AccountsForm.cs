@@ -534,7 +534,7 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         }
     }
 
-    private async Task LoadMovementsAsync()
+    private async Task LoadAccountMovementsAsync()
     {
         accountMovementsGrid.DataSource = null;
         try
@@ -584,11 +584,11 @@ public sealed partial class AccountsForm : Brineria.Component.Formlar.GenelFormB
         LoadReceivablePanelAsync();
         SetupAccountGrid();
         SetupStockMovementGrid();
-        SetupMovementGrid();
+        SetupAccountMovementGrid();
         LoadSalesInvoicesAsync();
         LoadPurchaseInvoicesAsync();
         LoadStockMovementsAsync();
-        LoadMovementsAsync();
+        LoadAccountMovementsAsync();
         LoadChequesAsync();
         SetupPurchaseGrid();
         CalculateTotalsAsync();
