@@ -71,8 +71,9 @@ public partial class frmAktarim : XtraForm
             KCon = frm.KCon;
             OCon = frm.OCon;
         }
-        // The shared client writes into the same target as the entered connection.
-        BrineriaRepo.Context = new SqlBaglantilari().Varsayilan(OCon);
+        // The shared client writes into the same target as the entered connection. With none
+        // tested, it falls back to the stored settings when first used.
+        BrineriaRepo.Context = string.IsNullOrEmpty(OCon) ? null : new SqlBaglantilari().Varsayilan(OCon);
         CFirmaDoldur();
         OFirmaDoldur();
     }

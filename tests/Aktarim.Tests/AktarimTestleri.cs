@@ -136,6 +136,29 @@ namespace Aktarim.Tests
         }
 
         [Fact]
+        public void Ayar_yokken_sinanmadan_kapatilinca_pencere_acik_kalir_ve_eksigi_sorar()
+        {
+            Kur();
+            // Brineria.db holds no "BrineriaUygulama" row while the dialog is closed untested.
+            using var sqlite = new SqlBaglantilari().BaglantiSqlite();
+            var satir = sqlite.Queryable<TblConnection>().Where(x => x.ConnectID == "1").ToList().Single();
+            sqlite.Deleteable<TblConnection>().Where(x => x.ConnectID == "1").ExecuteCommand();
+            try
+            {
+                var frm = Ac(hedef: false);
+                Assert.True(frm.Visible);
+                Pencereler.Clear();
+                Bul<SimpleButton>(frm, "BtnStokAktar").PerformClick();
+                Assert.Equal(new[] { "Bilgilendirme!" }, Pencereler);
+                frm.Close();
+            }
+            finally
+            {
+                sqlite.Insertable(satir).ExecuteCommand();
+            }
+        }
+
+        [Fact]
         public void Hedef_baglantisi_sinanir()
         {
             var frm = Ac();
